@@ -1,0 +1,67 @@
+namespace SM_Share.ClientServerPacket.ToClient
+{
+    using ProtoBuf;
+    using SM_Share.ClientServerPacket.ShareFormat;
+
+    [ProtoContract]
+    public class GetEnableEventStateResponse : IToClientPacketBase
+    {
+        /// <summary>
+        /// 処理の結果
+        /// </summary>
+        [ProtoMember(1)]
+        public int ResultNumber { get; set; }
+
+        private EventStateInfo eventState;
+
+        [ProtoMember(2)]
+        public EventStateInfo EventState
+        {
+            // Even a failed response, such as INVALID_EVENT_INFO, yields a non-null default
+            // EventStateInfo here. Check ResultNumber rather than testing for null.
+            get { return this.eventState ?? (this.eventState = new EventStateInfo()); }
+            // Null may be assigned; the next read replaces it with a new empty instance.
+            set { this.eventState = value; }
+        }
+
+        /*-------------------------------------------------------*/
+        public enum Results
+        {
+            /// <summary>
+            /// 処理の正常終了を意味します
+            /// </summary>
+            Success = 0,
+
+            /// <summary>
+            /// 処理の結果を特定できない失敗を意味します
+            /// </summary>
+            UnkownFailed = 2,
+
+            /// <summary>
+            /// UUIDから記録上のアカウントが見つかりませんでした
+            /// </summary>
+            NotExistAccountFromUUID = 502,
+
+            /// <summary>
+            /// リクエストのパラメータが、無効な値を持っています。
+            /// サーバー側が受け付けられない値でした
+            /// </summary>
+            INVALID_INPUT_PARAMMETER = 202,
+
+            /// <summary>
+            /// 指定したバージョンのロジックは既に非対応となっているため、処理できませんでした
+            /// パッケージバージョンチェック処理などの実行をアプリ側が忘れている場合発生する事があります。
+            /// </summary>
+            NOT_SUPPORT_SHARE_LOGIC_VERSION = 205,
+
+
+			/// <summary>
+			/// イベント情報が不正です
+			/// </summary>
+			INVALID_EVENT_INFO = 558,
+
+        }
+
+
+    }
+}

@@ -1,0 +1,23 @@
+using ProtoBuf;
+
+namespace SM_Share.ClientServerPacket.ToClient
+{
+    /// <summary>
+    /// Reply to resetting a treasure hunt; it holds only the result code.
+    /// </summary>
+    [ProtoContract]
+    public class ResetTreasureHuntResponse : IToClientPacketBase
+    {
+        [ProtoMember(1)]
+        public int ResultNumber { get; set; }
+        public enum Results
+        {
+            Success                         = 0,
+            UnkownFailed                    = 2,
+            NotExistAccountFromUUID         = 502,
+            INVALID_INPUT_PARAMMETER        = 202,
+            NOT_SUPPORT_SHARE_LOGIC_VERSION = 205,
+            TREASURE_HUNT_FAILED_RESET      = 564,
+        }
+    }
+}

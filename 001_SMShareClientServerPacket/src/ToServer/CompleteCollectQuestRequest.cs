@@ -1,0 +1,47 @@
+using ProtoBuf;
+
+namespace SM_Share.ClientServerPacket.ToServer
+{
+    [ProtoContract]
+    public class CompleteCollectQuestRequest : IToServerPacketUser
+    {
+        [ProtoMember(1)]
+        public long UserKey
+        {
+            get;
+            set;
+        }
+
+        [ProtoMember(2)]
+        public string UserUUID
+        {
+            get;
+            set;
+        }
+
+        [ProtoMember(3)]
+        public int ServerKey
+        {
+            get;
+            set;
+        }
+
+        [ProtoMember(4)]
+        public int CollectQuestID;
+
+        [ProtoMember(5)]
+        public GlobalConsts.ItemTypes RewardItemType;
+
+        [ProtoMember(6)]
+        public int RewardItemID;
+
+        [ProtoMember(7)]
+        public int RewardItemCount;
+
+        public string PageName
+        {
+            get { return NEW_PAGE_NAME; }
+        }
+        public const string NEW_PAGE_NAME = "CompleteCollectQuest.aspx";
+    }
+}

@@ -1,0 +1,15 @@
+using Shared.ClientServerPacket.Binding;
+using System;
+
+namespace SM_Share.ClientServerPacket.ToServer
+{
+    [ProtoBuf.ProtoContract]
+    public class GetExploreCompleteListRequest : IToServerPacketUser	// 探索完了情報一覧を取得する
+    {
+		public const string NEW_PAGE_NAME = "GetExploreCompleteList.aspx";
+		[ProtoBuf.ProtoMember(1)]  public Int64 UserKey { get; set; }
+		[ProtoBuf.ProtoMember(2)]  public string UserUUID { get; set; }
+		[ProtoBuf.ProtoMember(3)]  public int ServerKey { get; set; }
+		public string PageName { get { return NEW_PAGE_NAME; } }
+    }
+}

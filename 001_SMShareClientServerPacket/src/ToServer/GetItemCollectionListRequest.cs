@@ -1,0 +1,27 @@
+using ProtoBuf;
+using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ShareFormat;
+using SM_Share.Constants;
+using OwlLibForUnity.Types;
+
+namespace SM_Share.ClientServerPacket.ToServer
+{
+	/// <summary>
+	/// Request with no payload beyond the identity every request carries; the page it targets
+	/// selects the action.
+	/// </summary>
+	[ProtoContract()]
+	public class GetItemCollectionListRequest : IToServerPacketUser
+	{
+		public const string NEW_PAGE_NAME = "GetItemCollectionList.aspx";
+		#region IToServerPacketUser members
+		[ProtoMember(1)]
+		public long UserKey { get; set; }
+		[ProtoMember(2)]
+		public string UserUUID { get; set; }
+		[ProtoMember(3)]
+		public int ServerKey { get; set; }
+		#endregion		
+		public string PageName { get { return NEW_PAGE_NAME; } }
+	}
+}

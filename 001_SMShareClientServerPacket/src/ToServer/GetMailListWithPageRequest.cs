@@ -1,0 +1,16 @@
+using Shared.ClientServerPacket.Binding;
+using System;
+
+namespace SM_Share.ClientServerPacket.ToServer
+{
+    [ProtoBuf.ProtoContract]
+    public class GetMailListWithPageRequest : IToServerPacketUser	// メール受信一覧を取得する
+	{
+		public const string NEW_PAGE_NAME = "GetMailListWithPage.aspx";
+		[ProtoBuf.ProtoMember(1)]  public Int64 UserKey { get; set; }
+		[ProtoBuf.ProtoMember(2)]  public string UserUUID { get; set; }
+		[ProtoBuf.ProtoMember(3)]  public int ServerKey { get; set; }
+		[ProtoBuf.ProtoMember(4)] public int PageIndex;
+		public string PageName { get { return NEW_PAGE_NAME; } }
+    }
+}
