@@ -1,4 +1,4 @@
-using GlobalConsts;
+using static GlobalConsts;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf.Serializers;

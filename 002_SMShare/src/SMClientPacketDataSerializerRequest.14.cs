@@ -188,7 +188,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 			// Fields 1 to 3 carry UserKey, UserUUID and ServerKey in every request here. The
 			// number and wire type must match the reader's case, or the value lands in another
 			// property or is skipped.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			// UserKey is a 64-bit varint: 0..127 takes one byte, 128 takes two, and any negative
 			// key takes ten.
 			ProtoWriter.WriteInt64(userKey, dest);
@@ -204,7 +204,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		int serverKey = value.ServerKey;
 		if (serverKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			// A negative int is sign-extended to 64 bits on the wire. ServerKey -1 therefore costs
 			// ten bytes, while 1 costs one.
 			ProtoWriter.WriteInt32(serverKey, dest);
@@ -282,7 +282,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		long userKey = value.UserKey;
 		if (userKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(userKey, dest);
 		}
 		string userUUID = value.UserUUID;
@@ -294,7 +294,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		int serverKey = value.ServerKey;
 		if (serverKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(serverKey, dest);
 		}
 		// The enum travels as its int value. The member equal to 0 is never sent and reads back as
@@ -302,13 +302,13 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		GlobalConsts.AcheivementTypes achievementType = value.AchievementType;
 		if (achievementType != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32((int)achievementType, dest);
 		}
 		int achievementConditionCount = value.AchievementConditionCount;
 		if (achievementConditionCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(achievementConditionCount, dest);
 		}
 		// Like every numeric field here, the value is sent only when nonzero. The server reads a
@@ -316,7 +316,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		int targetDailyCountRewardSavePoint = value.TargetDailyCountRewardSavePoint;
 		if (targetDailyCountRewardSavePoint != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(targetDailyCountRewardSavePoint, dest);
 		}
 		GlobalConsts.ItemTypes rewardItemType = value.RewardItemType;
@@ -324,19 +324,19 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		// short to round-trip.
 		if (rewardItemType != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteInt32((int)rewardItemType, dest);
 		}
 		int rewardItemId = value.RewardItemId;
 		if (rewardItemId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(rewardItemId, dest);
 		}
 		int rewardItemCount = value.RewardItemCount;
 		if (rewardItemCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(rewardItemCount, dest);
 		}
 	}
@@ -487,7 +487,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		long userKey = value.UserKey;
 		if (userKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(userKey, dest);
 		}
 		string userUUID = value.UserUUID;
@@ -499,7 +499,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		int serverKey = value.ServerKey;
 		if (serverKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(serverKey, dest);
 		}
 		// DeviceType 0 is omitted like any zero enum. A device type whose value is 0 cannot be
@@ -507,7 +507,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		GlobalConsts.DeviceTypes deviceType = value.DeviceType;
 		if (deviceType != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32((int)deviceType, dest);
 		}
 		// Adid is field 5 here but field 7 in ConfirmNominateRequest, so the numbers are per
@@ -620,7 +620,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		long userKey = value.UserKey;
 		if (userKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(userKey, dest);
 		}
 		string userUUID = value.UserUUID;
@@ -632,14 +632,14 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		int serverKey = value.ServerKey;
 		if (serverKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(serverKey, dest);
 		}
 		bool isAgree = value.IsAgree;
 		// False is the default and is not written, so only true puts field 4 on the wire.
 		if (isAgree)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(isAgree, dest);
 		}
 		string targetNickName = value.TargetNickName;
@@ -653,7 +653,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		GlobalConsts.DeviceTypes deviceType = value.DeviceType;
 		if (deviceType != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32((int)deviceType, dest);
 		}
 		string adid = value.Adid;
@@ -789,7 +789,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		long userKey = value.UserKey;
 		if (userKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(userKey, dest);
 		}
 		string userUUID = value.UserUUID;
@@ -801,7 +801,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		int serverKey = value.ServerKey;
 		if (serverKey != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(serverKey, dest);
 		}
 		// TownAvataSlot is written with WriteInt16 but still as a varint. Slot 0 is omitted and
@@ -809,7 +809,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		short townAvataSlot = value.TownAvataSlot;
 		if (townAvataSlot != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt16(townAvataSlot, dest);
 		}
 		// UseMoney and UseStar are fields 5 and 6 here, not 5 and 6 of AcquireInteriorRequest's
@@ -817,13 +817,13 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		int useMoney = value.UseMoney;
 		if (useMoney != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(useMoney, dest);
 		}
 		int useStar = value.UseStar;
 		if (useStar != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(useStar, dest);
 		}
 		// Both the cost and the current balance are sent. A zero balance is omitted and reads back
@@ -831,13 +831,13 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		int currentMoney = value.CurrentMoney;
 		if (currentMoney != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(currentMoney, dest);
 		}
 		int currentStar = value.CurrentStar;
 		if (currentStar != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(currentStar, dest);
 		}
 	}

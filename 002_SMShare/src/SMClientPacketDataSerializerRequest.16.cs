@@ -114,7 +114,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
                 // Fields 1 to 3 carry UserKey, UserUUID and ServerKey with the same numbers and
                 // wire types in every request type here. Renumbering them in one type would break
                 // reading of that type alone.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt64(num, b);
             }
             string userUUID = a.UserUUID;
@@ -128,7 +128,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             int serverKey = a.ServerKey;
             if (serverKey != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 // ServerKey is written as a plain int32 varint. A negative value therefore takes
                 // ten bytes on the wire, while a small positive one takes one.
                 ProtoWriter.WriteInt32(serverKey, b);
@@ -136,7 +136,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             int seedId = a.SeedId;
             if (seedId != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                 ProtoWriter.WriteInt32(seedId, b);
             }
             // Field number 5 is not used by this type. UseMoney goes to 6, and the reader's skip
@@ -144,25 +144,25 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             int useMoney = a.UseMoney;
             if (useMoney != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
                 ProtoWriter.WriteInt32(useMoney, b);
             }
             int useStar = a.UseStar;
             if (useStar != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
                 ProtoWriter.WriteInt32(useStar, b);
             }
             int currentMoney = a.CurrentMoney;
             if (currentMoney != 0)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
                 ProtoWriter.WriteInt32(currentMoney, b);
             }
             int currentStar = a.CurrentStar;
             if (currentStar != 0)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
                 ProtoWriter.WriteInt32(currentStar, b);
             }
         }
@@ -335,7 +335,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             long num = a.UserKey;
             if (num != 0L)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt64(num, b);
             }
             string userUUID = a.UserUUID;
@@ -347,7 +347,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             int serverKey = a.ServerKey;
             if (serverKey != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 ProtoWriter.WriteInt32(serverKey, b);
             }
             // The slot id is a short written as a varint. Slot 0 is never sent, and the reader
@@ -355,7 +355,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             short flowerpotSlotId = a.FlowerpotSlotId;
             if (flowerpotSlotId != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                 ProtoWriter.WriteInt16((short)flowerpotSlotId, b);
             }
             GlobalConsts.PlantTypes currentPlantType = a.CurrentPlantType;
@@ -363,50 +363,50 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             // fields. Absence reads back as that same default.
             if (currentPlantType != default(GlobalConsts.PlantTypes))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                 ProtoWriter.WriteInt32((int)currentPlantType, b);
             }
             int currentSeedId = a.CurrentSeedId;
             if (currentSeedId != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
                 ProtoWriter.WriteInt32(currentSeedId, b);
             }
             int currentMandrakeId = a.CurrentMandrakeId;
             if (currentMandrakeId != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
                 ProtoWriter.WriteInt32(currentMandrakeId, b);
             }
             int currentTalkCollectionId = a.CurrentTalkCollectionId;
             if (currentTalkCollectionId != 0)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
                 ProtoWriter.WriteInt32(currentTalkCollectionId, b);
             }
             int plantSeedId = a.PlantSeedId;
             if (plantSeedId != 0)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
                 ProtoWriter.WriteInt32(plantSeedId, b);
             }
             int plantMandrakeId = a.PlantMandrakeId;
             if (plantMandrakeId != 0)
             {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
                 ProtoWriter.WriteInt32(plantMandrakeId, b);
             }
             int plantTalkCollectionId = a.PlantTalkCollectionId;
             if (plantTalkCollectionId != 0)
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
                 ProtoWriter.WriteInt32(plantTalkCollectionId, b);
             }
             // The display type is a short, like the slot id, and 0 is left out.
             short plantDisplayType = a.PlantDisplayType;
             if (plantDisplayType != 0)
             {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
                 ProtoWriter.WriteInt16((short)plantDisplayType, b);
             }
             // TimeSpan.Zero is left out. A fresh instance's default TimeSpan is also zero, so the
@@ -690,7 +690,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             long num = a.UserKey;
             if (num != 0L)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt64(num, b);
             }
             string userUUID = a.UserUUID;
@@ -702,7 +702,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             int serverKey = a.ServerKey;
             if (serverKey != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 ProtoWriter.WriteInt32(serverKey, b);
             }
         }
@@ -791,7 +791,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             long num = a.UserKey;
             if (num != 0L)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteInt64(num, b);
             }
             string userUUID = a.UserUUID;
@@ -803,14 +803,14 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             int serverKey = a.ServerKey;
             if (serverKey != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
                 ProtoWriter.WriteInt32(serverKey, b);
             }
             // The login day is a short. Day 0 is never sent and reads back as 0.
             short rewardLoginDay = a.RewardLoginDay;
             if (rewardLoginDay != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
                 ProtoWriter.WriteInt16((short)rewardLoginDay, b);
             }
             // The item type whose underlying number is zero is left out. It reads back as the
@@ -818,19 +818,19 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
             GlobalConsts.ItemTypes rewardItemType = a.RewardItemType;
             if (rewardItemType != default(GlobalConsts.ItemTypes))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
                 ProtoWriter.WriteInt32((int)rewardItemType, b);
             }
             int rewardItemID = a.RewardItemID;
             if (rewardItemID != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
                 ProtoWriter.WriteInt32(rewardItemID, b);
             }
             int rewardItemCount = a.RewardItemCount;
             if (rewardItemCount != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
                 ProtoWriter.WriteInt32(rewardItemCount, b);
             }
         }

@@ -200,11 +200,11 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel {
 	/// <summary>
 	/// Returning false means DateTime values are written without their Kind.
 	/// </summary>
-	protected internal override bool SerializeDateTimeKind() {
+	protected override bool SerializeDateTimeKind() {
 		return false;
 	}
 
-	protected internal override void Serialize(int key, object value, ProtoWriter dest) {
+	protected override void Serialize(int key, object value, ProtoWriter dest) {
 		int index = key;
 		// Keys are split into blocks of 128 by integer division. Keys 0 to 127 use the first inner
 		// switch and 128 to 133 use the second. For example, key 130 gives 130 / 128 = 1 and is

@@ -7,7 +7,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 	/// The override protobuf-net calls on this model. key picks the type, and value is handed on,
 	/// cast to that type, to the matching Read together with the same reader.
 	/// </summary>
-	protected internal override object Deserialize(int key, object value, ProtoReader source)
+	protected override object Deserialize(int key, object value, ProtoReader source)
 	{
 		// Keys run from 0 to 133 with no gaps. Keys 0 to 116 are ToServer requests; 117 to 133 mix
 		// share-format types, one nested type and the value types handled by the _NNN helpers.

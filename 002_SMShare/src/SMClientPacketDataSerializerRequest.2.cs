@@ -88,7 +88,7 @@
 		if (num != 0L)
 		{
 			// The header byte is (field << 3) | wire type. For field 1 as a varint that is 0x08.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(num, dest);
 		}
 		string uuIdString = instance.UserUUID;
@@ -102,17 +102,17 @@
 		int serverKey = instance.ServerKey;
 		if (serverKey != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			// A negative Int32 is sign-extended into a 10-byte varint, so negative keys cost far
 			// more space than small positive ones.
 			global::ProtoBuf.ProtoWriter.WriteInt32(serverKey, dest);
 		}
-		global::SM_Share.Etc.GlobalConsts.AcccountLinkBenderType benderType = instance.BenderType;
+		global::GlobalConsts.AcccountLinkBenderType benderType = instance.BenderType;
 		// The None member is treated as "not set" and left out, so a reader sees None only through
 		// its default.
-		if (benderType != global::SM_Share.Etc.GlobalConsts.AcccountLinkBenderType.None)
+		if (benderType != global::GlobalConsts.AcccountLinkBenderType.NONE)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			// Sent as the enum's underlying integer. Renumbering the enum members changes what the
 			// other side decodes.
 			global::ProtoBuf.ProtoWriter.WriteInt32((int) benderType, dest);
@@ -192,7 +192,7 @@
 					}
 					// The integer is cast without a range check. A value with no named enum member
 					// is stored as it is.
-					instance.BenderType = (global::SM_Share.Etc.GlobalConsts.AcccountLinkBenderType) source.ReadInt32();
+					instance.BenderType = (global::GlobalConsts.AcccountLinkBenderType) source.ReadInt32();
 					break;
 				}
 				case 5:
@@ -266,7 +266,7 @@
 		long num = instance.UserKey;
 		if (num != 0L)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(num, dest);
 		}
 		string uuIdString = instance.UserUUID;
@@ -278,13 +278,13 @@
 		int serverKey = instance.ServerKey;
 		if (serverKey != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(serverKey, dest);
 		}
-		global::SM_Share.Etc.GlobalConsts.AcccountLinkBenderType benderType = instance.BenderType;
-		if (benderType != global::SM_Share.Etc.GlobalConsts.AcccountLinkBenderType.None)
+		global::GlobalConsts.AcccountLinkBenderType benderType = instance.BenderType;
+		if (benderType != global::GlobalConsts.AcccountLinkBenderType.NONE)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int) benderType, dest);
 		}
 	}
@@ -336,7 +336,7 @@
 						instance = new global::SM_Share.ClientServerPacket.ToServer.UnregistAccountWithLinkBenderRequest();
 						global::ProtoBuf.ProtoReader.NoteObject((object) instance, source);
 					}
-					instance.BenderType = (global::SM_Share.Etc.GlobalConsts.AcccountLinkBenderType) source.ReadInt32();
+					instance.BenderType = (global::GlobalConsts.AcccountLinkBenderType) source.ReadInt32();
 					break;
 				}
 				default:
@@ -367,7 +367,7 @@
 		long num = instance.UserKey;
 		if (num != 0L)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(num, dest);
 		}
 		string uuIdString = instance.UserUUID;
@@ -379,7 +379,7 @@
 		int serverKey = instance.ServerKey;
 		if (serverKey != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(serverKey, dest);
 		}
 		string couponSerial = instance.CouponSerial;
@@ -468,7 +468,7 @@
 		long num = instance.UserKey;
 		if (num != 0L)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(num, dest);
 		}
 		string uuIdString = instance.UserUUID;
@@ -480,7 +480,7 @@
 		int serverKey = instance.ServerKey;
 		if (serverKey != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(serverKey, dest);
 		}
 		int useItemId = instance.UseItemId;
@@ -488,25 +488,25 @@
 		// never sent.
 		if (useItemId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(useItemId, dest);
 		}
 		int useItemCount = instance.UseItemCount;
 		if (useItemCount != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(useItemCount, dest);
 		}
 		int acquireMoney = instance.AcquireMoney;
 		if (acquireMoney != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(acquireMoney, dest);
 		}
 		int acquireStar = instance.AcquireStar;
 		if (acquireStar != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(acquireStar, dest);
 		}
 		// Field 8 is numbered after the acquire fields even though it belongs with the use-item
@@ -514,7 +514,7 @@
 		int useItemCurrentCount = instance.UseItemCurrentCount;
 		if (useItemCurrentCount != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(useItemCurrentCount, dest);
 		}
 	}
@@ -637,7 +637,7 @@
 		long num = instance.UserKey;
 		if (num != 0L)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(num, dest);
 		}
 		string uuIdString = instance.UserUUID;
@@ -649,43 +649,43 @@
 		int serverKey = instance.ServerKey;
 		if (serverKey != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(serverKey, dest);
 		}
 		int exploreId = instance.ExploreId;
 		if (exploreId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(exploreId, dest);
 		}
 		int exploredCount = instance.ExploredCount;
 		if (exploredCount != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(exploredCount, dest);
 		}
 		int avataSlotNumber = instance.AvataSlotNumber;
 		if (avataSlotNumber != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(avataSlotNumber, dest);
 		}
 		int avataId = instance.AvataId;
 		if (avataId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(avataId, dest);
 		}
-		global::SM_Share.Etc.GlobalConsts.ItemTypes rewardItemType = instance.RewardItemType;
-		if (rewardItemType != SM_Share.Etc.GlobalConsts.ItemTypes.None)
+		global::GlobalConsts.ItemTypes rewardItemType = instance.RewardItemType;
+		if (rewardItemType != GlobalConsts.ItemTypes.NONE)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int) rewardItemType, dest);
 		}
 		int rewardItemId = instance.RewardItemId;
 		if (rewardItemId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(rewardItemId, dest);
 		}
 		int rewardItemCount = instance.RewardItemCount;
@@ -693,7 +693,7 @@
 		{
 			// Field numbers above 15 need a two-byte header. Field 10 still fits in one byte, as
 			// (10 << 3) | 0 = 0x50.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(rewardItemCount, dest);
 		}
 	}

@@ -425,7 +425,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         GlobalConsts.BadgeSlotNumber _BadgeSlotNumber__ = (GlobalConsts.BadgeSlotNumber)a.BadgeSlotNumber;
         // SLOT_NONE plays the role of the zero default here. It is omitted from the output, and
         // any other member is sent as its underlying int value.
-        if (_BadgeSlotNumber__ != GlobalConsts.BadgeSlotNumber.SLOT_NONE)
+        if (_BadgeSlotNumber__ != default(GlobalConsts.BadgeSlotNumber))
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt32((int)_BadgeSlotNumber__, b);

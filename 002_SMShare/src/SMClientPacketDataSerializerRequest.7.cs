@@ -129,7 +129,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         {
             // The header byte is (field << 3) | wire type. For field 1 as varint that is 0x08.
             // Example: UserKey 300 is sent as 08 AC 02.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(__valUserKey, dest);
         }
         string __valUserUUID = obj.UserUUID;
@@ -148,7 +148,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         // Values 1 to 127 take one byte after the header 0x18.
         if (__valServerKey != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valServerKey, dest);
         }
     }
@@ -240,7 +240,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         long __valUserKey = obj.UserKey;
         if (__valUserKey != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(__valUserKey, dest);
         }
         string __valUserUUID = obj.UserUUID;
@@ -255,7 +255,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         int __valServerKey = obj.ServerKey;
         if (__valServerKey != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valServerKey, dest);
         }
     }
@@ -345,7 +345,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         long __valUserKey = obj.UserKey;
         if (__valUserKey != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(__valUserKey, dest);
         }
         string __valUserUUID = obj.UserUUID;
@@ -360,7 +360,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         int __valServerKey = obj.ServerKey;
         if (__valServerKey != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valServerKey, dest);
         }
         int __valSearchCount = obj.SearchCount;
@@ -368,7 +368,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         // Example: SearchCount 20 is sent as 20 14 (header 0x20, value 0x14).
         if (__valSearchCount != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valSearchCount, dest);
         }
     }
@@ -475,7 +475,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         long __valUserKey = obj.UserKey;
         if (__valUserKey != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(__valUserKey, dest);
         }
         string __valUserUUID = obj.UserUUID;
@@ -490,7 +490,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         int __valServerKey = obj.ServerKey;
         if (__valServerKey != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valServerKey, dest);
         }
         int __valPageIndex = obj.PageIndex;
@@ -498,7 +498,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         // PageIndex 2 is sent as 20 02.
         if (__valPageIndex != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valPageIndex, dest);
         }
     }
@@ -604,7 +604,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         long __valUserKey = obj.UserKey;
         if (__valUserKey != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(__valUserKey, dest);
         }
         string __valUserUUID = obj.UserUUID;
@@ -619,7 +619,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         int __valServerKey = obj.ServerKey;
         if (__valServerKey != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valServerKey, dest);
         }
     }
@@ -709,7 +709,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         long __valUserKey = obj.UserKey;
         if (__valUserKey != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(__valUserKey, dest);
         }
         string __valUserUUID = obj.UserUUID;
@@ -724,7 +724,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         int __valServerKey = obj.ServerKey;
         if (__valServerKey != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valServerKey, dest);
         }
     }
@@ -813,7 +813,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         long __valUserKey = obj.UserKey;
         if (__valUserKey != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(__valUserKey, dest);
         }
         string __valUserUUID = obj.UserUUID;
@@ -828,14 +828,14 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         int __valServerKey = obj.ServerKey;
         if (__valServerKey != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valServerKey, dest);
         }
         int __valPageIndex = obj.PageIndex;
         // PageIndex 0 is omitted, like every other zero field.
         if (__valPageIndex != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valPageIndex, dest);
         }
         string __valFindUserNickName = obj.FindUserNickName;
@@ -969,7 +969,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         long __valUserKey = obj.UserKey;
         if (__valUserKey != default(long))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(__valUserKey, dest);
         }
         string __valUserUUID = obj.UserUUID;
@@ -985,7 +985,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         // ServerKey 0 is omitted. A negative value takes a 10-byte varint.
         if (__valServerKey != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(__valServerKey, dest);
         }
     }

@@ -20,7 +20,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         if (obj.UserKey != 0) {
             // Field numbers 1 to 15 are the wire contract. Renumbering a field makes a peer using
             // the old number put the value in another property or skip it.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant ,dest);
             // Varint encoding of a negative long sign-extends to ten bytes, so -1 costs ten bytes
             // while 1 costs one.
             ProtoBuf.ProtoWriter.WriteInt64(obj.UserKey, dest);
@@ -34,12 +34,12 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         }
 
         if (obj.ServerKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.ServerKey, dest);
         }
 
         if (obj.FlowerpotSlotId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant ,dest);
             // Written through the Int16 path under a Varint header, and the reader's case 4 uses
             // ReadInt16 to match.
             ProtoBuf.ProtoWriter.WriteInt16(obj.FlowerpotSlotId, dest);
@@ -48,44 +48,44 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         // An enum whose value is 0 is never written, so the reader keeps its current value for
         // that member.
         if (obj.CurrentPlantType != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant ,dest);
             // The enum goes out as its Int32 value, but the reader narrows it back with a checked
             // cast to short. Only values in -32768..32767 survive the round trip.
             ProtoBuf.ProtoWriter.WriteInt32((Int32)obj.CurrentPlantType, dest);
         }
 
         if (obj.CurrentSeedId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.CurrentSeedId, dest);
         }
 
         if (obj.CurrentMandrakeId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.CurrentMandrakeId, dest);
         }
 
         if (obj.CurrentTalkCollectionId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.CurrentTalkCollectionId, dest);
         }
 
         if (obj.PlantSeedId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.PlantSeedId, dest);
         }
 
         if (obj.PlantMandrakeId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.PlantMandrakeId, dest);
         }
 
         if (obj.PlantTalkCollectionId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.PlantTalkCollectionId, dest);
         }
 
         if (obj.PlantDisplayType != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, WireType.Variant ,dest);
             // Like FlowerpotSlotId, written as Int16, and case 12 reads it back with ReadInt16.
             ProtoBuf.ProtoWriter.WriteInt16(obj.PlantDisplayType, dest);
         }
@@ -99,12 +99,12 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         }
 
         if (obj.UseMoney != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(14, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(14, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.UseMoney, dest);
         }
 
         if (obj.CurrentMoney != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(15, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(15, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.CurrentMoney, dest);
         }
 
@@ -299,7 +299,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         if (obj.GetType() != typeof(SM_Share.ClientServerPacket.ToServer.RecvHelpExploreRewardRequest)) ThrowUnexpectedSubtype(typeof(SM_Share.ClientServerPacket.ToServer.RecvHelpExploreRewardRequest), obj.GetType());
 
         if (obj.UserKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt64(obj.UserKey, dest);
         }
 
@@ -309,12 +309,12 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         }
 
         if (obj.ServerKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.ServerKey, dest);
         }
 
         if (obj.TargetFriendUserKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant ,dest);
             // TargetFriendUserKey is a long like UserKey and is written as an Int64 varint. Case 4
             // of the reader reads it back with ReadInt64.
             ProtoBuf.ProtoWriter.WriteInt64(obj.TargetFriendUserKey, dest);
@@ -394,7 +394,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         if (obj.GetType() != typeof(SM_Share.ClientServerPacket.ToServer.RecvMailRequest)) ThrowUnexpectedSubtype(typeof(SM_Share.ClientServerPacket.ToServer.RecvMailRequest), obj.GetType());
 
         if (obj.UserKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt64(obj.UserKey, dest);
         }
 
@@ -404,34 +404,34 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         }
 
         if (obj.ServerKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.ServerKey, dest);
         }
 
         if (obj.RecvMailKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt64(obj.RecvMailKey, dest);
         }
 
         if (obj.RewardItemType != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant ,dest);
             // Handled like CurrentPlantType: written as Int32 and narrowed to short with a checked
             // cast on read, so values beyond the short range throw there.
             ProtoBuf.ProtoWriter.WriteInt32((Int32)obj.RewardItemType, dest);
         }
 
         if (obj.RewardItemId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.RewardItemId, dest);
         }
 
         if (obj.RewardItemCount != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.RewardItemCount, dest);
         }
 
         if (obj.DefaultAcquireMoney != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.DefaultAcquireMoney, dest);
         }
 
@@ -544,7 +544,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         if (obj.GetType() != typeof(SM_Share.ClientServerPacket.ToServer.RecvPresentFromFriendRequest)) ThrowUnexpectedSubtype(typeof(SM_Share.ClientServerPacket.ToServer.RecvPresentFromFriendRequest), obj.GetType());
 
         if (obj.UserKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt64(obj.UserKey, dest);
         }
 
@@ -554,17 +554,17 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         }
 
         if (obj.ServerKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.ServerKey, dest);
         }
 
         if (obj.TargetFriendUserKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt64(obj.TargetFriendUserKey, dest);
         }
 
         if (obj.RewardInventoryItemId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.RewardInventoryItemId, dest);
         }
 
@@ -651,7 +651,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         if (obj.GetType() != typeof(SM_Share.ClientServerPacket.ToServer.RemoveFriendRequest)) ThrowUnexpectedSubtype(typeof(SM_Share.ClientServerPacket.ToServer.RemoveFriendRequest), obj.GetType());
 
         if (obj.UserKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt64(obj.UserKey, dest);
         }
 
@@ -661,12 +661,12 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
         }
 
         if (obj.ServerKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt32(obj.ServerKey, dest);
         }
 
         if (obj.TargetFriendUserKey != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint ,dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant ,dest);
             ProtoBuf.ProtoWriter.WriteInt64(obj.TargetFriendUserKey, dest);
         }
 

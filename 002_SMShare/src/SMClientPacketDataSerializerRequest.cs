@@ -1,10 +1,6 @@
-using SM_Share.ClientServerPacket.File;
 using SM_Share.ClientServerPacket.ShareFormat;
 using SM_Share.ClientServerPacket.ToClient;
 using SM_Share.ClientServerPacket.ToServer;
-using SM_Share.SessionFlag.ToClient;
-using SM_Share.SessionFlag.ToServer;
-using SM_Share.StringGameTable;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
@@ -14,7 +10,6 @@ using ProtoBuf.Meta;
 
 public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 {
-	private static readonly Dictionary<Type, int> knownTypes;
 	private static void Write(SM_Share.ClientServerPacket.ToServer.CheckAccountLinkWithBenderRequest a, ProtoBuf.ProtoWriter b)
 	{
 		// Only the exact type is accepted and a subclass instance throws. Any fields a subclass
@@ -25,7 +20,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 			var value = (GlobalConsts.AcccountLinkBenderType)a.BenderType;
 			// Zero, the enum's default member, is not written at all. The reader cannot tell zero
 			// from absent, so it leaves the property at whatever the target object already holds.
-			if (value != default(GlobalConsts.AcccountLinkBenderType)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32((Int32)value, b); }
+			if (value != default(GlobalConsts.AcccountLinkBenderType)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32((Int32)value, b); }
 		}
 		{
 			string value = a.BenderId;
@@ -85,7 +80,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		ThrowUnexpectedSubtype(typeof(SM_Share.ClientServerPacket.ToServer.LoginAccountWithLinkBenderRequest), a.GetType());
 		{
 			var value = (GlobalConsts.AcccountLinkBenderType)a.BenderType;
-			if (value != default(GlobalConsts.AcccountLinkBenderType)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32((Int32)value, b); }
+			if (value != default(GlobalConsts.AcccountLinkBenderType)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32((Int32)value, b); }
 		}
 		{
 			string value = a.BenderId;
@@ -139,15 +134,15 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 			var value = (Int32)a.AvataId;
 			// A negative value is written as a ten-byte varint, because WriteInt32 sign-extends it
 			// to 64 bits.
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 		{
 			var value = (Int32)a.AvataIllustId;
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 		{
 			var value = (GlobalConsts.AcccountLinkBenderType)a.BenderType;
-			if (value != default(GlobalConsts.AcccountLinkBenderType)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32((Int32)value, b); }
+			if (value != default(GlobalConsts.AcccountLinkBenderType)) { ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32((Int32)value, b); }
 		}
 		{
 			string value = a.BenderId;
@@ -163,13 +158,13 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		}
 		{
 			var value = (Int32)a.AgreeTermVersion;
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 		{
 			var value = (Int32)a.LanguageCode;
 			// Field 10 still fits a one-byte header: (10 << 3) | 0 = 80. Headers stay one byte up
 			// to field 15.
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 	}
 
@@ -207,7 +202,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 			var value = (Int32)a.RandomValue;
 			// A zero RandomValue is not sent, so the receiver sees the same as if the field were
 			// absent.
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 	}
 
@@ -234,7 +229,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 			var value = (Int32)a.ShopVersion;
 			// Example: ShopVersion 300 writes the header 0x08 (field 1, varint) followed by 0xAC
 			// 0x02.
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 	}
 
@@ -259,15 +254,15 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		ThrowUnexpectedSubtype(typeof(SM_Share.ClientServerPacket.ToServer.GetMarketProductListRequest), a.GetType());
 		{
 			var value = (GlobalConsts.MarketTypes)a.MarketType;
-			if (value != default(GlobalConsts.MarketTypes)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32((Int32)value, b); }
+			if (value != default(GlobalConsts.MarketTypes)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32((Int32)value, b); }
 		}
 		{
 			var value = (Int32)a.ShopVersion;
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 		{
 			var value = (Int32)a.MarketVersion;
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 	}
 
@@ -323,7 +318,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 			// UserKey is written as a 64-bit varint, and zero is skipped the same way as the
 			// 32-bit fields.
 			var value = (Int64)a.UserKey;
-			if (value != default(Int64)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt64(value, b); }
+			if (value != default(Int64)) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt64(value, b); }
 		}
 		{
 			string value = a.UserUUID;
@@ -331,7 +326,7 @@ public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 		}
 		{
 			var value = (Int32)a.ServerKey;
-			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
+			if (value != default(Int32)) { ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b); ProtoBuf.ProtoWriter.WriteInt32(value, b); }
 		}
 	}
 

@@ -88,7 +88,7 @@ val = __value.UserKey;
 // Zero is never written, so on reading UserKey keeps whatever the target instance already holds.
 // UserKey = 5 with every other field at its default encodes as two bytes: 0x08 (field 1, varint)
 // then 0x05.
-if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt64(val, writer); }
 #endregion
 
@@ -107,7 +107,7 @@ global::System.Int32 val2;
 val2 = __value.ServerKey;
 // A negative Int32 is sent as a sign-extended 64-bit varint, so ServerKey = -1 takes ten bytes
 // after the header while 1 takes one.
-if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val2, writer); }
 #endregion
 }
@@ -155,7 +155,7 @@ reader.SkipField(); break;}
 if(__value.GetType() != typeof(global::SM_Share.ClientServerPacket.ToServer.GetTownDataRequest)){ ThrowUnexpectedSubtype(typeof(global::SM_Share.ClientServerPacket.ToServer.GetTownDataRequest), __value.GetType()); }
 global::System.Int64 val;
 val = __value.UserKey;
-if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt64(val, writer); }
 #endregion
 
@@ -170,7 +170,7 @@ if (_UserUUID != null) {
 	#region Write Int32 ServerKey
 global::System.Int32 val2;
 val2 = __value.ServerKey;
-if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val2, writer); }
 #endregion
 
@@ -178,7 +178,7 @@ ProtoWriter.WriteInt32(val2, writer); }
 global::System.Int64 val3;
 val3 = __value.TargetUserKey;
 // TargetUserKey of 0 is not sent, so the reader cannot tell an explicit 0 from an absent field.
-if(val3 != 0) { ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+if(val3 != 0) { ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt64(val3, writer); }
 #endregion
 }
@@ -218,7 +218,7 @@ reader.SkipField(); break;}
 if(__value.GetType() != typeof(global::SM_Share.ClientServerPacket.ToServer.GetTreasureHuntSlotListRequest)){ ThrowUnexpectedSubtype(typeof(global::SM_Share.ClientServerPacket.ToServer.GetTreasureHuntSlotListRequest), __value.GetType()); }
 global::System.Int64 val;
 val = __value.UserKey;
-if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt64(val, writer); }
 #endregion
 
@@ -233,7 +233,7 @@ if (_UserUUID != null) {
 	#region Write Int32 ServerKey
 global::System.Int32 val2;
 val2 = __value.ServerKey;
-if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val2, writer); }
 #endregion
 }
@@ -273,7 +273,7 @@ reader.SkipField(); break;}
 if(__value.GetType() != typeof(global::SM_Share.ClientServerPacket.ToServer.GetUnityAdsRewardStateRequest)){ ThrowUnexpectedSubtype(typeof(global::SM_Share.ClientServerPacket.ToServer.GetUnityAdsRewardStateRequest), __value.GetType()); }
 global::System.Int64 val;
 val = __value.UserKey;
-if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt64(val, writer); }
 #endregion
 
@@ -288,7 +288,7 @@ if (_UserUUID != null) {
 	#region Write Int32 ServerKey
 global::System.Int32 val2;
 val2 = __value.ServerKey;
-if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val2, writer); }
 #endregion
 }
@@ -402,7 +402,7 @@ reader.SkipField(); break;}
 if(__value.GetType() != typeof(global::SM_Share.ClientServerPacket.ToServer.HarvestAndPlantRequest)){ ThrowUnexpectedSubtype(typeof(global::SM_Share.ClientServerPacket.ToServer.HarvestAndPlantRequest), __value.GetType()); }
 global::System.Int64 val;
 val = __value.UserKey;
-if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+if(val != 0) { ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt64(val, writer); }
 #endregion
 
@@ -417,7 +417,7 @@ if (_UserUUID != null) {
 	#region Write Int32 ServerKey
 global::System.Int32 val2;
 val2 = __value.ServerKey;
-if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+if(val2 != 0) { ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val2, writer); }
 #endregion
 
@@ -425,7 +425,7 @@ ProtoWriter.WriteInt32(val2, writer); }
 global::System.Int16 val3;
 val3 = __value.FlowerpotSlotId;
 // A FlowerpotSlotId of 0 is not sent, so on the wire slot 0 looks the same as an absent field.
-if(val3 != 0) { ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+if(val3 != 0) { ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt16(val3, writer); }
 #endregion
 
@@ -434,49 +434,49 @@ global::GlobalConsts.PlantTypes val5;
 val5 = __value.CurrentPlantType;
 // The enum member with value 0 counts as a default and is not sent, leaving CurrentPlantType on
 // the reading side as the instance already had it.
-if(val5 != default(global::GlobalConsts.PlantTypes)) { ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+if(val5 != default(global::GlobalConsts.PlantTypes)) { ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32((int)val5, writer); }
 #endregion
 
 	#region Write Int32 CurrentSeedId
 global::System.Int32 val6;
 val6 = __value.CurrentSeedId;
-if(val6 != 0) { ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+if(val6 != 0) { ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val6, writer); }
 #endregion
 
 	#region Write Int32 CurrentMandrakeId
 global::System.Int32 val7;
 val7 = __value.CurrentMandrakeId;
-if(val7 != 0) { ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+if(val7 != 0) { ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val7, writer); }
 #endregion
 
 	#region Write Int32 CurrentTalkCollectionId
 global::System.Int32 val8;
 val8 = __value.CurrentTalkCollectionId;
-if(val8 != 0) { ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+if(val8 != 0) { ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val8, writer); }
 #endregion
 
 	#region Write Int32 PlantMandrakeId
 global::System.Int32 val9;
 val9 = __value.PlantMandrakeId;
-if(val9 != 0) { ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+if(val9 != 0) { ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val9, writer); }
 #endregion
 
 	#region Write Int32 PlantTalkCollectionId
 global::System.Int32 val10;
 val10 = __value.PlantTalkCollectionId;
-if(val10 != 0) { ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+if(val10 != 0) { ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val10, writer); }
 #endregion
 
 	#region Write Int16 PlantDisplayType
 global::System.Int16 val11;
 val11 = __value.PlantDisplayType;
-if(val11 != 0) { ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+if(val11 != 0) { ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt16(val11, writer); }
 #endregion
 
@@ -495,21 +495,21 @@ if(val12 != default(System.TimeSpan)) {
 	#region Write Int32 HarvestRewardMoney
 global::System.Int32 val13;
 val13 = __value.HarvestRewardMoney;
-if(val13 != 0) { ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+if(val13 != 0) { ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val13, writer); }
 #endregion
 
 	#region Write Int32 HarvestRewardExp
 global::System.Int32 val14;
 val14 = __value.HarvestRewardExp;
-if(val14 != 0) { ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+if(val14 != 0) { ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val14, writer); }
 #endregion
 
 	#region Write Int32 HarvestRewardInventoryItemId
 global::System.Int32 val15;
 val15 = __value.HarvestRewardInventoryItemId;
-if(val15 != 0) { ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+if(val15 != 0) { ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val15, writer); }
 #endregion
 
@@ -517,14 +517,14 @@ ProtoWriter.WriteInt32(val15, writer); }
 global::System.Int32 val16;
 val16 = __value.HarvestRewardInventoryItemCount;
 // Field 16 as a varint is the first tag of two bytes, 0x80 0x01.
-if(val16 != 0) { ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, writer);
+if(val16 != 0) { ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val16, writer); }
 #endregion
 
 	#region Write Int32 HarvestUseStar
 global::System.Int32 val17;
 val17 = __value.HarvestUseStar;
-if(val17 != 0) { ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, writer);
+if(val17 != 0) { ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
 ProtoWriter.WriteInt32(val17, writer); }
 #endregion
 

@@ -108,7 +108,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         // written as a varint takes ten bytes.
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(resultNumber, dest);
         }
         // TotalCount, CurrentPage and CountPerPage follow the same rule. For example, with
@@ -116,19 +116,19 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         int totalCount = value.TotalCount;
         if (totalCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(totalCount, dest);
         }
         int currentPage = value.CurrentPage;
         if (currentPage != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(currentPage, dest);
         }
         int countPerPage = value.CountPerPage;
         if (countPerPage != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(countPerPage, dest);
         }
         List<ClientServerPacket.ShareFormat.OpenUserPublicData> userList = value.UserList;
@@ -259,7 +259,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         int resultNumber = value.ResultNumber;
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(resultNumber, dest);
         }
         // A null or empty record table writes nothing for field 2.
@@ -356,7 +356,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         int resultNumber = value.ResultNumber;
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(resultNumber, dest);
         }
         bool isUnlimitedType = value.IsUnlimitedType;
@@ -364,19 +364,19 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         // its prior flag.
         if (isUnlimitedType)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(isUnlimitedType, dest);
         }
         int exploreId = value.ExploreId;
         if (exploreId != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(exploreId, dest);
         }
         int rewardVersion = value.RewardVersion;
         if (rewardVersion != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(rewardVersion, dest);
         }
         // TimeSpan.Zero is omitted. BclHelpers encodes a TimeSpan as a nested message, so the
@@ -390,7 +390,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         int explredCount = value.ExplredCount;
         if (explredCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(explredCount, dest);
         }
         // Same omit-on-zero rule as field 5.
@@ -601,25 +601,25 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         int resultNumber = value.ResultNumber;
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(resultNumber, dest);
         }
         int totalCount = value.TotalCount;
         if (totalCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(totalCount, dest);
         }
         int currentPage = value.CurrentPage;
         if (currentPage != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(currentPage, dest);
         }
         int countPerPage = value.CountPerPage;
         if (countPerPage != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(countPerPage, dest);
         }
         List<ClientServerPacket.ShareFormat.OpenUserPublicData> userList = value.UserList;

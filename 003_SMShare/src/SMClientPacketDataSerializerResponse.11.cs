@@ -70,7 +70,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
 				do {
 					List<OpenUserPublicData> list3 = list;
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					OpenUserPublicData item = Read(null, b);
+					OpenUserPublicData item = Read((OpenUserPublicData)null, b);
 					ProtoReader.EndSubItem(token, b);
 					list3.Add(item);
 				}
@@ -256,7 +256,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
 				do {
 					List<BitGroupListRow> list3 = list;
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					BitGroupListRow item = Read(null, b);
+					BitGroupListRow item = Read((BitGroupListRow)null, b);
 					ProtoReader.EndSubItem(token, b);
 					list3.Add(item);
 				}
@@ -367,7 +367,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
 				do {
 					List<TownAvataData> list3 = list;
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
-					TownAvataData item = Read(null, b);
+					TownAvataData item = Read((TownAvataData)null, b);
 					ProtoReader.EndSubItem(token2, b);
 					list3.Add(item);
 				}
@@ -446,7 +446,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
 				do {
 					List<TreasureHuntSlot> list3 = list;
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					TreasureHuntSlot item = Read(null, b);
+					TreasureHuntSlot item = Read((TreasureHuntSlot)null, b);
 					ProtoReader.EndSubItem(token, b);
 					list3.Add(item);
 				}

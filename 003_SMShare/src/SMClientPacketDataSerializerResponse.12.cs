@@ -20,7 +20,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
       // Field numbers are the wire contract shared with the reader. The header byte is (field <<
       // 3) | wire type, here (1 << 3) | 0 = 0x08. Changing a number breaks any peer that still
       // uses the old one.
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
       // Values go out as int32 varints: 300 takes two bytes (0xAC 0x02), but any negative value is
       // sign-extended to ten bytes.
       global::ProtoBuf.ProtoWriter.WriteInt32(num1, b);
@@ -41,50 +41,50 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
     int num2 = a.HarvestMandrakeId;
     if (num2 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
     }
     int num3 = a.HarvestTalkCollectionId;
     if (num3 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
     }
     // False is left out like zero, so the reader cannot tell false from an absent field 5.
     bool flag = a.IsEnabledHarvestTalkCollection;
     if (flag)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteBoolean(flag, b);
     }
     int num4 = a.AcquireMoney;
     if (num4 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num4, b);
     }
     int num5 = a.AcquireExp;
     if (num5 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num5, b);
     }
     int num6 = a.AcquireInventoryItemId;
     if (num6 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num6, b);
     }
     int num7 = a.AcquireInventoryItemCount;
     if (num7 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num7, b);
     }
     int num8 = a.UseStar;
     if (num8 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num8, b);
     }
     global::SM_Share.ClientServerPacket.ShareFormat.AchievementAmountStatus achievementAmountStatus = a.HarvestAchievementState;
@@ -229,38 +229,38 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
     int num1 = a.ResultNumber;
     if (num1 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num1, b);
     }
     int num2 = a.MandrakeId;
     if (num2 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
     }
     int num3 = a.UseMoney;
     if (num3 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
     }
     int num4 = a.UseStar;
     if (num4 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num4, b);
     }
     int num5 = a.MandrakeIncreaseCount;
     if (num5 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num5, b);
     }
     int num6 = a.LimitSystemCount;
     // Returning early is correct only while LimitSystemCount stays the last field written.
     if (num6 == 0)
       return;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
     global::ProtoBuf.ProtoWriter.WriteInt32(num6, b);
   }
 
@@ -337,32 +337,32 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
     int num1 = a.ResultNumber;
     if (num1 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num1, b);
     }
     int num2 = a.MandrakeId;
     if (num2 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
     }
     int num3 = a.UseInventoryItemId;
     if (num3 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
     }
     int num4 = a.UseInventoryItemCount;
     if (num4 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num4, b);
     }
     int num5 = a.MandrakeIncreaseCount;
     // Returning early is correct only while MandrakeIncreaseCount stays the last field.
     if (num5 == 0)
       return;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
     global::ProtoBuf.ProtoWriter.WriteInt32(num5, b);
   }
 
@@ -433,13 +433,13 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
     int num1 = a.ResultNumber;
     if (num1 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num1, b);
     }
     int num2 = a.ExploreId;
     if (num2 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
     }
     bool flag = a.IsComplete;
@@ -447,7 +447,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
     // IsComplete.
     if (!flag)
       return;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
     global::ProtoBuf.ProtoWriter.WriteBoolean(flag, b);
   }
 
@@ -506,32 +506,32 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
     int num1 = a.ResultNumber;
     if (num1 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num1, b);
     }
     int num2 = a.LevelResult;
     if (num2 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
     }
     int num3 = a.ExpResult;
     if (num3 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
     }
     int num4 = a.DecreaseExp;
     if (num4 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num4, b);
     }
     int num5 = a.MaxFriendCount;
     // Returning early is correct only while MaxFriendCount stays the last field.
     if (num5 == 0)
       return;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
     global::ProtoBuf.ProtoWriter.WriteInt32(num5, b);
   }
 
@@ -603,7 +603,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
     int num1 = a.ResultNumber;
     if (num1 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num1, b);
     }
     global::ProtoBuf.SubItemToken token;
@@ -620,7 +620,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : global::Proto
     int num2 = a.UseMoney;
     if (num2 != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
     }
     global::SM_Share.ClientServerPacket.ShareFormat.AchievementAmountStatus achievementAmountStatus = a.PlantByMeteorAchievementState;

@@ -645,7 +645,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 						SubItemToken token = ProtoReader.StartSubItem(reader);
 						// Each element is read from null, so every row becomes a new instance
 						// rather than merging into an earlier one.
-						SM_Share.ClientServerPacket.ShareFormat.BitGroupListRow item = Read(null, reader);
+						SM_Share.ClientServerPacket.ShareFormat.BitGroupListRow item = Read((SM_Share.ClientServerPacket.ShareFormat.BitGroupListRow)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					}

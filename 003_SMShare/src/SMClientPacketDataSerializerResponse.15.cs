@@ -62,7 +62,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 						// Passing null makes each element a fresh AchievementStatus. StartSubItem
 						// and EndSubItem bound its bytes, so the element's own read loop stops at
 						// its end.
-						AchievementStatus item = Read(null, reader);
+						AchievementStatus item = Read((AchievementStatus)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list.Add(item);
 					}
@@ -109,18 +109,18 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(AcquireAchievementDailyRewardResponse), response.GetType());
 		}
 		int resultNumber = response.ResultNumber;
-		// A field equal to its default (0, Play, Invalid) is not written, and the reader leaves an
+		// A field equal to its default (0 or NONE) is not written, and the reader leaves an
 		// absent field untouched. These skipped values must match what a new instance holds, or
 		// the value read back differs from the one written.
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		GlobalConsts.AcheivementTypes achievementType = response.AchievementType;
-		if (achievementType != GlobalConsts.AcheivementTypes.Play)
+		if (achievementType != GlobalConsts.AcheivementTypes.NONE)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			// The enum goes out as a 32-bit varint, so a negative value takes ten bytes on the
 			// wire.
 			ProtoWriter.WriteInt32((int)achievementType, writer);
@@ -128,7 +128,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		long dailyCountRewardSavePoint = response.DailyCountRewardSavePoint;
 		if (dailyCountRewardSavePoint != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			// Field 3 is the only 64-bit value here. Write and Read must both change if its number
 			// or width changes.
 			ProtoWriter.WriteInt64(dailyCountRewardSavePoint, writer);
@@ -136,25 +136,25 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int achievementConditionCount = response.AchievementConditionCount;
 		if (achievementConditionCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(achievementConditionCount, writer);
 		}
 		GlobalConsts.ItemTypes rewardItemType = response.RewardItemType;
-		if (rewardItemType != GlobalConsts.ItemTypes.Invalid)
+		if (rewardItemType != GlobalConsts.ItemTypes.NONE)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32((int)rewardItemType, writer);
 		}
 		int rewardItemId = response.RewardItemId;
 		if (rewardItemId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rewardItemId, writer);
 		}
 		int rewardItemCount = response.RewardItemCount;
 		if (rewardItemCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rewardItemCount, writer);
 		}
 	}
@@ -275,62 +275,62 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = response.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		bool isNominatable = response.IsNominatable;
 		// Only true is written. false is omitted and reads back as whatever a new instance holds.
 		if (isNominatable)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(isNominatable, writer);
 		}
 		int nominatedCount = response.NominatedCount;
 		if (nominatedCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(nominatedCount, writer);
 		}
 		int maxNominatedCount = response.MaxNominatedCount;
 		if (maxNominatedCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(maxNominatedCount, writer);
 		}
 		GlobalConsts.ItemTypes nomiateOwnerRewardItemType = response.NomiateOwnerRewardItemType;
-		if (nomiateOwnerRewardItemType != GlobalConsts.ItemTypes.Invalid)
+		if (nomiateOwnerRewardItemType != GlobalConsts.ItemTypes.NONE)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32((int)nomiateOwnerRewardItemType, writer);
 		}
 		int nomiateOwnerRewardItemId = response.NomiateOwnerRewardItemId;
 		if (nomiateOwnerRewardItemId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(nomiateOwnerRewardItemId, writer);
 		}
 		int nomiateOwnerRewardItemCount = response.NomiateOwnerRewardItemCount;
 		if (nomiateOwnerRewardItemCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(nomiateOwnerRewardItemCount, writer);
 		}
 		GlobalConsts.ItemTypes nomiatedTargetRewardItemType = response.NomiatedTargetRewardItemType;
-		if (nomiatedTargetRewardItemType != GlobalConsts.ItemTypes.Invalid)
+		if (nomiatedTargetRewardItemType != GlobalConsts.ItemTypes.NONE)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt32((int)nomiatedTargetRewardItemType, writer);
 		}
 		int nomiatedTargetRewardItemId = response.NomiatedTargetRewardItemId;
 		if (nomiatedTargetRewardItemId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(nomiatedTargetRewardItemId, writer);
 		}
 		int nomiatedTargetRewardItemCount = response.NomiatedTargetRewardItemCount;
 		if (nomiatedTargetRewardItemCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(nomiatedTargetRewardItemCount, writer);
 		}
 	}
@@ -507,7 +507,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = response.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 	}
@@ -560,13 +560,13 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = response.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		short townAvataSlot = response.TownAvataSlot;
 		if (townAvataSlot != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			// Field 2 is written with WriteInt16 and read with ReadInt16, so both sides must
 			// change together.
 			ProtoWriter.WriteInt16(townAvataSlot, writer);
@@ -574,13 +574,13 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int useMoney = response.UseMoney;
 		if (useMoney != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(useMoney, writer);
 		}
 		int useStar = response.UseStar;
 		if (useStar != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(useStar, writer);
 		}
 	}
@@ -673,7 +673,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = response.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		List<BitGroupListRow> illustRewardRecordList = response.IllustRewardRecordList;
@@ -729,7 +729,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 					do
 					{
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						BitGroupListRow item = Read(null, reader);
+						BitGroupListRow item = Read((BitGroupListRow)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list.Add(item);
 					}
@@ -774,31 +774,31 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = response.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		int illustId = response.IllustId;
 		if (illustId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(illustId, writer);
 		}
 		GlobalConsts.ItemTypes rewardItemType = response.RewardItemType;
-		if (rewardItemType != GlobalConsts.ItemTypes.Invalid)
+		if (rewardItemType != GlobalConsts.ItemTypes.NONE)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32((int)rewardItemType, writer);
 		}
 		int rewardItemId = response.RewardItemId;
 		if (rewardItemId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rewardItemId, writer);
 		}
 		int rewardItemCount = response.RewardItemCount;
 		if (rewardItemCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rewardItemCount, writer);
 		}
 	}

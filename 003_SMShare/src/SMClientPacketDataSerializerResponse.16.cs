@@ -110,7 +110,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		// ResultNumber therefore survives a zero sent from the writer.
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(resultNumber, dest);
 		}
 		List<TownObjectSlot> townObjectSlotList = message.TownObjectSlotList;
@@ -183,7 +183,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					// Each list entry is read into a new TownObjectSlot by passing null, so
 					// entries never share state.
-					TownObjectSlot item = Read(null, source);
+					TownObjectSlot item = Read((TownObjectSlot)null, source);
 					ProtoReader.EndSubItem(token, source);
 					list.Add(item);
 				}
@@ -222,7 +222,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = message.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(resultNumber, dest);
 		}
 		// The sub-message is written only when present. An absent slot leaves ChangeTownObjectSlot
@@ -239,7 +239,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int acquireInventoryItemId = message.AcquireInventoryItemId;
 		if (acquireInventoryItemId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(acquireInventoryItemId, dest);
 		}
 	}
@@ -318,7 +318,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = message.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(resultNumber, dest);
 		}
 		List<TownObjectSlot> moveObjectSlotList = message.MoveObjectSlotList;
@@ -379,7 +379,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 				{
 					List<TownObjectSlot> list = result;
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					TownObjectSlot item = Read(null, source);
+					TownObjectSlot item = Read((TownObjectSlot)null, source);
 					ProtoReader.EndSubItem(token, source);
 					list.Add(item);
 				}
@@ -416,7 +416,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = message.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(resultNumber, dest);
 		}
 		// Each BitGroupListRow is written as its own length-delimited field 2. An empty or null
@@ -477,7 +477,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 				{
 					List<BitGroupListRow> list = result;
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					BitGroupListRow item = Read(null, source);
+					BitGroupListRow item = Read((BitGroupListRow)null, source);
 					ProtoReader.EndSubItem(token, source);
 					list.Add(item);
 				}
@@ -514,13 +514,13 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = message.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(resultNumber, dest);
 		}
 		int seedId = message.SeedId;
 		if (seedId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(seedId, dest);
 		}
 		// UseMoney and UseStar are each omitted when zero. A purchase costing only one of them
@@ -528,13 +528,13 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int useMoney = message.UseMoney;
 		if (useMoney != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(useMoney, dest);
 		}
 		int useStar = message.UseStar;
 		if (useStar != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(useStar, dest);
 		}
 	}
@@ -615,7 +615,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = message.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(resultNumber, dest);
 		}
 		// A null Flowerpot writes no field 2, so the reader keeps whatever Flowerpot it already
@@ -631,7 +631,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int seedId = message.SeedId;
 		if (seedId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(seedId, dest);
 		}
 	}
@@ -709,7 +709,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = message.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(resultNumber, dest);
 		}
 		// Each LoginRewardInfo is its own length-delimited field 2. A null or empty list writes

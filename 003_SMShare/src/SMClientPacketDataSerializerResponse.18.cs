@@ -446,7 +446,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 			ProtoWriter.WriteInt32(eventKey, protoWriter);
 		}
 		GlobalConsts.EventTypes eventType = instance.EventType;
-		if (eventType != GlobalConsts.EventTypes.NONE)
+		if (eventType != GlobalConsts.EventTypes.None)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
 			ProtoWriter.WriteInt32((int)eventType, protoWriter);
@@ -488,7 +488,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 			ProtoWriter.WriteInt32(loginAccuEventId, protoWriter);
 		}
 		GlobalConsts.EventLimitType limitType = instance.LimitType;
-		if (limitType != GlobalConsts.EventLimitType.NONE)
+		if (limitType != GlobalConsts.EventLimitType.None)
 		{
 			ProtoWriter.WriteFieldHeader(9, WireType.Variant, protoWriter);
 			ProtoWriter.WriteInt32((int)limitType, protoWriter);

@@ -231,7 +231,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         // starting value, so 0 survives the round trip only if that starting value is 0.
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(resultNumber, writer);
             return;
         }
@@ -281,7 +281,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         var resultNumber = obj.ResultNumber;
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(resultNumber, writer);
             return;
         }
@@ -332,7 +332,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         var resultNumber = obj.ResultNumber;
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(resultNumber, writer);
         }
         var rewardItemList = obj.RewardItemList;
@@ -444,31 +444,31 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         int resultNumber = obj.ResultNumber;
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(resultNumber, writer);
         }
         int useItemId = obj.UseItemId;
         if (useItemId != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(useItemId, writer);
         }
         int useItemCount = obj.UseItemCount;
         if (useItemCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(useItemCount, writer);
         }
         int acquireMoney = obj.AcquireMoney;
         if (acquireMoney != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(acquireMoney, writer);
         }
         int acquireStar = obj.AcquireStar;
         if (acquireStar != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(acquireStar, writer);
         }
     }
@@ -565,31 +565,31 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         int resultNumber = obj.ResultNumber;
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(resultNumber, writer);
         }
         int exploreId = obj.ExploreId;
         if (exploreId != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(exploreId, writer);
         }
         int exploredCount = obj.ExploredCount;
         if (exploredCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(exploredCount, writer);
         }
         int avataSlotNumber = obj.AvataSlotNumber;
         if (avataSlotNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(avataSlotNumber, writer);
         }
         int avataId = obj.AvataId;
         if (avataId != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(avataId, writer);
         }
         // The enum goes out as its int value. The reader narrows it back through a checked short
@@ -597,20 +597,20 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         var rewardItemType = (int) obj.RewardItemType;
         if (rewardItemType != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rewardItemType, writer);
         }
         int rewardItemId = obj.RewardItemId;
         if (rewardItemId != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rewardItemId, writer);
         }
         int rewardItemCount = obj.RewardItemCount;
         if (rewardItemCount == 0)
             return;
         // Field 8's header is (8 << 3) | 0 = 0x40, followed by the varint count.
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(rewardItemCount, writer);
     }
 
@@ -739,31 +739,31 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
         int resultNumber = obj.ResultNumber;
         if (resultNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(resultNumber, writer);
         }
         int illustId = obj.IllustId;
         if (illustId != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(illustId, writer);
         }
         int illustAcquireCount = obj.IllustAcquireCount;
         if (illustAcquireCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(illustAcquireCount, writer);
         }
         int useStar = obj.UseStar;
         if (useStar != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(useStar, writer);
         }
         int useMoney = obj.UseMoney;
         if (useMoney == 0)
             return;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(useMoney, writer);
     }
 }

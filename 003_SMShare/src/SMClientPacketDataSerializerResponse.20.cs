@@ -111,7 +111,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         int num = instance.TownForegroundId;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
         else
@@ -120,7 +120,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         int num2 = instance.TownBackgroundId;
         if (num2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
         }
         else
@@ -129,7 +129,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         int num3 = instance.TownTileId;
         if (num3 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         }
         else
@@ -199,7 +199,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         short num = instance.SlotIndex;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt16(num, dest);
         }
         else
@@ -208,7 +208,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         GlobalConsts.MandrakeTypes num2 = instance.MandrakeType;
         if (num2 != default(GlobalConsts.MandrakeTypes))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((int)num2, dest);
         }
         else
@@ -217,7 +217,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         int num3 = instance.MandrakeId;
         if (num3 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         }
         else
@@ -235,7 +235,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         bool flag = instance.IsComplete;
         if (flag)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
         }
     }
@@ -319,7 +319,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         int num = instance.AchievementTypeNumber;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
         else
@@ -328,7 +328,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         long num2 = instance.DailyCount;
         if (num2 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(num2, dest);
         }
         else
@@ -337,7 +337,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         long num3 = instance.TotalCount;
         if (num3 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(num3, dest);
         }
         else
@@ -358,7 +358,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         long num4 = instance.DailyCountRewardSavePoint;
         if (num4 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(num4, dest);
         }
         else
@@ -367,7 +367,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         long num5 = instance.TotalCountRewardSavePoint;
         if (num5 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(num5, dest);
         }
         else
@@ -464,7 +464,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
 
     private static void Write(GlobalConsts.AcheivementTypes instance, ProtoBuf.ProtoWriter dest)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32((int)instance, dest);
     }
 
@@ -480,9 +480,9 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         if (slot.GetType() != typeof(SM_Share.ClientServerPacket.ShareFormat.TownObjectSlot))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SM_Share.ClientServerPacket.ShareFormat.TownObjectSlot), slot.GetType());
         GlobalConsts.TownObjectSlotTypes num = slot.TownObjectSlotType;
-        if (num != GlobalConsts.TownObjectSlotTypes.None)
+        if (num != GlobalConsts.TownObjectSlotTypes.NONE)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32((int)num, writer);
         }
         else
@@ -491,7 +491,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         short num2 = slot.SlotId;
         if (num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt16(num2, writer);
         }
         else
@@ -500,7 +500,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         int num3 = slot.ObjectId;
         if (num3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(num3, writer);
         }
         else
@@ -600,7 +600,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
 
     private static void Write(GlobalConsts.CurrencyTypes instance, ProtoBuf.ProtoWriter dest)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32((int)instance, dest);
     }
 
@@ -611,7 +611,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
 
     private static void Write(GlobalConsts.PlantTypes instance, ProtoBuf.ProtoWriter dest)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32((int)instance, dest);
     }
 
@@ -629,7 +629,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         long num = row.RowKey;
         if (num != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt64(num, writer);
         }
         else
@@ -638,7 +638,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
         ushort num2 = row.SlotGroupIndex;
         if (num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt16(num2, writer);
         }
         else
@@ -653,7 +653,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
                 while (enumerator.MoveNext())
                 {
                     int slot = enumerator.Current;
-                    ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                     ProtoWriter.WriteInt32(slot, writer);
                 }
             }
@@ -718,7 +718,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
                         else
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 list.Add(source.ReadInt32());
                             }
@@ -745,7 +745,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
 
     private static void Write(GlobalConsts.AcccountLinkBenderType instance, ProtoBuf.ProtoWriter dest)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32((int)instance, dest);
     }
 
@@ -756,7 +756,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
 
     private static void Write(GlobalConsts.EventTypes instance, ProtoBuf.ProtoWriter dest)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32((int)instance, dest);
     }
 
@@ -767,7 +767,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
 
     private static void Write(GlobalConsts.EventLimitType instance, ProtoBuf.ProtoWriter dest)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32((int)instance, dest);
     }
 

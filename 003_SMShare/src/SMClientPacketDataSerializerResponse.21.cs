@@ -34,7 +34,7 @@ public sealed partial class SMClientPacketDataSerializerResponse: TypeModel
     /// record whether it was local or UTC. Client and server must agree on this, or the same field
     /// is laid out differently on each side.
     /// </summary>
-    protected internal override bool SerializeDateTimeKind()
+    protected override bool SerializeDateTimeKind()
     {
         return false;
     }
@@ -48,7 +48,7 @@ public sealed partial class SMClientPacketDataSerializerResponse: TypeModel
     {
         // Field 1 with the varint wire type gives the tag (1 << 3) | 0 = 0x08. A value of 3 is
         // written as 0x08 0x03. A value of 150 needs two payload bytes: 0x08 0x96 0x01.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // A negative value is sign-extended to 64 bits before varint encoding, so it always takes
         // ten bytes after the tag. Values 0 to 127 take one byte.
         ProtoWriter.WriteInt32((int) value, writer);
@@ -68,7 +68,7 @@ public sealed partial class SMClientPacketDataSerializerResponse: TypeModel
     /// </summary>
     private static void Write(GlobalConsts.RewardRecordType value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int) value, writer);
     }
 
@@ -87,7 +87,7 @@ public sealed partial class SMClientPacketDataSerializerResponse: TypeModel
     /// </summary>
     private static void Write(GlobalConsts.MandrakeTypes value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int) value, writer);
     }
 
@@ -106,7 +106,7 @@ public sealed partial class SMClientPacketDataSerializerResponse: TypeModel
     /// </summary>
     private static void Write(GlobalConsts.TownObjectSlotTypes value, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int) value, writer);
     }
 
@@ -119,7 +119,7 @@ public sealed partial class SMClientPacketDataSerializerResponse: TypeModel
     }
 
     // ReSharper disable once CognitiveComplexity
-    protected internal override void Serialize(int key, object value, ProtoWriter writer)
+    protected override void Serialize(int key, object value, ProtoWriter writer)
     {
         // The key comes from GetKeyImpl, so value must be an instance of the type recorded for
         // that key. A key with no case, including -1, writes nothing and raises no error. A null

@@ -6,7 +6,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : ProtoBuf.Meta
     /// with 42 would parse a GetAccountLinkListResponse body as UserGameDataResponse, and a
     /// non-null value of the other type would fail its cast with InvalidCastException.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
         // Keys run from 0 to 152 with no gaps. Keys 0 to 116 are the ...Response types; keys from
         // 117 on are shared data, nested and enum types.
         switch (key) {

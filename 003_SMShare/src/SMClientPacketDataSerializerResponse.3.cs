@@ -223,7 +223,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 								ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 								// Passing null makes each element a fresh CountableItemData rather
 								// than merging into an earlier one.
-								CountableItemData item = Read(null, reader);
+								CountableItemData item = Read((CountableItemData)null, reader);
 								ProtoBuf.ProtoReader.EndSubItem(token, reader);
 								target.Add(item);
 							}
@@ -375,7 +375,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 							{
 								List<CountableItemData> target = acquireItemList;
 								ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-								CountableItemData item = Read(null, reader);
+								CountableItemData item = Read((CountableItemData)null, reader);
 								ProtoBuf.ProtoReader.EndSubItem(token, reader);
 								target.Add(item);
 							}

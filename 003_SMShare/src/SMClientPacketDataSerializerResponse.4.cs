@@ -135,7 +135,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		}
 		GlobalConsts.BadgeSlotNumber num1 = obj.BadgeSlotNumber;
 		// NONE counts as unset and is omitted, just as zero is for the plain ints.
-		if (num1 != GlobalConsts.BadgeSlotNumber.NONE)
+		if (num1 != default(GlobalConsts.BadgeSlotNumber))
 		{
 			ProtoWriter.WriteFieldHeader(2, (ProtoBuf.WireType)0, source);
 			ProtoWriter.WriteInt32((int)num1, source);

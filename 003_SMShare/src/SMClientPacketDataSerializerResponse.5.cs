@@ -791,7 +791,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		// The enum goes on the wire as its int value, so renumbering ItemTypes members changes the
 		// meaning of existing data. None is the default and is not written.
 		GlobalConsts.ItemTypes useItemType = a.UseItemType;
-		if (useItemType != GlobalConsts.ItemTypes.None)
+		if (useItemType != GlobalConsts.ItemTypes.NONE)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32((int)useItemType, b);

@@ -76,7 +76,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		// written as a varint takes ten bytes.
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 	}
@@ -117,19 +117,19 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = obj.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		int useItemId = obj.UseItemId;
 		if (useItemId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(useItemId, writer);
 		}
 		int useItemCount = obj.UseItemCount;
 		if (useItemCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(useItemCount, writer);
 		}
 		TimeSpan reduceTime = obj.ReduceTime;
@@ -230,43 +230,43 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = obj.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		int money = obj.Money;
 		if (money != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(money, writer);
 		}
 		int star = obj.Star;
 		if (star != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(star, writer);
 		}
 		int level = obj.Level;
 		if (level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(level, writer);
 		}
 		int exp = obj.Exp;
 		if (exp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(exp, writer);
 		}
 		int heart = obj.Heart;
 		if (heart != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(heart, writer);
 		}
 		int heartExp = obj.HeartExp;
 		if (heartExp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(heartExp, writer);
 		}
 		SlotGroupList inventoryList = obj.InventoryList;
@@ -433,7 +433,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = obj.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		List<AccountLinkInfo> linkInfoList = obj.LinkInfoList;
@@ -512,7 +512,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int resultNumber = obj.ResultNumber;
 		if (resultNumber != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultNumber, writer);
 		}
 		List<BitGroupListRow> badgeInventoryList = obj.BadgeInventoryList;

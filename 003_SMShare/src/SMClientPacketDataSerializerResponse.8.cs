@@ -23,7 +23,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		// default.
 		if (integer != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			// A negative ResultNumber encodes as a 10-byte varint, because int32 is sign-extended
 			// to 64 bits. For example, -1 takes 10 bytes, while 1 takes a single byte.
 			ProtoWriter.WriteInt32(integer, dest);
@@ -156,7 +156,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int integer = obj.ResultNumber;
 		if (integer != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer, dest);
 		}
 		global::SM_Share.ClientServerPacket.ShareFormat.FlowerpotData subValue = obj.Flowerpot;
@@ -238,13 +238,13 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int integer = obj.ResultNumber;
 		if (integer != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer, dest);
 		}
 		int integer2 = obj.MaxFriendCount;
 		if (integer2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer2, dest);
 		}
 		global::System.Collections.Generic.List<global::SM_Share.ClientServerPacket.ShareFormat.FriendUserData> subValue = obj.UserList;
@@ -359,7 +359,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int integer = obj.ResultNumber;
 		if (integer != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer, dest);
 		}
 		GlobalConsts.IntervalRegenTypes integer2 = obj.IntervalRegenType;
@@ -367,7 +367,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		// value 0 never appears on the wire.
 		if (integer2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32((int)integer2, dest);
 		}
 		global::System.TimeSpan subValue = obj.RegenUnitIntervalTime;
@@ -382,13 +382,13 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int integer3 = obj.CurrentCount;
 		if (integer3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer3, dest);
 		}
 		int integer4 = obj.MaxCount;
 		if (integer4 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer4, dest);
 		}
 		global::System.TimeSpan subValue2 = obj.NextOneRegenLeftTime;
@@ -523,19 +523,19 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int integer = obj.ResultNumber;
 		if (integer != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer, dest);
 		}
 		int integer2 = obj.ItemId;
 		if (integer2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer2, dest);
 		}
 		int integer3 = obj.ItemCount;
 		if (integer3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer3, dest);
 		}
 	}
@@ -612,7 +612,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int integer = obj.ResultNumber;
 		if (integer != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer, dest);
 		}
 		global::System.Collections.Generic.List<global::SM_Share.ClientServerPacket.ShareFormat.LimitSystemData> subValue = obj.LimitSystemDataList;
@@ -716,7 +716,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 		int integer = obj.ResultNumber;
 		if (integer != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(integer, dest);
 		}
 		global::System.Collections.Generic.List<global::SM_Share.ClientServerPacket.ShareFormat.LoginRewardInfo> subValue = obj.LoginRewardList;

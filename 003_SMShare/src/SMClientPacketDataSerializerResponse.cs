@@ -4,7 +4,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
-    private static readonly System.Collections.Generic.Dictionary<Type, int> knownTypes;
 
     /// <summary>
     /// Writes the message as protobuf fields in ascending field-number order. A field holding its
@@ -23,7 +22,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
             if(tmp != (int)0) {
                 // The header byte is (field << 3) | wire type. Field 1 with Varint gives 0x08, so
                 // ResultNumber 5 encodes as 08 05.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -77,7 +76,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ResultNumber;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -85,7 +84,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
             var tmp = obj.UserKey;
             // A negative UserKey still encodes, as a 10-byte varint. Only exactly 0 is dropped.
             if(tmp != (long)0) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(tmp, writer);
             }
         }
@@ -103,7 +102,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
             // ServiceSerial is unsigned, so values above long.MaxValue take the full 10-byte
             // varint without a sign issue.
             if(tmp != (ulong)0) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteUInt64(tmp, writer);
             }
         }
@@ -175,14 +174,14 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ResultNumber;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.UserKey;
             if(tmp != (long)0) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(tmp, writer);
             }
         }
@@ -196,7 +195,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ServiceSerial;
             if(tmp != (ulong)0) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteUInt64(tmp, writer);
             }
         }
@@ -263,14 +262,14 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ResultNumber;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.TimezoneAdjustInMins;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -336,7 +335,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ResultNumber;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -432,7 +431,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ResultNumber;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -510,7 +509,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ResultNumber;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -570,7 +569,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ResultNumber;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -591,28 +590,28 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.AvataId;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.AvataIllustId;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.TotalMandrakeCount;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.TotalIllustCount;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -621,35 +620,35 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
             // and the reader leaves that slot at its constructor value.
             var tmp = obj.BadgeSlot_1;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.BadgeSlot_2;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.BadgeSlot_3;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.AvataLeaderId;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
         {
             var tmp = obj.AvataLeaderDress;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }
@@ -674,7 +673,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel {
         {
             var tmp = obj.ServerKey;
             if(tmp != (int)0) {
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(tmp, writer);
             }
         }

@@ -77,7 +77,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// Each list element is decoded into a fresh instance; passing null means no
 					// existing element is merged into.
-					SM_Share.ClientServerPacket.ShareFormat.CountableItemData item = Read(null, reader);
+					SM_Share.ClientServerPacket.ShareFormat.CountableItemData item = Read((SM_Share.ClientServerPacket.ShareFormat.CountableItemData)null, reader);
 					ProtoReader.EndSubItem(token, reader);
 					obj2.Add(item);
 				}

@@ -4,7 +4,6 @@ using System;
 
 namespace SM_Share.ClientServerPacket.ShareFormat
 {
-  using GameDataStorage;
 
   [ProtoContract]
   public class AchievementAmountStatus : IAchievementAmountStatus

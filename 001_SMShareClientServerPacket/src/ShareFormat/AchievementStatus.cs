@@ -4,7 +4,6 @@ using System;
 
 namespace SM_Share.ClientServerPacket.ShareFormat
 {
-  using GameDataStorage;
 
   /// <summary>
   /// Same wire layout as AchievementAmountStatus for members 1 to 6; member 7 is the only addition.

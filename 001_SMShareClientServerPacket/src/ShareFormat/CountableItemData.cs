@@ -35,6 +35,6 @@ namespace SM_Share.ClientServerPacket.ShareFormat
     /// </summary>
     public bool IsEmpty() { if (ItemId == 0) return true; return false; }
 
-    public static CountableItemData CreateEmptyData() {return new CountableItemData (GlobalConsts.ItemTypes.None, 0, 0); }
+    public static CountableItemData CreateEmptyData() {return new CountableItemData (GlobalConsts.ItemTypes.NONE, 0, 0); }
   }
 }

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using ProtoBuf;
 using SM_Share.ClientServerPacket.ShareFormat;
-using Owl.ShareUserGameDataFormat;
-using OwlLibForUnity.Util;
+using ShareUserGameDataFormat;
 
 namespace SM_Share.ClientServerPacket.ToClient
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using ProtoBuf;
-using Owl.ShareUserGameDataFormat;
-using OwlLibForUnity.Util;
-using ShareAccountGameDataFormat = Owl.ShareAccountGameDataFormat;
+using ShareUserGameDataFormat;
 
 namespace SM_Share.ClientServerPacket.ToClient
 {

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using ProtoBuf;
-using OwlLibForUnity.Util;
 using OwlLibForUnity.Types;
-using Owl.ShareUserGameDataFormat;
+using ShareUserGameDataFormat;
 using SM_Share.ClientServerPacket.ShareFormat;
 
 namespace SM_Share.ClientServerPacket.ToClient

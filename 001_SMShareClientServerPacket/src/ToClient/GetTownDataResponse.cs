@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using OwlLibForUnity.Types;
 using SM_Share.ClientServerPacket.ShareFormat;
-using ShareUserGameDataFormat = Owl.ShareUserGameDataFormat;
 
 namespace SM_Share.ClientServerPacket.ToClient
 {

@@ -1,7 +1,6 @@
 using System;
 using ProtoBuf;
 using OwlLibForUnity.Types;
-using OwlLibForUnity.IO.Packet;
 
 namespace SM_Share.ClientServerPacket.ToClient
 {

@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using OwlLibForUnity.IO.Packet;
 using SM_Share.ClientServerPacket.ShareFormat;
 
 namespace SM_Share.ClientServerPacket.ToClient

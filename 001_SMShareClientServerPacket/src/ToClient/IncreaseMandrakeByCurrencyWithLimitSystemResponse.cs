@@ -1,5 +1,4 @@
 using ProtoBuf;
-using OwlLibForUnity.IO.Packet;
 
 namespace SM_Share.ClientServerPacket.ToClient
 {

@@ -54,7 +54,7 @@ namespace SM_Share.ClientServerPacket.ToClient
         /// Converts the flowerpot using local time at the moment of the call, so two calls can
         /// yield different timestamps.
         /// </summary>
-        public ShareFormat.ShareUserGameDataFormat.UserFlowerpotData ToShareUserDataFormat()
+        public ShareUserGameDataFormat.UserFlowerpotData ToShareUserDataFormat()
         {
             System.DateTime dt = System.DateTime.Now;
             return Flowerpot.ToShareUserDataFormat(dt);

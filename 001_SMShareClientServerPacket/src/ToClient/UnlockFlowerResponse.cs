@@ -46,7 +46,7 @@ namespace SM_Share.ClientServerPacket.ToClient
         /// <summary>
         /// Uses local time at the moment of the call, so each call can yield a different timestamp.
         /// </summary>
-        public ShareFormat.ShareUserGameDataFormat.UserFlowerpotData ToShareUserDataFormat()
+        public ShareUserGameDataFormat.UserFlowerpotData ToShareUserDataFormat()
         {
             System.DateTime dt = System.DateTime.Now;
             return Flowerpot.ToShareUserDataFormat(dt);

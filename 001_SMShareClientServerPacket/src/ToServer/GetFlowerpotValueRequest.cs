@@ -1,4 +1,3 @@
-using Shared.ClientServerPacket.Binding;
 using System;
 
 namespace SM_Share.ClientServerPacket.ToServer

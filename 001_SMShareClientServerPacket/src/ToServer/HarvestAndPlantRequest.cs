@@ -1,4 +1,3 @@
-using Shared.ClientServerPacket.Binding;
 using System;
 using OwlLibForUnity.Types;
 

@@ -5,10 +5,7 @@ using System.Security.Cryptography;
 using SM_Share;
 using System.Diagnostics.Contracts;
 using SM_Share.ClientServerPacket;
-using SM_Share.Reserve;
 
-namespace SM_ClientInterface
-{
     public sealed partial class SMClientPacketDataSerializerRequest : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -59,9 +56,9 @@ namespace SM_ClientInterface
                 ProtoBuf.ProtoWriter.WriteInt32(num3, dest); 
             }
             GlobalConsts.ItemTypes type1 = obj.UseItemType;
-            // ItemTypes.None plays the role of zero here. It is left off the wire, and the reader
+            // ItemTypes.NONE plays the role of zero here. It is left off the wire, and the reader
             // then keeps the object's initial UseItemType.
-            if (type1 != GlobalConsts.ItemTypes.None)
+            if (type1 != GlobalConsts.ItemTypes.NONE)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32((int)type1, dest);
@@ -963,4 +960,3 @@ namespace SM_ClientInterface
             return r;
         }
     }
-}

@@ -5,8 +5,6 @@ using ProtoBuf.Meta;
 using SM_Share.ClientServerPacket.ShareFormat;
 using SM_Share.ClientServerPacket.ToServer;
 
-namespace SM_Share
-{
 	public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
 	{
 		[GeneratedCode("protobuf-net", "2.4.0.0")]
@@ -714,4 +712,3 @@ namespace SM_Share
 			return obj;
 		}
 	}
-}

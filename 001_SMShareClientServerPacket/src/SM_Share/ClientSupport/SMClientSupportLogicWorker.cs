@@ -3,10 +3,7 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 
 using OwlLibForUnity.Network.Packet;
-using OwlLibForUnity.Network.Packet.Binary.Transportation;
 using OwlLibForUnity.Log;
-using OwlLibForUnity.Auth;
-using OwlLibForUnity.ClientAction.PacketHistroyLog;
 
 using SM_Share.ClientSupport.Network;
 using OwlLibForUnity.Network.Http;

@@ -1,5 +1,4 @@
-namespace ProtoBuf.Meta
-{
+using ProtoBuf.Meta;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
@@ -869,4 +868,3 @@ namespace ProtoBuf.Meta
             return obj;
         }
     }
-}

@@ -2,16 +2,15 @@ using System;
 using ProtoBuf.Meta;
 using SM_Share.ClientServerPacket;
 
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
     public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
     {
-        private static void Write(global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo obj, ProtoBuf.ProtoWriter writer)
+        private static void Write(ShopMarketProductInfo obj, ProtoBuf.ProtoWriter writer)
         {
             // Only the exact type is accepted. A derived instance throws here rather than being
             // written with just these fields, which would drop whatever the subtype adds. obj must
             // be non-null, because GetType on null throws NullReferenceException.
-            if (obj.GetType() != typeof(global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo), obj.GetType());
+            if (obj.GetType() != typeof(ShopMarketProductInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(ShopMarketProductInfo), obj.GetType());
             // Every field below is written only when it differs from its default (0, false, null,
             // TimeSpan.Zero). An omitted field sends nothing. On read the property then keeps what
             // the target already holds: a fresh object's initial value, or the old value when
@@ -66,8 +65,8 @@ namespace ProtoBuf.Meta
                 ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
                 ProtoWriter.WriteString(val7, writer);
             }
-            global::SM_Share.ClientServerPacket.GlobalConsts.CurrencyTypes val8 = obj.ShopCostType;
-            if (val8 != default(global::SM_Share.ClientServerPacket.GlobalConsts.CurrencyTypes))
+            global::GlobalConsts.CurrencyTypes val8 = obj.ShopCostType;
+            if (val8 != default(global::GlobalConsts.CurrencyTypes))
             {
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32((int)val8, writer);
@@ -186,7 +185,7 @@ namespace ProtoBuf.Meta
         /// If obj is null, the object is created on the first field seen. The case numbers here
         /// must stay equal to the field numbers Write uses, or values land in the wrong property.
         /// </summary>
-        private static global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo Read(global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo obj, ProtoBuf.ProtoReader reader)
+        private static ShopMarketProductInfo Read(ShopMarketProductInfo obj, ProtoBuf.ProtoReader reader)
         {
             int num;
             // ReadFieldHeader returns 0 at the end of this message, which ends the loop. Fields
@@ -200,7 +199,7 @@ namespace ProtoBuf.Meta
                     default:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             // The new instance is registered with the reader right after creation,
                             // before any field is assigned to it.
                             ProtoReader.NoteObject(obj, reader);
@@ -210,7 +209,7 @@ namespace ProtoBuf.Meta
                     case 1:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.ShopProductId = reader.ReadInt32();
@@ -218,7 +217,7 @@ namespace ProtoBuf.Meta
                     case 2:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.IsUnlimitedBuy = reader.ReadBoolean();
@@ -226,7 +225,7 @@ namespace ProtoBuf.Meta
                     case 3:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.IsEnable = reader.ReadBoolean();
@@ -234,7 +233,7 @@ namespace ProtoBuf.Meta
                     case 4:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.IsMarketEnable = reader.ReadBoolean();
@@ -242,7 +241,7 @@ namespace ProtoBuf.Meta
                     case 5:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         string countryLabel = reader.ReadString();
@@ -253,7 +252,7 @@ namespace ProtoBuf.Meta
                     case 6:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.MarketCostAmount = reader.ReadDouble();
@@ -261,7 +260,7 @@ namespace ProtoBuf.Meta
                     case 7:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         string iapId = reader.ReadString();
@@ -270,18 +269,18 @@ namespace ProtoBuf.Meta
                     case 8:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         // ShopCostType is cast straight from Int32 with no range check. A number
                         // that matches no named CurrencyTypes member still arrives as that raw
                         // value.
-                        obj.ShopCostType = (global::SM_Share.ClientServerPacket.GlobalConsts.CurrencyTypes)reader.ReadInt32();
+                        obj.ShopCostType = (global::GlobalConsts.CurrencyTypes)reader.ReadInt32();
                         break;
                     case 9:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.ShopCostAmount = reader.ReadInt32();
@@ -289,7 +288,7 @@ namespace ProtoBuf.Meta
                     case 10:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemType_1 = reader.ReadInt16();
@@ -297,7 +296,7 @@ namespace ProtoBuf.Meta
                     case 11:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemId_1 = reader.ReadInt32();
@@ -305,7 +304,7 @@ namespace ProtoBuf.Meta
                     case 12:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemCount_1 = reader.ReadInt32();
@@ -313,7 +312,7 @@ namespace ProtoBuf.Meta
                     case 13:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemType_2 = reader.ReadInt16();
@@ -321,7 +320,7 @@ namespace ProtoBuf.Meta
                     case 14:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemId_2 = reader.ReadInt32();
@@ -329,7 +328,7 @@ namespace ProtoBuf.Meta
                     case 15:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemCount_2 = reader.ReadInt32();
@@ -337,7 +336,7 @@ namespace ProtoBuf.Meta
                     case 16:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemType_3 = reader.ReadInt16();
@@ -345,7 +344,7 @@ namespace ProtoBuf.Meta
                     case 17:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemId_3 = reader.ReadInt32();
@@ -353,7 +352,7 @@ namespace ProtoBuf.Meta
                     case 18:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.RewardItemCount_3 = reader.ReadInt32();
@@ -361,7 +360,7 @@ namespace ProtoBuf.Meta
                     case 19:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         string title = reader.ReadString();
@@ -370,7 +369,7 @@ namespace ProtoBuf.Meta
                     case 20:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         string description = reader.ReadString();
@@ -379,7 +378,7 @@ namespace ProtoBuf.Meta
                     case 21:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         string icon = reader.ReadString();
@@ -388,7 +387,7 @@ namespace ProtoBuf.Meta
                     case 22:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.DisplayDc = reader.ReadInt32();
@@ -396,7 +395,7 @@ namespace ProtoBuf.Meta
                     case 23:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.DisplayCategory = reader.ReadInt32();
@@ -404,7 +403,7 @@ namespace ProtoBuf.Meta
                     case 24:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         // This must use the matching BclHelpers reader, because the value is a
@@ -414,7 +413,7 @@ namespace ProtoBuf.Meta
                     case 25:
                         if (obj == null)
                         {
-                            obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                            obj = new ShopMarketProductInfo();
                             ProtoReader.NoteObject(obj, reader);
                         }
                         obj.ExpireEnableLeftTime = ProtoBuf.BclHelpers.ReadTimeSpan(reader);
@@ -424,7 +423,7 @@ namespace ProtoBuf.Meta
             // never null.
             if (obj == null)
             {
-                obj = new global::SM_Share.ClientServerPacket.ShareFormat.ShopMarketProductInfo();
+                obj = new ShopMarketProductInfo();
                 ProtoReader.NoteObject(obj, reader);
             }
             return obj;
@@ -436,8 +435,8 @@ namespace ProtoBuf.Meta
         private static void Write(global::SM_Share.ClientServerPacket.ShareFormat.CountableItemData obj, ProtoBuf.ProtoWriter writer)
         {
             if (obj.GetType() != typeof(global::SM_Share.ClientServerPacket.ShareFormat.CountableItemData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::SM_Share.ClientServerPacket.ShareFormat.CountableItemData), obj.GetType());
-            global::SM_Share.ClientServerPacket.GlobalConsts.ItemTypes val = obj.ItemType;
-            if (val != default(global::SM_Share.ClientServerPacket.GlobalConsts.ItemTypes))
+            global::GlobalConsts.ItemTypes val = obj.ItemType;
+            if (val != default(global::GlobalConsts.ItemTypes))
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32((int)val, writer);
@@ -482,7 +481,7 @@ namespace ProtoBuf.Meta
                         // checked cast. A value outside -32768..32767 (for example 40000) throws
                         // OverflowException instead of wrapping, while 300 passes through
                         // unchanged.
-                        obj.ItemType = (global::SM_Share.ClientServerPacket.GlobalConsts.ItemTypes)checked((short)reader.ReadInt32());
+                        obj.ItemType = (global::GlobalConsts.ItemTypes)checked((short)reader.ReadInt32());
                         break;
                     case 2:
                         if (obj == null)
@@ -508,31 +507,31 @@ namespace ProtoBuf.Meta
             }
             return obj;
         }
-        private static void Write(global::SM_Share.ClientServerPacket.GlobalConsts.ItemTypes value, ProtoBuf.ProtoWriter writer)
+        private static void Write(global::GlobalConsts.ItemTypes value, ProtoBuf.ProtoWriter writer)
         {
             // An enum member inside a message is skipped when zero, but this standalone value is
             // always written under field number 1, zero included.
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32((int)value, writer);
         }
-        private static global::SM_Share.ClientServerPacket.GlobalConsts.ItemTypes Read(global::SM_Share.ClientServerPacket.GlobalConsts.ItemTypes value, ProtoBuf.ProtoReader reader)
+        private static global::GlobalConsts.ItemTypes Read(global::GlobalConsts.ItemTypes value, ProtoBuf.ProtoReader reader)
         {
             // This uses the same checked narrowing as the ItemType field, so a wire value outside
             // the short range throws OverflowException. No field header is read here, so the
             // caller must already have consumed it and left the reader on the value.
-            return (global::SM_Share.ClientServerPacket.GlobalConsts.ItemTypes)checked((short)reader.ReadInt32());
+            return (global::GlobalConsts.ItemTypes)checked((short)reader.ReadInt32());
         }
-        private static void Write(global::SM_Share.ClientServerPacket.GlobalConsts.IntervalRegenTypes value, ProtoBuf.ProtoWriter writer)
+        private static void Write(global::GlobalConsts.IntervalRegenTypes value, ProtoBuf.ProtoWriter writer)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32((int)value, writer);
         }
-        private static global::SM_Share.ClientServerPacket.GlobalConsts.IntervalRegenTypes Read(global::SM_Share.ClientServerPacket.GlobalConsts.IntervalRegenTypes value, ProtoBuf.ProtoReader reader)
+        private static global::GlobalConsts.IntervalRegenTypes Read(global::GlobalConsts.IntervalRegenTypes value, ProtoBuf.ProtoReader reader)
         {
             // Any Int32 is accepted here, with no narrowing and no range check. As with the other
             // standalone enum reads, the field header must already have been consumed by the
             // caller.
-            return (global::SM_Share.ClientServerPacket.GlobalConsts.IntervalRegenTypes)reader.ReadInt32();
+            return (global::GlobalConsts.IntervalRegenTypes)reader.ReadInt32();
         }
         /// <summary>
         /// FlowerpotData uses fields 1 to 9. SlotId and DisplayType go out as short varints, and
@@ -549,8 +548,8 @@ namespace ProtoBuf.Meta
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt16(val, writer);
             }
-            global::SM_Share.ClientServerPacket.GlobalConsts.PlantTypes val2 = obj.PlantType;
-            if (val2 != default(global::SM_Share.ClientServerPacket.GlobalConsts.PlantTypes))
+            global::GlobalConsts.PlantTypes val2 = obj.PlantType;
+            if (val2 != default(global::GlobalConsts.PlantTypes))
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32((int)val2, writer);
@@ -631,7 +630,7 @@ namespace ProtoBuf.Meta
                         }
                         // PlantType is narrowed to short with a checked cast, so a wire value
                         // outside -32768..32767 throws OverflowException rather than wrapping.
-                        obj.PlantType = (global::SM_Share.ClientServerPacket.GlobalConsts.PlantTypes)checked((short)reader.ReadInt32());
+                        obj.PlantType = (global::GlobalConsts.PlantTypes)checked((short)reader.ReadInt32());
                         break;
                     case 3:
                         if (obj == null)
@@ -702,16 +701,16 @@ namespace ProtoBuf.Meta
         /// <summary>
         /// The value is always written under field 1, even when zero.
         /// </summary>
-        private static void Write(global::SM_Share.ClientServerPacket.GlobalConsts.BadgeSlotNumber value, ProtoBuf.ProtoWriter writer)
+        private static void Write(global::GlobalConsts.BadgeSlotNumber value, ProtoBuf.ProtoWriter writer)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32((int)value, writer);
         }
-        private static global::SM_Share.ClientServerPacket.GlobalConsts.BadgeSlotNumber Read(global::SM_Share.ClientServerPacket.GlobalConsts.BadgeSlotNumber value, ProtoBuf.ProtoReader reader)
+        private static global::GlobalConsts.BadgeSlotNumber Read(global::GlobalConsts.BadgeSlotNumber value, ProtoBuf.ProtoReader reader)
         {
             // This is a raw Int32 cast with no range check, and the caller must already have
             // consumed the field header.
-            return (global::SM_Share.ClientServerPacket.GlobalConsts.BadgeSlotNumber)reader.ReadInt32();
+            return (global::GlobalConsts.BadgeSlotNumber)reader.ReadInt32();
         }
         /// <summary>
         /// The same skip-default rule applies here. TownAvataSlot 0, TownAvataId 0 and both flags
@@ -754,4 +753,3 @@ namespace ProtoBuf.Meta
             }
         }
     }
-}

@@ -2,8 +2,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
 
-namespace SM_Share.ClientServerPacket.ToServer
-{
+using SM_Share.ClientServerPacket.ToServer;
     public sealed partial class SMClientPacketDataSerializerRequest : TypeModel
     {
         /// <summary>
@@ -849,4 +848,3 @@ namespace SM_Share.ClientServerPacket.ToServer
             }
         }
     }
-}
