@@ -1,5 +1,4 @@
 using System;
-using OwlLibForUnity.Network.Packet;
 using OwlLibForUnity.Network.Packet.DataSerializer;
 
 using ProtoBuf.Meta;

@@ -104,17 +104,17 @@ public class ConditionManager
             case "achieve_harvest":
                 // The achieve_* types compare the lifetime TotalCount, whereas CheckAchievement
                 // compares DailyCount.
-                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.Harvest].TotalCount >= condition[0].ToInt() ? true : false;
+                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.HARVEST_COUNT].TotalCount >= condition[0].ToInt() ? true : false;
             case "achieve_meteor":
-                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.Meteor].TotalCount >= condition[0].ToInt() ? true : false;
+                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.PLANT_BY_METEOR_COUNT].TotalCount >= condition[0].ToInt() ? true : false;
             case "achieve_concert":
-                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.Concert].TotalCount >= condition[0].ToInt() ? true : false;
+                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.EXPLORE_COMPLETE_COUNT].TotalCount >= condition[0].ToInt() ? true : false;
             case "achieve_present":
-                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.Present].TotalCount >= condition[0].ToInt() ? true : false;
+                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.SEND_PRESENT_TO_FRIEND_COUNT].TotalCount >= condition[0].ToInt() ? true : false;
             case "achieve_watercan":
-                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.FlowerReduce].TotalCount >= condition[0].ToInt() ? true : false;
+                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.USE_ITEM_WITH_FLOWER_REDUCE_TIME_COUNT].TotalCount >= condition[0].ToInt() ? true : false;
             case "achieve_cheerup":
-                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.Cheerup].TotalCount >= condition[0].ToInt() ? true : false;
+                return MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.USE_RANDOM_EXPLORE_DECREASE_TIME_COUNT].TotalCount >= condition[0].ToInt() ? true : false;
             case "artist_concept_key":
                 if(MainSystem.Instance.GetTotalCountOfHaveArtist(condition[0])>= condition[1].ToInt())
                 {
@@ -234,25 +234,25 @@ public class ConditionManager
         switch (a_Type.ToUpper())
         {
             case "HARVEST":
-                return GlobalConsts.AcheivementTypes.Harvest;
+                return GlobalConsts.AcheivementTypes.HARVEST_COUNT;
 
             case "CONCERT_COMPLETE":
-                return GlobalConsts.AcheivementTypes.Concert;
+                return GlobalConsts.AcheivementTypes.EXPLORE_COMPLETE_COUNT;
 
             case "METEOR_COUNT":
-                return GlobalConsts.AcheivementTypes.Meteor;
+                return GlobalConsts.AcheivementTypes.PLANT_BY_METEOR_COUNT;
 
             case "SEND_PRESENT":
-                return GlobalConsts.AcheivementTypes.Present;
+                return GlobalConsts.AcheivementTypes.SEND_PRESENT_TO_FRIEND_COUNT;
 
             case "FLOWER_REDUCE":
-                return GlobalConsts.AcheivementTypes.FlowerReduce;
+                return GlobalConsts.AcheivementTypes.USE_ITEM_WITH_FLOWER_REDUCE_TIME_COUNT;
 
             case "CHEERUP":
-                return GlobalConsts.AcheivementTypes.Cheerup;
+                return GlobalConsts.AcheivementTypes.USE_RANDOM_EXPLORE_DECREASE_TIME_COUNT;
 
             default:
-                return GlobalConsts.AcheivementTypes.None;
+                return GlobalConsts.AcheivementTypes.NONE;
                 
         }
     }
@@ -316,22 +316,22 @@ public class ConditionManager
 
         switch (GetAchievementKeyFromString(a_Type))
         {
-            case GlobalConsts.AcheivementTypes.Harvest:
+            case GlobalConsts.AcheivementTypes.HARVEST_COUNT:
                 return string.Format(MainSystem.Instance.StringDB[1531], count);
 
-            case GlobalConsts.AcheivementTypes.Concert:
+            case GlobalConsts.AcheivementTypes.EXPLORE_COMPLETE_COUNT:
                 return string.Format(MainSystem.Instance.StringDB[1532], count);
 
-            case GlobalConsts.AcheivementTypes.Meteor:
+            case GlobalConsts.AcheivementTypes.PLANT_BY_METEOR_COUNT:
                 return string.Format(MainSystem.Instance.StringDB[1533], count);
 
-            case GlobalConsts.AcheivementTypes.Present:
+            case GlobalConsts.AcheivementTypes.SEND_PRESENT_TO_FRIEND_COUNT:
                 return string.Format(MainSystem.Instance.StringDB[1534], count);
 
-            case GlobalConsts.AcheivementTypes.FlowerReduce:
+            case GlobalConsts.AcheivementTypes.USE_ITEM_WITH_FLOWER_REDUCE_TIME_COUNT:
                 return string.Format(MainSystem.Instance.StringDB[1535], count);
 
-            case GlobalConsts.AcheivementTypes.Cheerup:
+            case GlobalConsts.AcheivementTypes.USE_RANDOM_EXPLORE_DECREASE_TIME_COUNT:
                 return string.Format(MainSystem.Instance.StringDB[1536], count);
         }
 

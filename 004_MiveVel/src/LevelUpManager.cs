@@ -1,5 +1,4 @@
 using UnityEngine;
-using OwlLib;
 
 public class LevelUpManager : MonoBehaviour
 {

@@ -15,7 +15,7 @@ public class Logic_Artist_Jump : MonoBehaviour
 	/// <summary>
 	/// Calling again mid-hop cancels the running tween and restarts from the origin.
 	/// </summary>
-	public void Jump(float a_JumpTime)
+	public void Jump(float a_JumpTime = 0.6f)
 	{
 		this.JumpTime = a_JumpTime;
 		bool flag = this.LTJump != null;

@@ -1,8 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using OwlLibForUnity.Log;
-using OwlLibForUnity.Network.Packet;
-using OwlLibForUnity.Network.Packet.DataSerializer;
 
 using ProtoBuf.Meta;
 using SM_Share.ClientSupport;

@@ -1,13 +1,8 @@
 using UnityEngine;
 
-using HutongGames.PlayMaker;
 using SA.Common.Pattern;
 using UnityEngine.UI;
-using OwlCode;
-using OwlCodeExtensions;
-using DarkTonic.MasterAudio;
 using System;
-using LitJson;
 
 public class PushNotificationManager: MonoBehaviour
 {

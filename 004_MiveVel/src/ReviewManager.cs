@@ -1,12 +1,8 @@
 using UnityEngine;
 
-using HutongGames.PlayMaker;
 using SA.Common.Pattern;
 using UnityEngine.UI;
-using OwlCode;
 using OwlCodeExtensions;
-using DarkTonic.MasterAudio;
-using LitJson;
 
 
 public class ReviewManager : MonoBehaviour 

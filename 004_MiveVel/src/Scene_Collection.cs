@@ -1,4 +1,3 @@
-using SM_Share.DB.Data;
 using UnityEngine;
 using UnityEngine.UI;
 

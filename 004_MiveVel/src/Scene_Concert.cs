@@ -74,7 +74,7 @@ public class Scene_Concert : MonoBehaviour {
             Destroy(LoadWorldMapPanel);
         }
 
-        if (NowState == ClientConsts.ConcertState.Playing)
+        if (NowState == ClientConsts.ConcertState.Play)
         {
             if (MainSystem.Instance.ConcertDB.ContainsKey(MainSystem.Instance.ConcertData.ExploreId.ToString())) {
                 LoadPlayingPanel = Instantiate(ConcertPlaying) as GameObject;
@@ -134,7 +134,7 @@ public class Scene_Concert : MonoBehaviour {
 
     public void DestroyPlayPanel()
     {
-        if (NowState == ClientConsts.ConcertState.Playing) {
+        if (NowState == ClientConsts.ConcertState.Play) {
             if (LoadPlayingPanel != null) {
                 Destroy(LoadPlayingPanel);
             }
@@ -143,7 +143,7 @@ public class Scene_Concert : MonoBehaviour {
 
     public void SetPlayPanel()
     {
-        if (NowState == ClientConsts.ConcertState.Playing )
+        if (NowState == ClientConsts.ConcertState.Play )
         {
             LoadPlayingPanel = Instantiate(ConcertPlaying) as GameObject;
         }
@@ -154,7 +154,7 @@ public class Scene_Concert : MonoBehaviour {
         // Closing is blocked while a request is loading.
         if (UI_Public.isLoading) return;
 
-        if (NowState == ClientConsts.ConcertState.Playing &&
+        if (NowState == ClientConsts.ConcertState.Play &&
             MainSystem.Instance.ConcertDB.ContainsKey(MainSystem.Instance.ConcertData.ExploreId.ToString()) ) {
             // While a known concert is playing, closing is only allowed before its cooldown ends.
             // Once the cooldown has run out, the player stays until the result is handled.

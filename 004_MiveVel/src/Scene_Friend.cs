@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using UnityEngine.Events;
-using OwlCodeExtensions;
 using UnityEngine.EventSystems;
 
 /// <summary>

@@ -131,7 +131,7 @@ public class Scene_Title : MonoBehaviour
         SoundSystem.PlaySE("SE_WindowOpen", false);
         // The terms window calls OnCompleteAgreeTerms by name when agreed, which advances to the
         // next step.
-        UI_Game.OpenTerms(TermType, TermsText, this.gameObject, "OnCompleteAgreeTerms");
+        UI_Game.OpenTerms(TermType, TermsText, this.gameObject, "OnCompleteAgreeTerms", true);
     }
 
     void OnCompleteAgreeTerms()

@@ -53,10 +53,10 @@ public class SpineSlotManager
             GlobalConsts.AvataDressTypes.Bottom,
             GlobalConsts.AvataDressTypes.Shoes,
             GlobalConsts.AvataDressTypes.Cape,
-            GlobalConsts.AvataDressTypes.Left,
-            GlobalConsts.AvataDressTypes.Right,
-            GlobalConsts.AvataDressTypes.Gem,
-            GlobalConsts.AvataDressTypes.Onepiece,
+            GlobalConsts.AvataDressTypes.LeftHand,
+            GlobalConsts.AvataDressTypes.RightHand,
+            GlobalConsts.AvataDressTypes.GemStone,
+            GlobalConsts.AvataDressTypes.OnePiece,
         };
 
         DressTypeListNoTwopiece = new List<GlobalConsts.AvataDressTypes>
@@ -66,10 +66,10 @@ public class SpineSlotManager
             GlobalConsts.AvataDressTypes.Ear,
             GlobalConsts.AvataDressTypes.Shoes,
             GlobalConsts.AvataDressTypes.Cape,
-            GlobalConsts.AvataDressTypes.Left,
-            GlobalConsts.AvataDressTypes.Right,
-            GlobalConsts.AvataDressTypes.Gem,
-            GlobalConsts.AvataDressTypes.Onepiece,
+            GlobalConsts.AvataDressTypes.LeftHand,
+            GlobalConsts.AvataDressTypes.RightHand,
+            GlobalConsts.AvataDressTypes.GemStone,
+            GlobalConsts.AvataDressTypes.OnePiece,
         };
 
         // Order used without a one-piece: Onepiece is left out, so its slots are only driven
@@ -83,9 +83,9 @@ public class SpineSlotManager
             GlobalConsts.AvataDressTypes.Bottom,
             GlobalConsts.AvataDressTypes.Shoes,
             GlobalConsts.AvataDressTypes.Cape,
-            GlobalConsts.AvataDressTypes.Left,
-            GlobalConsts.AvataDressTypes.Right,
-            GlobalConsts.AvataDressTypes.Gem,
+            GlobalConsts.AvataDressTypes.LeftHand,
+            GlobalConsts.AvataDressTypes.RightHand,
+            GlobalConsts.AvataDressTypes.GemStone,
         };
     }
 
@@ -197,7 +197,7 @@ public class SpineSlotManager
         // throw; Add would throw if SpineSlotDB were not cleared above.
         SpineSlotDB.Add (GlobalConsts.AvataDressTypes.SkinTop, lst_SkinTop);
         SpineSlotDB.Add (GlobalConsts.AvataDressTypes.SkinBottom, lst_SkinBottom);
-        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.SkinShoes, lst_shoes);
+        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.SkinShose, lst_shoes);
         SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Makeup, lst_makeup);
         SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Hat, li_hat);
         SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Top, li_top);
@@ -205,10 +205,10 @@ public class SpineSlotManager
         SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Shoes, lst_shoes_tmp);
         SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Ear, lst_ear);
         SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Cape, lst_cape);
-        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Left, lst_left);
-        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Right, lst_right);
-        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Gem, lst_gem);
-        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.Onepiece, lst_onepiece);
+        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.LeftHand, lst_left);
+        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.RightHand, lst_right);
+        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.GemStone, lst_gem);
+        SpineSlotDB.Add (GlobalConsts.AvataDressTypes.OnePiece, lst_onepiece);
 
         InitAnimationNameList ();
     }
@@ -355,8 +355,8 @@ public class SpineSlotManager
         } else if (arg_Parts == GlobalConsts.AvataDressTypes.Bottom) {
             SpineSlotOnOff (skeleton, GlobalConsts.AvataDressTypes.SkinBottom, !isShow);
         } else if (arg_Parts == GlobalConsts.AvataDressTypes.Shoes) {
-            SpineSlotOnOff (skeleton, GlobalConsts.AvataDressTypes.SkinShoes, !isShow);
-        } else if (arg_Parts == GlobalConsts.AvataDressTypes.Onepiece) {
+            SpineSlotOnOff (skeleton, GlobalConsts.AvataDressTypes.SkinShose, !isShow);
+        } else if (arg_Parts == GlobalConsts.AvataDressTypes.OnePiece) {
             SpineSlotOnOff (skeleton, GlobalConsts.AvataDressTypes.SkinTop, !isShow);
             SpineSlotOnOff (skeleton, GlobalConsts.AvataDressTypes.SkinBottom, !isShow);
         }
@@ -366,7 +366,7 @@ public class SpineSlotManager
     /// Uses DressTypeList, which has both Top/Bottom and Onepiece, so with isShow true the
     /// one-piece pass runs last and again hides skin top and bottom.
     /// </summary>
-    public void SetArtistSpineAll(Skeleton arg_Renderer, bool isShow)
+    public void SetArtistSpineAll(Skeleton arg_Renderer, bool isShow = true)
     {
         for (int i = 0; i < DressTypeList.Count; i++) {
             SetArtistSpine (arg_Renderer, DressTypeList [i], isShow);
@@ -385,7 +385,7 @@ public class SpineSlotManager
 
         // The ArtistDB entry has a one-piece key, so the two-piece list is used; the key alone
         // decides, not whether it is owned.
-        if (MainSystem.Instance.ArtistDB [ArtistID].ContainsKey (GlobalConsts.AvataDressTypes.Onepiece.ToString ())) {
+        if (MainSystem.Instance.ArtistDB [ArtistID].ContainsKey (GlobalConsts.AvataDressTypes.OnePiece.ToString ())) {
             lst_dress = DressTypeListNoTwopiece;
         } else {
             lst_dress = DressTypeListNoOnepiece;
@@ -397,13 +397,13 @@ public class SpineSlotManager
                 // owned Costume flags.
                 SetArtistSpine (arg_Renderer, lst_dress [i], MainSystem.Instance.DataList_BoolType [ClientConsts.GameData.Costume].IsEnable (MainSystem.Instance.ArtistDB [ArtistID] [lst_dress [i].ToString ()].ToInt ()));
 
-                if (lst_dress [i] == GlobalConsts.AvataDressTypes.Top || lst_dress [i] == GlobalConsts.AvataDressTypes.Onepiece) {
+                if (lst_dress [i] == GlobalConsts.AvataDressTypes.Top || lst_dress [i] == GlobalConsts.AvataDressTypes.OnePiece) {
                     Result = MainSystem.Instance.DataList_BoolType [ClientConsts.GameData.Costume].IsEnable (MainSystem.Instance.ArtistDB [ArtistID] [lst_dress [i].ToString ()].ToInt ());
                 }
             } else {
                 SetArtistSpine (arg_Renderer, lst_dress [i], false);
 
-                if (lst_dress [i] == GlobalConsts.AvataDressTypes.Top || lst_dress [i] == GlobalConsts.AvataDressTypes.Onepiece) {
+                if (lst_dress [i] == GlobalConsts.AvataDressTypes.Top || lst_dress [i] == GlobalConsts.AvataDressTypes.OnePiece) {
                     Result = false;
                 }
             }
@@ -420,7 +420,7 @@ public class SpineSlotManager
     {
         List<GlobalConsts.AvataDressTypes> DressParts = new List<GlobalConsts.AvataDressTypes>();
 
-        if (MainSystem.Instance.ArtistDB [ArtistID].ContainsKey (GlobalConsts.AvataDressTypes.Onepiece.ToString ())) {
+        if (MainSystem.Instance.ArtistDB [ArtistID].ContainsKey (GlobalConsts.AvataDressTypes.OnePiece.ToString ())) {
             DressParts = DressTypeListNoTwopiece;
         } else {
             DressParts = DressTypeListNoOnepiece;
@@ -445,7 +445,7 @@ public class SpineSlotManager
         bool Result = true;
         List<GlobalConsts.AvataDressTypes> lst_dress = new List<GlobalConsts.AvataDressTypes> ();
 
-        if (ArtistData.IsEnable (GlobalConsts.AvataDressTypes.Onepiece)) {
+        if (ArtistData.IsEnable (GlobalConsts.AvataDressTypes.OnePiece)) {
             lst_dress = DressTypeListNoTwopiece;
         } else {
             lst_dress = DressTypeListNoOnepiece;
@@ -455,7 +455,7 @@ public class SpineSlotManager
         {
             SetArtistSpine (arg_Renderer, lst_dress [i], ArtistData.IsEnable (lst_dress [i]));
 
-            if (lst_dress [i] == GlobalConsts.AvataDressTypes.Top || lst_dress [i] == GlobalConsts.AvataDressTypes.Onepiece) {
+            if (lst_dress [i] == GlobalConsts.AvataDressTypes.Top || lst_dress [i] == GlobalConsts.AvataDressTypes.OnePiece) {
                 Result = ArtistData.IsEnable (lst_dress [i]);
             }
         }

@@ -42,8 +42,8 @@ public class SystemConfig : MonoBehaviour
         Application.targetFrameRate = 30;
 
         // Store and device are always set to Google Play and Android here, whatever Test_Mode is.
-        MainSystem.Instance.StoreType = GlobalConsts.MarketTypes.GooglePlay;
-        MainSystem.Instance.DeviceType = GlobalConsts.DeviceTypes.Android;
+        MainSystem.Instance.StoreType = GlobalConsts.MarketTypes.Google;
+        MainSystem.Instance.DeviceType = GlobalConsts.DeviceTypes.ANDROID;
 
         MainSystem.Instance.URL_Store = URL_Googleplay;
         MainSystem.Instance.URL_Review = URL_GoogleplayReview;

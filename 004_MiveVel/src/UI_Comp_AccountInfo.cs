@@ -67,7 +67,7 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 		{
 			switch (MainSystem.Instance.Player_AccountList[i].LinkBenderType)
 			{
-				case GlobalConsts.AcccountLinkBenderType.TICKET:
+				case GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET:
 					isTicket = true;
 					TicketID = MainSystem.Instance.Player_AccountList[i].LinkBenderId;
 					TicketExpireTime = MainSystem.Instance.Player_AccountList[i].ExpireLeftTime;
@@ -75,10 +75,10 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 				case GlobalConsts.AcccountLinkBenderType.FACEBOOK:
 					isFB = true;
 					break;
-				case GlobalConsts.AcccountLinkBenderType.GOOGLEPLAY:
+				case GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY:
 					isGPGS = true;
 					break;
-				case GlobalConsts.AcccountLinkBenderType.APPLE:
+				case GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER:
 					isGC = true;
 					break;
 			}
@@ -225,11 +225,11 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 	{
 		if (isCheck == true)
 		{
-			OnClick_RegistAccount(GlobalConsts.AcccountLinkBenderType.GOOGLEPLAY);
+			OnClick_RegistAccount(GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY);
 		}
 		else
 		{
-			OnClick_UnRegistAccount(GlobalConsts.AcccountLinkBenderType.GOOGLEPLAY);
+			OnClick_UnRegistAccount(GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY);
 		}
 	}
 
@@ -238,11 +238,11 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 	{
 		if (isCheck == true)
 		{
-			OnClick_RegistAccount(GlobalConsts.AcccountLinkBenderType.APPLE);
+			OnClick_RegistAccount(GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER);
 		}
 		else
 		{
-			OnClick_UnRegistAccount(GlobalConsts.AcccountLinkBenderType.APPLE);
+			OnClick_UnRegistAccount(GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER);
 		}
 	}
 
@@ -267,7 +267,7 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 				FaceBook_Manager.m_eventhandler_Result = ResultFaceBook;
 				FaceBook_Manager.Login();
 				break;
-			case GlobalConsts.AcccountLinkBenderType.GOOGLEPLAY:
+			case GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY:
 				// Google Play linking needs GET_ACCOUNTS; without it the player is told why and
 				// asked for it first.
 				bool isPermission = PermissionsManager.IsPermissionGranted(AN_Permission.GET_ACCOUNTS);
@@ -280,7 +280,7 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 				UI_Public.Loading(true);
 				GameServies_Manager.Instance.ConnectGameService(ResultGameService);
 				break;
-			case GlobalConsts.AcccountLinkBenderType.APPLE:
+			case GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER:
 				UI_Public.Loading(true);
 				GameServies_Manager.Instance.ConnectGameService(ResultGameService);
 				break;
@@ -347,15 +347,15 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 
 			// ResultDic "type" selects which platform's credentials are copied into MainSystem
 			// before the register request.
-			if (ResultDic["type"] == GlobalConsts.AcccountLinkBenderType.GOOGLEPLAY.ToString())
+			if (ResultDic["type"] == GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY.ToString())
 			{
 				MainSystem.Instance.GPData = new Dictionary<ClientConsts.GPGSData, string>();
 				MainSystem.Instance.GPData.Add(ClientConsts.GPGSData.ID, ResultDic["id"]);
 				MainSystem.Instance.GPData.Add(ClientConsts.GPGSData.Name, ResultDic["name"]);
 				MainSystem.Instance.GPData.Add(ClientConsts.GPGSData.Token, ResultDic["token"]);
-				GetComponent<ajax_Account>().RegistAccount(GlobalConsts.AcccountLinkBenderType.GOOGLEPLAY, ResultRegistAccount);
+				GetComponent<ajax_Account>().RegistAccount(GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY, ResultRegistAccount);
 			}
-			else if (ResultDic["type"] == GlobalConsts.AcccountLinkBenderType.APPLE.ToString())
+			else if (ResultDic["type"] == GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER.ToString())
 			{
 				MainSystem.Instance.GCData = new Dictionary<ClientConsts.GameCenterData, string>();
 				MainSystem.Instance.GCData.Add(ClientConsts.GameCenterData.Name, ResultDic["name"]);
@@ -364,7 +364,7 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 				MainSystem.Instance.GCData.Add(ClientConsts.GameCenterData.Signature, ResultDic["apple_signature"]);
 				MainSystem.Instance.GCData.Add(ClientConsts.GameCenterData.Salt, ResultDic["apple_salt"]);
 				MainSystem.Instance.GCData.Add(ClientConsts.GameCenterData.Timestamp, ResultDic["apple_time_stamp"]);
-				GetComponent<ajax_Account>().RegistAccount(GlobalConsts.AcccountLinkBenderType.APPLE, ResultRegistAccount);
+				GetComponent<ajax_Account>().RegistAccount(GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER, ResultRegistAccount);
 			}
 		}
 		else

@@ -1,7 +1,4 @@
-using LitJson;
-using MagicTree.Parsers;
 using OwlCodeExtensions;
-using SimpleJSON;
 using Spine.Unity;
 using System;
 using System.Collections.Generic;
@@ -121,7 +118,7 @@ public class UI_Comp_ArtistInfo : MonoBehaviour
             ListContent_CostumeSlot.GetChild(i).transform.Find("Icon").GetComponent<Image>().sprite = MainSystem.Instance.PublicIcon[string.Format("icon_dress_{0}", ListContent_CostumeSlot.GetChild(i).name)];
             //코스튬
             CostumeCoinSlot.Add(ListContent_CostumeSlot.GetChild(i).name, ListContent_CostumeSlot.GetChild(i).transform.Find("Coin").gameObject);
-            CostumeCoinSlot[ListContent_CostumeSlot.GetChild(i).name].transform.Find("CoinIcon").GetComponent<Image>().sprite = MainSystem.Instance.Get_SpriteCurrency(GlobalConsts.CurrencyTypes.irine);
+            CostumeCoinSlot[ListContent_CostumeSlot.GetChild(i).name].transform.Find("CoinIcon").GetComponent<Image>().sprite = MainSystem.Instance.Get_SpriteCurrency(GlobalConsts.CurrencyTypes.COIN);
             CostumeCoinValue.Add(ListContent_CostumeSlot.GetChild(i).name, CostumeCoinSlot[ListContent_CostumeSlot.GetChild(i).name].transform.Find("TextCoin").GetComponent<Text>());
 
             CostumeTimeSlot.Add(ListContent_CostumeSlot.GetChild(i).name, ListContent_CostumeSlot.GetChild(i).transform.Find("Time").gameObject);
@@ -510,7 +507,7 @@ public class UI_Comp_ArtistInfo : MonoBehaviour
         TextDesciptGem.text = string.Format("{0}", MainSystem.Instance.ArtistDB[m_ArtistID]["gem_text"]).ToReplaceNewline();
         TextDesciptGem.Reset_Height();
         //아티스트 특이사항 첨가
-        DefaultCoinIcon.sprite = MainSystem.Instance.Get_SpriteCurrency(GlobalConsts.CurrencyTypes.irine);
+        DefaultCoinIcon.sprite = MainSystem.Instance.Get_SpriteCurrency(GlobalConsts.CurrencyTypes.COIN);
         TextDesciptArtist.text = GetArtistText().ToReplaceNewline();
         OwlUIExtensions.Reset_Height(TextDesciptArtist);
 

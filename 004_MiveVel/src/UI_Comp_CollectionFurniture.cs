@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using BestHTTP.Extensions;
 using System.Collections.Generic;
-using protocol.game;
 
 using ClientConsts;
 using OwlCodeExtensions;

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using BestHTTP.Extensions;
 using System.Collections.Generic;
-using protocol.game;
 
 using ClientConsts;
 using OwlCodeExtensions;
@@ -191,7 +189,7 @@ public class UI_Comp_CollectionIllust : MonoBehaviour
             string giveawayMusicList = string.Empty;
             for (int i = 0; i < DataConcertReward.Count; i++)
             {
-                if (MainSystem.Instance.Get_ItemTypeStringToKey(DataConcertReward[i]["reward_type"]) == GlobalConsts.ItemTypes.BattleTrack)
+                if (MainSystem.Instance.Get_ItemTypeStringToKey(DataConcertReward[i]["reward_type"]) == GlobalConsts.ItemTypes.ILLUST)
                 {
                     // A concert can name the reward under reward_key1 or reward_key2, so both
                     // columns are searched.

@@ -1,10 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using belneLiaSystem;
-using PS=pumpkin.stage;
-using PT=pumpkin.tex;
-using PU=pumpkin.util;
-using AbstractInformation;
 
 /// <summary>
 /// Slide-in panel that lets the player pick how to link an account, reports the chosen link type
@@ -33,12 +28,12 @@ public class UI_Comp_ConnectAccount : MonoBehaviour
 		OriginalPosY = MainPanel.transform.localPosition.y;
 
 		FB_Button.SetActive(true);
-		if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.AOS)
+		if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.ANDROID)
 		{
 			GPGS_Button.SetActive(true);
 			AGC_Button.SetActive(false);
 		}
-		else if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.Amazon)
+		else if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.IOS)
 		{
 			GPGS_Button.SetActive(false);
 			AGC_Button.SetActive(true);
@@ -57,7 +52,7 @@ public class UI_Comp_ConnectAccount : MonoBehaviour
 		case "Back":
 			break;
 		case "Guest":
-			m_ResultHandler(GlobalConsts.AcccountLinkBenderType.GUEST);
+			m_ResultHandler(GlobalConsts.AcccountLinkBenderType.NONE);
 			break;
 		case "Facebook":
 			UI_Public.Loading(true);
@@ -87,7 +82,7 @@ public class UI_Comp_ConnectAccount : MonoBehaviour
 			GameServies_Manager.Instance.ConnectGameService(new GameServies_Manager.delegate_ResultHandler(ResultGameService));
 			break;
 		case "OwlToken":
-			m_ResultHandler(GlobalConsts.AcccountLinkBenderType.OWL_TOKEN);
+			m_ResultHandler(GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET);
 			break;
 		}
 
@@ -111,7 +106,7 @@ public class UI_Comp_ConnectAccount : MonoBehaviour
 		// If GET_ACCOUNTS is denied the loop finds nothing and the player gets no further
 		// feedback.
 		foreach(KeyValuePair<AN_Permission, AN_PermissionState> pair in res.RequestedPermissionsState) {
-			if(pair.Key == AN_Permission.GET_ACCOUNTS &&  pair.Value == AN_PermissionState.GRANTED) {
+			if(pair.Key == AN_Permission.GET_ACCOUNTS &&  pair.Value == AN_PermissionState.PERMISSION_GRANTED) {
 				
 				UI_Public.Loading(true);
 				GameServies_Manager.Instance.ConnectGameService(new GameServies_Manager.delegate_ResultHandler(ResultGameService));
@@ -151,16 +146,16 @@ public class UI_Comp_ConnectAccount : MonoBehaviour
 			
 			// A successful result whose type is neither GPGS nor GAMECENTER plays the success
 			// sound but never calls the result handler.
-			if(ResultDic["type"] == GlobalConsts.AcccountLinkBenderType.GPGS.ToString())
+			if(ResultDic["type"] == GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY.ToString())
 			{	
 				MainSystem.Instance.GPData = new Dictionary<ClientConsts.GPGSData, string>();
 				MainSystem.Instance.GPData.Add(ClientConsts.GPGSData.ID, ResultDic["id"]);
 				MainSystem.Instance.GPData.Add(ClientConsts.GPGSData.Name, ResultDic["name"]);
 				MainSystem.Instance.GPData.Add(ClientConsts.GPGSData.Token, ResultDic["token"]);
 				
-				m_ResultHandler(GlobalConsts.AcccountLinkBenderType.GPGS);
+				m_ResultHandler(GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY);
 			}
-			else if(ResultDic["type"] == GlobalConsts.AcccountLinkBenderType.GAMECENTER.ToString())
+			else if(ResultDic["type"] == GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER.ToString())
 			{	
 				MainSystem.Instance.GCData = new Dictionary<ClientConsts.GameCenterData, string>();
 				MainSystem.Instance.GCData.Add(ClientConsts.GameCenterData.Name, ResultDic["name"]);
@@ -172,7 +167,7 @@ public class UI_Comp_ConnectAccount : MonoBehaviour
 				MainSystem.Instance.GCData.Add(ClientConsts.GameCenterData.Salt, ResultDic["apple_salt"]);
 				MainSystem.Instance.GCData.Add(ClientConsts.GameCenterData.Timestamp, ResultDic["apple_time_stamp"]);
 
-				m_ResultHandler(GlobalConsts.AcccountLinkBenderType.GAMECENTER);
+				m_ResultHandler(GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER);
 			}
 		}
 		else

@@ -21,7 +21,7 @@ public class UI_Comp_DailyLogin : MonoBehaviour
     GameObject m_Taget = null;
     string m_Method = null;
 
-    GlobalConsts.ItemTypes m_RewardItemType = GlobalConsts.ItemTypes.Gold;
+    GlobalConsts.ItemTypes m_RewardItemType = GlobalConsts.ItemTypes.CURRENCY;
     int m_RewardItemID = 0;
     int m_RewardItemCount = 0;
 
@@ -152,9 +152,8 @@ public class UI_Comp_DailyLogin : MonoBehaviour
             UI_Public.Loading(false);
 
             SoundSystem.PlaySE("SE_Alert", false);
-            // On failure the message box still leads to OnComplete_CloseWin, so the reward popup
-            // opens with whatever values came back.
-            UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[201], OnComplete_CloseWin, false);
+            // On failure the message box skips the reward popup and closes the window.
+            UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[201], OnCompleteGetDailyRewardItem, false);
         }
     }
 

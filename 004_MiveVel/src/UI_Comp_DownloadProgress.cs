@@ -1,10 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using belneLiaSystem;
-using PS=pumpkin.stage;
-using PT=pumpkin.tex;
-using PU=pumpkin.util;
-using AbstractInformation;
 
 /// <summary>
 /// A PlayMaker-driven download panel. The FSM is expected to call OnCompleteShowProgressPanel once

@@ -217,21 +217,20 @@ public class UI_Comp_FlowerInfo : MonoBehaviour
       return;
     }
 
-    // If the time left exceeds HarvestInterval, this index becomes negative.
+    // If the time left reaches HarvestInterval, this index becomes negative: no sprite then.
     int GrowthCountReverse = 3 - Mathf.FloorToInt((float)LeftTime.TotalSeconds / AllTime * 4);
-
-    if (MainSystem.Instance.FlowerData[m_FlowerSlot.SlotID].DisplayType == (int)ClientConsts.FlowerColorType.Purple)
-    {
-      PanelFlower.sprite = m_FlowerSlot.FlowerSprite[GrowthCountReverse];
-    }
-    else
-    {
-      PanelFlower.sprite = m_FlowerSlot.FlowerSpriteYellow[GrowthCountReverse];
-    }
 
     TextTimer.text = string.Format("{0:D2}:{1:D2}:{2:D2}", LeftTime.Hours, LeftTime.Minutes, LeftTime.Seconds);
     if (GrowthCountReverse >= 0)
     {
+      if (MainSystem.Instance.FlowerData[m_FlowerSlot.SlotID].DisplayType == (int)ClientConsts.FlowerColorType.Purple)
+      {
+        PanelFlower.sprite = m_FlowerSlot.FlowerSprite[GrowthCountReverse];
+      }
+      else
+      {
+        PanelFlower.sprite = m_FlowerSlot.FlowerSpriteYellow[GrowthCountReverse];
+      }
       PanelFlower.gameObject.SetActive(true);
     }
   }

@@ -40,7 +40,7 @@ public class UI_Comp_FlowerReduce : MonoBehaviour
     gameObject.AddComponent<ajax_Flower>();
     FlowerConnect = GetComponent<ajax_Flower>();
     m_FlowerInfo = GetComponent<UI_Comp_FlowerInfo>();
-    HaveItemIcon1.sprite = MainSystem.Instance.PublicIcon[MainSystem.Instance.ItemDB[((int)GlobalConsts.ItemProcName.WaterCan).ToString()]["icon"]];
+    HaveItemIcon1.sprite = MainSystem.Instance.PublicIcon[MainSystem.Instance.ItemDB[((int)ClientConsts.ItemProcName.WaterCan).ToString()]["icon"]];
     HaveItemIcon2.sprite = MainSystem.Instance.PublicIcon[MainSystem.Instance.ItemDB[MainSystem.Instance.SettingDB["second_water_item_id"]]["icon"]];
   }
 
@@ -50,7 +50,7 @@ public class UI_Comp_FlowerReduce : MonoBehaviour
   /// </summary>
   public void ShowFlowerReduce()
   {
-    int WaterCanCount = MainSystem.Instance.DataList_SlotType[global::ClientConsts.GameData.Items].GetItemCount((int)GlobalConsts.ItemProcName.WaterCan);
+    int WaterCanCount = MainSystem.Instance.DataList_SlotType[global::ClientConsts.GameData.Items].GetItemCount((int)ClientConsts.ItemProcName.WaterCan);
     int SecondWaterCount = MainSystem.Instance.DataList_SlotType[global::ClientConsts.GameData.Items].GetItemCount(MainSystem.Instance.SettingDB["second_water_item_id"].ToInt());
 
     HaveItemCount1.text = string.Format("{0:#,##0}", WaterCanCount);
@@ -59,7 +59,7 @@ public class UI_Comp_FlowerReduce : MonoBehaviour
     string ItemIcon = string.Empty;
     if (WaterCanCount > 0)
     {
-      UseItemID = (int)GlobalConsts.ItemProcName.WaterCan;
+      UseItemID = (int)ClientConsts.ItemProcName.WaterCan;
       HaveCount = WaterCanCount;
     }
     else
@@ -114,9 +114,7 @@ public class UI_Comp_FlowerReduce : MonoBehaviour
   {
     int ReduceTime = Mathf.CeilToInt(SliderItemCount.value * ItemPerMin);
 
-    // The text always shows the watering can's per-item value, even when the second item is the
-    // one selected.
-    TextComment.text = string.Format(MainSystem.Instance.StringDB[1156], 1, MainSystem.Instance.ItemDB[((int)GlobalConsts.ItemProcName.WaterCan).ToString()]["value"], ReduceTime);
+    TextComment.text = string.Format(MainSystem.Instance.StringDB[1156], 1, MainSystem.Instance.ItemDB[UseItemID.ToString()]["value"], ReduceTime);
     TextSliderCount.text = SliderItemCount.value.ToString();
   }
 
@@ -136,20 +134,20 @@ public class UI_Comp_FlowerReduce : MonoBehaviour
     m_FlowerInfo.isUpdate = false;
 
     // The tutorial always spends watering cans, whatever UseItemID was chosen.
-    FlowerConnect.ReduceFlower(m_FlowerInfo.m_FlowerSlot.SlotID, (int)GlobalConsts.ItemProcName.WaterCan, (int)SliderItemCount.value, ResultUseReduceItem, true); 
+    FlowerConnect.ReduceFlower(m_FlowerInfo.m_FlowerSlot.SlotID, (int)ClientConsts.ItemProcName.WaterCan, (int)SliderItemCount.value, ResultUseReduceItem, true); 
   }
 
   public void OnClick_UseReduceItem()
   {
     int UseCount = (int)SliderItemCount.value;
 
-    if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.ITEMS, UseItemID, UseCount, true) == true)
+    if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.INVENTORY, UseItemID, UseCount, true) == true)
     {
       // A zero count either warns that nothing is selected or, if none are owned, offers to open
       // the store.
       if (UseCount == 0)
       {
-        if(MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.ITEMS, UseItemID) > 0)
+        if(MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.INVENTORY, UseItemID) > 0)
         {
            SoundSystem.PlaySE("SE_Alert");
            UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[303], null, false);

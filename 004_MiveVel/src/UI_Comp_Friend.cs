@@ -323,7 +323,7 @@ public class UI_Comp_Friend : MonoBehaviour
         UI_Main.m_Bottom.FriendPresentSendAlert.SetActive((SendPresentList.Count > 0) ? true : false);
         UI_Main.m_Bottom.FriendPresentTakeAlert.SetActive((TakePresentList.Count > 0) ? true : false);
 
-        UI_Main.m_Bottom.IconPresent.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.소모성, (int)ClientConsts.ItemIDCommon.FriendPresent);
+        UI_Main.m_Bottom.IconPresent.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.INVENTORY, (int)ClientConsts.ItemIDCommon.FriendPresent);
         UI_Main.m_Bottom.TextPresentCount.text = String.Format("{0}/{1}", MainSystem.Instance.DataList_SlotType[ClientConsts.GameData.Items].GetItemCount((int)ClientConsts.ItemIDCommon.FriendPresent), MainSystem.Instance.SettingDB["friend_present_limit"]);
         UI_Main.m_Bottom.TextFriendCount.text = String.Format("{0}/{1}", MainSystem.Instance.FriendList.Count, FriendMaxCount);
 

@@ -108,7 +108,7 @@ public class UI_Comp_FriendInfoEditor : MonoBehaviour
 
         // The cash check is made before the input box opens. 2 is passed through unchanged as it
         // stands.
-        if (!MainSystem.Instance.Check_Cost (GlobalConsts.ItemTypes.Cash, 2, PriceChangeNickname)) {
+        if (!MainSystem.Instance.Check_Cost (GlobalConsts.ItemTypes.CURRENCY, 2, PriceChangeNickname)) {
             return;
         }
 
@@ -209,7 +209,7 @@ public class UI_Comp_FriendInfoEditor : MonoBehaviour
         UI_Public.Loading (true);
         // Avatar and illust are saved together, so the current illust id is sent again unchanged.
         // Gold and "0" are passed through as they stand.
-        GetComponent<ajax_UserData> ().UpdateUserAvata ((string)AvataIconID, MainSystem.Instance.PlayerData [ClientConsts.PlayerData.IllustID], GlobalConsts.CurrencyTypes.Gold, "0", ResultChangeAvata);
+        GetComponent<ajax_UserData> ().UpdateUserAvata ((string)AvataIconID, MainSystem.Instance.PlayerData [ClientConsts.PlayerData.IllustID], GlobalConsts.CurrencyTypes.COIN, "0", ResultChangeAvata);
     }
 
     private void ResultChangeAvata (bool Result)
@@ -241,7 +241,7 @@ public class UI_Comp_FriendInfoEditor : MonoBehaviour
     {
         Debug.Log ("SelectIllustData " + IllustID);
         UI_Public.Loading (true);
-        GetComponent<ajax_UserData> ().UpdateUserAvata (MainSystem.Instance.PlayerData [ClientConsts.PlayerData.LeaderID], (string)IllustID, GlobalConsts.CurrencyTypes.Gold, "0", ResultChangeIllust);
+        GetComponent<ajax_UserData> ().UpdateUserAvata (MainSystem.Instance.PlayerData [ClientConsts.PlayerData.LeaderID], (string)IllustID, GlobalConsts.CurrencyTypes.COIN, "0", ResultChangeIllust);
     }
 
     private void ResultChangeIllust (bool Result)

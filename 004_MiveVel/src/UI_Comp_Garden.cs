@@ -225,8 +225,7 @@ public class UI_Comp_Garden : MonoBehaviour {
         HarvestAll();
     }
     /// <summary>
-    /// SyncRetryHarvestCount is never increased here, so this branch keeps retrying without
-    /// reaching the limit.
+    /// A failed resync is retried up to six times, then the game goes back to the Update scene.
     /// </summary>
     private void SyncFlowerResult(bool result, int FlowerSlotID) {
         if (result) {
@@ -234,12 +233,13 @@ public class UI_Comp_Garden : MonoBehaviour {
             HarvestStep++;
             HarvestAll();
         } else {
-            //오류나면 종료할 때까지 무한 재시도.
+            //오류나면 6회까지 재시도.
             if (SyncRetryHarvestCount > 5) {
                 SoundSystem.PlaySE("SE_alert");
                 UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[201]);
                 MainSystem.Instance.LoadScene(Scene.Update, true);
             } else {
+                SyncRetryHarvestCount++;
                 FlowerConncet.GetFlower(MainSystem.Instance.FlowerData[HarvestSlotIDs[HarvestStep]].SlotId, SyncFlowerResult);
             }
         }

@@ -1,12 +1,9 @@
 using UnityEngine;
-using PlayMakerComponents;
 using System.Collections.Generic;
 using Spine.Unity;
 using UnityEngine.UI;
 using ShareUserGameDataFormat;
 using OwlCodeExtensions;
-using OwlLib;
-using ClientPacketDataSerializerRequest;
 
 /// <summary>
 /// Leader character panel: loads the leader's Spine and voice bundles, shows talk bubbles and plays
@@ -215,7 +212,7 @@ public class UI_Comp_Garden_Avata : MonoBehaviour {
         }
     }
 
-    public void ShowGardenAvataText(string a_str, int a_box) {
+    public void ShowGardenAvataText(string a_str, int a_box = 0) {
         // Talk is suppressed only when there is no leader and a meteor reset is set at the same
         // time.
         if (MainSystem.Instance.PlayerData[ClientConsts.PlayerData.LeaderID] == "0" && MainSystem.Instance.ResetMeteor) {

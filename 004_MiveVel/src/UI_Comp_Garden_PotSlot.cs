@@ -229,7 +229,7 @@ public class UI_Comp_Garden_PotSlot : MonoBehaviour {
 
         // 꽃 모양 바꾸기
         stepFlower = 3 - Mathf.FloorToInt((leftFlowerTime / intervalSec * 4));
-        if (prevStep != stepFlower)
+        if (prevStep != stepFlower && stepFlower >= 0)
         {   
             //변경
             if (MainSystem.Instance.FlowerData[SlotID].DisplayType == 0)
@@ -291,12 +291,12 @@ public class UI_Comp_Garden_PotSlot : MonoBehaviour {
             int _currency;
             // Any price_type other than "cash" is charged in gold.
             if (MainSystem.Instance.PotSettingDB[SlotID]["price_type"] == "cash")
-                _currency = (int)GlobalConsts.CurrencyTypes.Cash;
+                _currency = (int)GlobalConsts.CurrencyTypes.CASH;
             else
-                _currency = (int)GlobalConsts.CurrencyTypes.Gold;
+                _currency = (int)GlobalConsts.CurrencyTypes.COIN;
 
             UI_Public.m_UseItemConfirm.ShowItemUseConfirm(MainSystem.Instance.StringDB[119], MainSystem.Instance.StringDB[526],
-                                                        PanelPot.sprite, GlobalConsts.ItemTypes.Currency, _currency, MainSystem.Instance.PotSettingDB[SlotID]["price_value"].ToInt(),
+                                                        PanelPot.sprite, GlobalConsts.ItemTypes.CURRENCY, _currency, MainSystem.Instance.PotSettingDB[SlotID]["price_value"].ToInt(),
                                                         ConfirmUnlockFlower);
             return;
         }
@@ -465,7 +465,7 @@ public class UI_Comp_Garden_PotSlot : MonoBehaviour {
             float DivValue = (MainSystem.Instance.SettingDB["flower_complete_now_time"].ToSingle() * 60f);
             int spendValue = Mathf.CeilToInt((float)(MainSystem.Instance.FlowerData[SlotID].GetLeftTime(System.DateTime.Now).TotalSeconds / DivValue));
             // If the cost check fails, isTouch stays true and nothing is sent.
-            if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.Currency, (int)GlobalConsts.CurrencyTypes.Cash, spendValue))
+            if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, spendValue))
             {
                 isTouch = false;
                 FlowerConnect.HarvestNow(MainSystem.Instance.FlowerData[SlotID], spendValue, ((int)DivValue), ResultHarvest);
@@ -508,14 +508,14 @@ public class UI_Comp_Garden_PotSlot : MonoBehaviour {
         {
             GlobalConsts.CurrencyTypes _currency;
             if (MainSystem.Instance.PotSettingDB[SlotID]["price_type"] == "cash")
-                _currency = GlobalConsts.CurrencyTypes.Cash;
+                _currency = GlobalConsts.CurrencyTypes.CASH;
             else
-                _currency = GlobalConsts.CurrencyTypes.Gold;
+                _currency = GlobalConsts.CurrencyTypes.COIN;
 
             int _costvalue = MainSystem.Instance.PotSettingDB[SlotID]["price_value"].ToInt();
             // The cost is checked again on confirm since the currency may have changed while the
             // dialog was open.
-            if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.Currency, (int)_currency, _costvalue))
+            if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)_currency, _costvalue))
             {
                 UI_Public.Loading(true);
                 FlowerConnect.UnlockFlower(SlotID, ResultUnlockFlower);

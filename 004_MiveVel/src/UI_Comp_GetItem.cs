@@ -55,7 +55,7 @@ public class UI_Comp_GetItem : MonoBehaviour {
 		// Dress items show the owning artist's icon plus a dress-type badge, both looked up from
 		// CostumeDB by ItemID.
 		if(ItemType == 11){// Dress
-			IconImage.sprite = MainSystem.Instance.Get_ItemIcon( GlobalConsts.ItemTypes.Artist, MainSystem.Instance.CostumeDB[ItemID.ToString()]["artist_id"].ToInt() );
+			IconImage.sprite = MainSystem.Instance.Get_ItemIcon( GlobalConsts.ItemTypes.MANDRAKE_NORMAL, MainSystem.Instance.CostumeDB[ItemID.ToString()]["artist_id"].ToInt() );
 			CostumeImage.sprite = MainSystem.Instance.PublicIcon[string.Format("icon_dress_{0}", MainSystem.Instance.CostumeDB[ItemID.ToString()]["type"])];
 			CostumeImage.gameObject.SetActive(true);
 		}else{

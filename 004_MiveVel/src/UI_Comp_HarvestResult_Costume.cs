@@ -74,7 +74,7 @@ public class UI_Comp_HarvestResult_Costume : MonoBehaviour
 			{
 				CostumeZoomSlot[SpineSlotManager.Instance.DressTypeList[i]].SetActive(true);
 
-				if (a_GetDressType == GlobalConsts.AvataDressTypes.EAR)
+				if (a_GetDressType == GlobalConsts.AvataDressTypes.Ear)
 				{
 					for (int j = 0; j < CostumeSlotSpineEar.Length; j++)
 					{

@@ -54,7 +54,7 @@ public class UI_Comp_Input : MonoBehaviour
         this.MinCharCount = min_char;
         this.MaxCharCount = max_char;
 
-        this.UseItemType = GlobalConsts.ItemTypes.none;
+        this.UseItemType = GlobalConsts.ItemTypes.NONE;
 
         this.UseItemPanel.SetActive(false);
         this.HaveItemPanel.SetActive(false);
@@ -180,7 +180,7 @@ public class UI_Comp_Input : MonoBehaviour
             return;
         }
 
-        if (this.UseItemType != GlobalConsts.ItemTypes.none)
+        if (this.UseItemType != GlobalConsts.ItemTypes.NONE)
         {
             // On shortfall Check_Cost is given this object and "OnClick_Close" as its callback
             // target.

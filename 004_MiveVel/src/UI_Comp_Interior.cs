@@ -698,15 +698,14 @@ public class UI_Comp_Interior : MonoBehaviour {
                 if (MainSystem.Instance.MyTownUserData.TownTileId > 0) {
                     TownScene.ReLoadTownFloorImage();
                 }
-            }
 
-            // The in-use markers are rebuilt from the town scene after a change, before the list
-            // redraws.
-            SelectImageFiles.Clear();
-            // TownScene is dereferenced here even though the block above guards it against null.
-            SelectImageFiles.Add(TownScene.TownBackgroundFile);
-            SelectImageFiles.Add(TownScene.TownForegroundFile);
-            SelectImageFiles.Add(TownScene.TownFloorFile);
+                // The in-use markers are rebuilt from the town scene after a change, before the list
+                // redraws.
+                SelectImageFiles.Clear();
+                SelectImageFiles.Add(TownScene.TownBackgroundFile);
+                SelectImageFiles.Add(TownScene.TownForegroundFile);
+                SelectImageFiles.Add(TownScene.TownFloorFile);
+            }
             ShowList();
         } else {
             SoundSystem.PlaySE("SE_Alert");

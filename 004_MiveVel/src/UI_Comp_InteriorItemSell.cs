@@ -120,7 +120,7 @@ public class UI_Comp_InteriorItemSell : MonoBehaviour {
 		List<CountableItemData> GetItemData = new List<CountableItemData>();
 		// The reward count is the one last computed by InitCombineList, so it always matches
 		// SellCount.
-		GetItemData.Add(new CountableItemData(GlobalConsts.ItemTypes.Item, m_ItemData["sell_id"].ToInt(), ResultItemCount));
+		GetItemData.Add(new CountableItemData(GlobalConsts.ItemTypes.INVENTORY, m_ItemData["sell_id"].ToInt(), ResultItemCount));
 		
 		GetComponent<ajax_Item>().GetItem(m_ItemData["save_id"].ToInt(), SellCount, GetItemData, ResultCombineGetItem);
 	}
@@ -137,7 +137,7 @@ public class UI_Comp_InteriorItemSell : MonoBehaviour {
 		}
 
 		SoundSystem.PlaySE("SE_Success", false, 0);
-		UI_Game.OpenGetItem(MainSystem.Instance.StringDB[279], GlobalConsts.ItemTypes.Currency, (int)currencyType, currencyCount);
+		UI_Game.OpenGetItem(MainSystem.Instance.StringDB[279], GlobalConsts.ItemTypes.CURRENCY, (int)currencyType, currencyCount);
 		
 		isChangeState = true;
 		UpdateItemInfo();
@@ -156,7 +156,7 @@ public class UI_Comp_InteriorItemSell : MonoBehaviour {
 		
 		SoundSystem.PlaySE("SE_Success", false, 0);
 		// Only the first returned entry is shown to the player.
-		UI_Game.OpenGetItem(MainSystem.Instance.StringDB[279], GlobalConsts.ItemTypes.Item, ResultData[0].ItemId, ResultData[0].ItemCount);
+		UI_Game.OpenGetItem(MainSystem.Instance.StringDB[279], GlobalConsts.ItemTypes.INVENTORY, ResultData[0].ItemId, ResultData[0].ItemCount);
 		
 		isChangeState = true;
 		UpdateItemInfo();

@@ -140,13 +140,13 @@ public class UI_Comp_InteriorShop : MonoBehaviour
             {
                 icon.sprite = UI_Main.m_Top.spr_Star.sprite;
                 count.text = string.Format("{0:#,##0}", MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Cash]);
-                name.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.Currency, (int)GlobalConsts.CurrencyTypes.Star);
+                name.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH);
             }
             else if (InvenTypes[iCount] == InvenType.ui_inven_coin)
             {
                 icon.sprite = UI_Main.m_Top.spr_Coin.sprite;
                 count.text = string.Format("{0:#,##0}", MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Coin]);
-                name.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.Currency, (int)GlobalConsts.CurrencyTypes.Coin);
+                name.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN);
             }
             else
             {
@@ -157,9 +157,9 @@ public class UI_Comp_InteriorShop : MonoBehaviour
                 }
                 else
                 {
-                    icon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.Item, itemid);
-                    count.text = MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.Item, itemid).ToString();
-                    name.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.Item, itemid);
+                    icon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.INVENTORY, itemid);
+                    count.text = MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.INVENTORY, itemid).ToString();
+                    name.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.INVENTORY, itemid);
                 }
 
                 if(InvenTypes[iCount] == InvenType.point_item_id)
@@ -257,14 +257,14 @@ public class UI_Comp_InteriorShop : MonoBehaviour
             }
 
             var itemid_string = MainSystem.Instance.Get_ProbValue(iProbList, "item_id", "prob");
-            list.Add(new SM_Share.ClientServerPacket.ShareFormat.CountableItemData(GlobalConsts.ItemTypes.Item, itemid_string.ToInt(),1));
+            list.Add(new SM_Share.ClientServerPacket.ShareFormat.CountableItemData(GlobalConsts.ItemTypes.INVENTORY, itemid_string.ToInt(),1));
             
         }
 
         //누적 MAX 보상 추가..
         if (isUseBonus)
         {
-            list.Add(new SM_Share.ClientServerPacket.ShareFormat.CountableItemData(GlobalConsts.ItemTypes.Item, MainSystem.Instance.InteriorShopSettingDB["point_item_id"]["value"].ToInt(), a_ItemCount));
+            list.Add(new SM_Share.ClientServerPacket.ShareFormat.CountableItemData(GlobalConsts.ItemTypes.INVENTORY, MainSystem.Instance.InteriorShopSettingDB["point_item_id"]["value"].ToInt(), a_ItemCount));
         }
 
         return list;
@@ -273,27 +273,27 @@ public class UI_Comp_InteriorShop : MonoBehaviour
 
     private void BuyItem_Cooltime(int a_SlotNumber)
     {
-        if (MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.FreeInterior].CurrentCount > 0)
+        if (MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM].CurrentCount > 0)
         {
             //리젠타임 차감...
             var list = GetInteriorItemRandom(a_SlotNumber, 1, false);
 
             if(list==null)
             {
-                SoundSystem.PlaySE(ClientConsts.SE.SE_Aler.ToString());
+                SoundSystem.PlaySE(ClientConsts.SE.SE_Alert.ToString());
                 UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[200], null, false);
                 OnComplete_CloseWin();
                 return;
             }
 
             UI_Public.Loading(true);
-            GetComponent<ajax_IntervalRegen>().GetItemWithRegen(GlobalConsts.IntervalRegenTypes.FreeInterior, list, ResultBuyInteriorItem);
+            GetComponent<ajax_IntervalRegen>().GetItemWithRegen(GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM, list, ResultBuyInteriorItem);
         }
         else
         {
             var t = MainSystem.Instance.CoolTimeData[ClientConsts.CoolTimeType.InteriorItem] - System.DateTime.Now;
 
-            SoundSystem.PlaySE(ClientConsts.SE.SE_Aler.ToString());
+            SoundSystem.PlaySE(ClientConsts.SE.SE_Alert.ToString());
             UI_Public.m_MsgBox.ShowMsgBox(string.Format(MainSystem.Instance.StringDB[161], MainSystem.Instance.Get_TimeToStringTrim((int)t.TotalSeconds)), null, false);
         }
 
@@ -312,7 +312,7 @@ public class UI_Comp_InteriorShop : MonoBehaviour
 
             if (list == null)
             {
-                SoundSystem.PlaySE(ClientConsts.SE.SE_Aler.ToString());
+                SoundSystem.PlaySE(ClientConsts.SE.SE_Alert.ToString());
                 UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[200], null, false);
                 OnComplete_CloseWin();
                 return;
@@ -338,7 +338,7 @@ public class UI_Comp_InteriorShop : MonoBehaviour
 
             //슬롯 티켓이 부족합니다...
             UI_Public.m_MsgBox.ShowMsgBox(SimpleJosa.Korean.ReplaceJosa(string.Format(MainSystem.Instance.StringDB[171],itemName)), null, false);
-            SoundSystem.PlaySE(ClientConsts.SE.SE_Aler.ToString());
+            SoundSystem.PlaySE(ClientConsts.SE.SE_Alert.ToString());
             UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[103], null, false);
         }
     }
@@ -346,25 +346,25 @@ public class UI_Comp_InteriorShop : MonoBehaviour
     private void BuyItem_OneTime(int a_SlotNumber)
     {
         int Price = MainSystem.Instance.InteriorShopSettingDB[string.Format("price_value_slot{0}", a_SlotNumber)]["value"].ToInt();
-        var cost_type = GlobalConsts.CurrencyTypes.Coin;
+        var cost_type = GlobalConsts.CurrencyTypes.COIN;
         if (MainSystem.Instance.InteriorShopSettingDB[string.Format("price_type_slot{0}", a_SlotNumber)]["value"]== ClientConsts.Reward.coin.ToString())
         {
-            cost_type = GlobalConsts.CurrencyTypes.Coin;
+            cost_type = GlobalConsts.CurrencyTypes.COIN;
         }
         else if (MainSystem.Instance.InteriorShopSettingDB[string.Format("price_type_slot{0}", a_SlotNumber)]["value"] == ClientConsts.Reward.star.ToString())
         {
-            cost_type = GlobalConsts.CurrencyTypes.Star;
+            cost_type = GlobalConsts.CurrencyTypes.CASH;
         }
 
 
-        if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.Currency, (int)cost_type, Price))
+        if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)cost_type, Price))
         {
             //아이템 생성 및 대금 지불...
             var list = GetInteriorItemRandom(a_SlotNumber, 1, true);
 
             if (list == null)
             {
-                SoundSystem.PlaySE(ClientConsts.SE.SE_Aler.ToString());
+                SoundSystem.PlaySE(ClientConsts.SE.SE_Alert.ToString());
                 UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[200], null, false);
                 OnComplete_CloseWin();
                 return;
@@ -379,7 +379,7 @@ public class UI_Comp_InteriorShop : MonoBehaviour
     {
         int Price = MainSystem.Instance.InteriorShopSettingDB[string.Format("range_price_value_slot{0}", a_SlotNumber)]["value"].ToInt();
 
-        if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.Currency, (int)GlobalConsts.CurrencyTypes.Star, Price))
+        if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, Price))
         {
             //아이템 생성 및 대금 지불...
             int count = MainSystem.Instance.InteriorShopSettingDB[string.Format("range_count_slot{0}", a_SlotNumber)]["value"].ToInt();
@@ -387,7 +387,7 @@ public class UI_Comp_InteriorShop : MonoBehaviour
 
             if (list == null)
             {
-                SoundSystem.PlaySE(ClientConsts.SE.SE_Aler.ToString());
+                SoundSystem.PlaySE(ClientConsts.SE.SE_Alert.ToString());
                 UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[200], null, false);
                 OnComplete_CloseWin();
                 return;
@@ -431,7 +431,7 @@ public class UI_Comp_InteriorShop : MonoBehaviour
     public void OnClick_PointShopOpen()
     {
         SoundSystem.PlaySE("SE_Touch");
-        UI_Game.OpenStore(ClientConsts.StoreType.Point);
+        UI_Game.OpenStore(ClientConsts.StoreType.POINT_SHOP);
     }
     public void OnClick_ProbInfo(int a_SlotNumber)
     {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using OwlDataAssetComponent;
 using OwlCodeExtensions;
 
 public class UI_Comp_InteriorShop_ResultFx : MonoBehaviour {
@@ -236,7 +235,7 @@ public class UI_Comp_InteriorShop_ResultFx : MonoBehaviour {
         Fx_Spine.startingLoop = true;
         Fx_Spine.Initialize(true);
 
-        if (MainSystem.Instance.InteriorItemDB[itemid]["type"] == GlobalConsts.InteriorItemTypes.Ceiling.ToString())
+        if (MainSystem.Instance.InteriorItemDB[itemid]["type"] == ClientConsts.InteriorItemTypes.Ceiling.ToString())
         {
             ItemIcon_Ceiling.texture = InteriorIconDeco[itemid];
             ItemIcon_Ceiling.SetNativeSize();

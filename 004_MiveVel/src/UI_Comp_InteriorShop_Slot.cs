@@ -83,9 +83,9 @@ public class UI_Comp_InteriorShop_Slot : MonoBehaviour
                         // The coupon setting holds an item id; the button is shown only while the
                         // player owns at least one of that item.
                         int _id = MainSystem.Instance.InteriorShopSettingDB[string.Format("use_coupon_slot{0}", SlotNubmer)]["value"].ToInt();
-                        if (MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.ITEM, _id) > 0)
+                        if (MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.INVENTORY, _id) > 0)
                         {
-                            Buttons[i].transform.Find("ImagePriceIcon").GetComponent<Image>().sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.ITEM, _id);
+                            Buttons[i].transform.Find("ImagePriceIcon").GetComponent<Image>().sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.INVENTORY, _id);
                             Buttons[i].transform.Find("TextCount").GetComponent<Text>().text = string.Format("x{0}", 1);
                             Buttons[i].transform.Find("TextPrice").GetComponent<Text>().text = MainSystem.Instance.InteriorShopSettingDB[string.Format("use_coupon_count_slot{0}", SlotNubmer)]["value"];
                             Buttons[i].transform.Find("TextPriceName").GetComponent<Text>().text = MainSystem.Instance.ItemDB[MainSystem.Instance.InteriorShopSettingDB[string.Format("use_coupon_slot{0}", SlotNubmer)]["value"]]["name"];
@@ -106,7 +106,7 @@ public class UI_Comp_InteriorShop_Slot : MonoBehaviour
                         if (MainSystem.Instance.InteriorShopSettingDB[string.Format("price_type_slot{0}", SlotNubmer)]["value"] == "coin")
                             type = GlobalConsts.CurrencyTypes.COIN;
                         else if (MainSystem.Instance.InteriorShopSettingDB[string.Format("price_type_slot{0}", SlotNubmer)]["value"] == "star")
-                            type = GlobalConsts.CurrencyTypes.STAR;
+                            type = GlobalConsts.CurrencyTypes.CASH;
 
                         Buttons[i].transform.Find("ImagePriceIcon").GetComponent<Image>().sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.CURRENCY, (int)type);
                         Buttons[i].transform.Find("TextCount").GetComponent<Text>().text = string.Format("x{0}", 1);
@@ -149,7 +149,7 @@ public class UI_Comp_InteriorShop_Slot : MonoBehaviour
         FreeTimer.text = MainSystem.Instance.StringDB[1182];
 
         // 앱스토어 리뷰 보상으로 받은 무료 횟수가 남았을 경우
-        if (MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.REVIEW_INTERIOR].CurrentCount > 0)
+        if (MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM].CurrentCount > 0)
         {
             // Clearing isUpdate stops FixedUpdate from overwriting the ready text with a
             // countdown.

@@ -2,11 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using OwlCodeExtensions;
 
-using VitaminForSmall;
-using VitaminForSmall.RTData.UserData;
-using VitaminForSmall.RTData.StaticData;
 
-using VitaminForSmall.DataTable;
 using OwlDataAssetComponent;
 using UnityEngine.UI;
 

@@ -1,11 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using VitaminForSmall;
-using VitaminForSmall.RTData.UserData;
-using VitaminForSmall.RTData.StaticData;
 
-using VitaminForSmall.DataTable;
 
 public class UI_Comp_InvenSeed_ContentGroup : MonoBehaviour
 {

@@ -2,11 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using OwlCodeExtensions;
-using belneLiaSystem;
-using PS=pumpkin.stage;
-using PT=pumpkin.tex;
-using PU=pumpkin.util;
-using AbstractInformation;
 
 /// <summary>
 /// A panel for one inventory item. It shows combine rewards when the combine table has rows for the
@@ -174,7 +169,7 @@ public class UI_Comp_ItemCombine : MonoBehaviour
 		else
 		{
 			List<SM_Share.ClientServerPacket.ShareFormat.CountableItemData> tmpResultData = new List<SM_Share.ClientServerPacket.ShareFormat.CountableItemData>();
-			tmpResultData.Add(new SM_Share.ClientServerPacket.ShareFormat.CountableItemData(GlobalConsts.ItemTypes.ITEM, tmpCombineResult["result_id"].ToInt(), tmpCombineResult["result_count"].ToInt()));
+			tmpResultData.Add(new SM_Share.ClientServerPacket.ShareFormat.CountableItemData(GlobalConsts.ItemTypes.INVENTORY, tmpCombineResult["result_id"].ToInt(), tmpCombineResult["result_count"].ToInt()));
 			this.GetComponent<ajax_Item>().GetItem(m_ItemData["id"].ToInt(), m_ItemData["use"].ToInt(), tmpResultData, ResultCombineGetItem);
 		}
 	}
@@ -209,7 +204,7 @@ public class UI_Comp_ItemCombine : MonoBehaviour
 		
 		// Only the first entry is shown, which matches the single item sent in
 		// OnClick_ItemCombine.
-		UI_Game.OpenGetItem(MainSystem.Instance.StringDB[279], GlobalConsts.ItemTypes.ITEM, ResultData[0].ItemId, ResultData[0].ItemCount);
+		UI_Game.OpenGetItem(MainSystem.Instance.StringDB[279], GlobalConsts.ItemTypes.INVENTORY, ResultData[0].ItemId, ResultData[0].ItemCount);
 
 		isChangeState = true;
 		UpdateItemInfo();

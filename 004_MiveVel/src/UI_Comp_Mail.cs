@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using SM_Share.ClientServerPacket.ToClient;
 using UnityEngine.UI;
 using OwlCodeExtensions;
-using belneLiaSystem;
-using PS=pumpkin.stage;
-using PT=pumpkin.tex;
-using PU=pumpkin.util;
-using AbstractInformation;
 
 /// <summary>
 /// A paged mailbox. It loads the interior icon bundle, or borrows it from an open furniture
@@ -191,20 +186,20 @@ public class UI_Comp_Mail : MonoBehaviour
 			tmpSlot.ContentText.text = string.Format("{0}", m_MailListData[i].Message);
 			tmpSlot.ContentTime.text = MainSystem.Instance.Get_LeftTime(m_MailListData[i].ExpireLeftSecond);
 			
-			if(m_MailListData[i].ItemType == GlobalConsts.ItemTypes.MESSAGE)
+			if(m_MailListData[i].ItemType == GlobalConsts.ItemTypes.NONE)
 			{
 				tmpSlot.ItemName.text = MainSystem.Instance.StringDB[1185];
 				tmpSlot.ItemIcon.sprite = MainSystem.Instance.PublicIcon[MainSystem.Instance.SettingDB["gm_mail_icon"]];
 				tmpSlot.CostumeIcon.gameObject.SetActive(false);
 			}
-			else if(m_MailListData[i].ItemType == GlobalConsts.ItemTypes.COSTUME)
+			else if(m_MailListData[i].ItemType == GlobalConsts.ItemTypes.TALK_COLLECTION)
 			{
 				tmpSlot.ItemName.text = MainSystem.Instance.Get_ItemName(m_MailListData[i].ItemType, m_MailListData[i].ItemId, m_MailListData[i].ItemCount);
-				tmpSlot.ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.ARTIST, MainSystem.Instance.CostumeDB[m_MailListData[i].ItemId.ToString()]["artist_id"].ToInt());
+				tmpSlot.ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, MainSystem.Instance.CostumeDB[m_MailListData[i].ItemId.ToString()]["artist_id"].ToInt());
 				tmpSlot.CostumeIcon.sprite = MainSystem.Instance.PublicIcon[string.Format("icon_dress_{0}", MainSystem.Instance.CostumeDB[m_MailListData[i].ItemId.ToString()]["type"])];
 				tmpSlot.CostumeIcon.gameObject.SetActive(true);
 			}
-			else if(m_MailListData[i].ItemType == GlobalConsts.ItemTypes.ITEM)
+			else if(m_MailListData[i].ItemType == GlobalConsts.ItemTypes.INVENTORY)
 			{
 				tmpSlot.ItemName.text = MainSystem.Instance.Get_ItemName(m_MailListData[i].ItemType, m_MailListData[i].ItemId, m_MailListData[i].ItemCount);
 				
@@ -290,7 +285,7 @@ public class UI_Comp_Mail : MonoBehaviour
 	{
 		if (Result)
 		{
-			if (m_MailListData[m_ReceiveIndex].ItemType != GlobalConsts.ItemTypes.MESSAGE)
+			if (m_MailListData[m_ReceiveIndex].ItemType != GlobalConsts.ItemTypes.NONE)
 			{
 				// Slots are read by child index, which matches the mail index because slots were
 				// created in list order.

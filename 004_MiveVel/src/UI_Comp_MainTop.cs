@@ -135,9 +135,9 @@ public class UI_Comp_MainTop : MonoBehaviour
 		if(a_btn.name == "Coin")
 			UI_Game.OpenStore(ClientConsts.StoreType.Coin);
 		else if(a_btn.name == "Cash")
-			UI_Game.OpenStore(ClientConsts.StoreType.Star);
+			UI_Game.OpenStore(ClientConsts.StoreType.STORE_FLOWER);
         else if(a_btn.name == "Store")
-            UI_Game.OpenStore(ClientConsts.StoreType.Event);
+            UI_Game.OpenStore(ClientConsts.StoreType.SPECIAL_EVENT);
             
 	}
 	#endregion

@@ -206,7 +206,7 @@ public class UI_Comp_Menu : MonoBehaviour
 		}
 		else if (a_menu == ClientConsts.Menu.Store)
 		{
-			UI_Game.OpenStore(ClientConsts.StoreType.Event);
+			UI_Game.OpenStore(ClientConsts.StoreType.SPECIAL_EVENT);
 		}
 		else if (a_menu == ClientConsts.Menu.CollectionArtist)
 		{

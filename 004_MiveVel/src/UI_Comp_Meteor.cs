@@ -43,7 +43,7 @@ public class UI_Comp_Meteor : MonoBehaviour
         // OnComplete_CloseWin.
         PanelGarden.DestroyGardenAvata();
 
-        ResetPriceIcon.sprite = MainSystem.Instance.Get_SpriteCurrency(GlobalConsts.CurrencyTypes.Gem);
+        ResetPriceIcon.sprite = MainSystem.Instance.Get_SpriteCurrency(GlobalConsts.CurrencyTypes.CASH);
         ResetPrice = MainSystem.Instance.SettingDB["reset_meteor_limit"].ToInt();
         // CheckMeteorState runs on reply; a failed fetch closes the window.
         GetComponent<ajax_Meteor>().GetMeteorList(CheckMeteorState);//운석 데이터 가져오기
@@ -340,7 +340,7 @@ public class UI_Comp_Meteor : MonoBehaviour
         // Pauses the timer so a free reset cannot fire while the paid-reset confirm is open.
         isConfirmWindow = true;
         SoundSystem.PlaySE("SE_Touch");
-        UI_Public.m_UseItemConfirm.ShowItemUseConfirm(MainSystem.Instance.StringDB[259], MainSystem.Instance.StringDB[529], MainSystem.Instance.PublicIcon["icon_Cash"], GlobalConsts.ItemTypes.Currency, (int)GlobalConsts.CurrencyTypes.Gem, MainSystem.Instance.SettingDB["reset_meteor_list"].ToInt(), ConfirmResetMeteorList);
+        UI_Public.m_UseItemConfirm.ShowItemUseConfirm(MainSystem.Instance.StringDB[259], MainSystem.Instance.StringDB[529], MainSystem.Instance.PublicIcon["icon_Cash"], GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, MainSystem.Instance.SettingDB["reset_meteor_list"].ToInt(), ConfirmResetMeteorList);
     }
 
     void ConfirmResetMeteorList(ClientConsts.Confirm result)

@@ -62,7 +62,7 @@ public class UI_Comp_MeteorFx : MonoBehaviour
     /// Replaces any earlier handler; Stand only places the meteor and never calls the handler, so
     /// it waits for the next move.
     /// </summary>
-    public void MoveMeteor(MeteorMoveType MoveType, delegate_ResultHandler a_ResultHandler)
+    public void MoveMeteor(MeteorMoveType MoveType, delegate_ResultHandler a_ResultHandler = null)
     {
         m_ResultHandler = a_ResultHandler;
 

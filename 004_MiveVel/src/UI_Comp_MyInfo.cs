@@ -202,7 +202,7 @@ public class UI_Comp_MyInfo : MonoBehaviour
 
 		Text_Info2.text = string.Format(MainSystem.Instance.StringDB[1592],MainSystem.Instance.GetTotalCountOfHaveArtist("-"),MainSystem.Instance.GetTotalCountOfMasterArtist("-"),MainSystem.Instance.GetTotalCountOfUnlockIllust());
 
-		Text_Info3.text = string.Format(MainSystem.Instance.StringDB[1593],MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.FavorCurrency].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.TrustCurrency].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.Point].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.TotalWin].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.ContactPerson].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.Agreement].TotalCount);
+		Text_Info3.text = string.Format(MainSystem.Instance.StringDB[1593],MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.HARVEST_COUNT].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.PLANT_BY_METEOR_COUNT].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.EXPLORE_COMPLETE_COUNT].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.SEND_PRESENT_TO_FRIEND_COUNT].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.USE_ITEM_WITH_FLOWER_REDUCE_TIME_COUNT].TotalCount,MainSystem.Instance.AchievementData[GlobalConsts.AcheivementTypes.USE_RANDOM_EXPLORE_DECREASE_TIME_COUNT].TotalCount);
 	}
 
 
@@ -441,7 +441,7 @@ public class UI_Comp_MyInfo : MonoBehaviour
 
 		// The nickname costs PriceChangeNickname in cash. The last two arguments are the input
 		// length bounds, 2 to 10.
-		UI_Public.m_Input.ShowInputUseItem(MainSystem.Instance.StringDB[106],MainSystem.Instance.PlayerData[ClientConsts.PlayerData.Nick],MainSystem.Instance.StringDB[501],GlobalConsts.ItemTypes.currency,MainSystem.Instance.Get_ItemTypeStringToInt(GlobalConsts.CurrencyTypes.cash.ToString()),PriceChangeNickname,ResultInputNickname,2,10);
+		UI_Public.m_Input.ShowInputUseItem(MainSystem.Instance.StringDB[106],MainSystem.Instance.PlayerData[ClientConsts.PlayerData.Nick],MainSystem.Instance.StringDB[501],GlobalConsts.ItemTypes.CURRENCY,MainSystem.Instance.Get_ItemTypeStringToInt(GlobalConsts.CurrencyTypes.CASH.ToString()),PriceChangeNickname,ResultInputNickname,2,10);
 	}
 	private void ResultInputNickname(ClientConsts.Confirm Result, string InputString)
 	{
@@ -549,7 +549,7 @@ public class UI_Comp_MyInfo : MonoBehaviour
 	{
 		UI_Public.Loading(true);
 		// The current leader id is sent together with the chosen illust.
-		GetComponent<ajax_UserData>().UpdateUserAvata(MainSystem.Instance.PlayerData[ClientConsts.PlayerData.LeaderID],(string)IllustID,GlobalConsts.CurrencyTypes.favor,"0",ResultChangeIllust);
+		GetComponent<ajax_UserData>().UpdateUserAvata(MainSystem.Instance.PlayerData[ClientConsts.PlayerData.LeaderID],(string)IllustID,GlobalConsts.CurrencyTypes.HEART,"0",ResultChangeIllust);
 	}
 
 	private void ResultChangeIllust(bool Result)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 
 public class UI_Comp_Option : MonoBehaviour
 {
@@ -19,12 +18,12 @@ public class UI_Comp_Option : MonoBehaviour
 	{
 		// The component is added here because OnClick_PushState looks it up with GetComponent.
 		gameObject.AddComponent<ajax_UserData>();
-		if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.iOS)
+		if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.IOS)
 		{
 			ButtonExit.SetActive(false);
 			ButtonSerialkey.SetActive(MainSystem.Instance.SettingDB["serial_button_show_ios"].ToBoolean());
 		}
-		else if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.Android)
+		else if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.ANDROID)
 		{
 			ButtonSerialkey.SetActive(MainSystem.Instance.SettingDB["serial_button_show_aos"].ToBoolean());
 		}
@@ -105,10 +104,13 @@ public class UI_Comp_Option : MonoBehaviour
 	public void OnClick_PushState(object isOn)
 	{
         SoundSystem.PlaySE("SE_Touch");
+		// The new setting goes into the request only; the stored flag changes when the server accepts it.
+		bool OldNoUsePush = MainSystem.Instance.Info_NoUsePush;
 		MainSystem.Instance.Info_NoUsePush = !(bool)isOn;
 
 		UI_Public.Loading(true);
 		this.GetComponent<ajax_UserData>().UpdateDeviceUpdate(ResultDeviceInfo);
+		MainSystem.Instance.Info_NoUsePush = OldNoUsePush;
 	}
 
 	void ResultDeviceInfo(bool Result)
@@ -178,6 +180,6 @@ public class UI_Comp_Option : MonoBehaviour
 	{
 		UI_Public.Loading(false);
         SoundSystem.PlaySE("SE_WindowOpen");
-		UI_Game.OpenTerms(a_TermsType, terms_text, null, null);
+		UI_Game.OpenTerms(a_TermsType, terms_text, null, null, false);
 	}
 }

@@ -54,7 +54,7 @@ public class UI_Comp_ProbInfo : MonoBehaviour
     {
         OriginalPosY = MainPanel.transform.localPosition.y;
 
-        if (a_ProbType == ClientConsts.ProbInfoType.INTERIOR_SHOP)
+        if (a_ProbType == ClientConsts.ProbInfoType.InteriorShop)
         {
             m_SlotNumber = a_SlotNumber;
 

@@ -122,7 +122,7 @@ public class UI_Comp_RecommendUser : MonoBehaviour
 
 	private void ResultInputNickname( ClientConsts.Confirm Result, string InputString )
 	{
-		if (Result == ClientConsts.Confirm.No)
+		if (Result == ClientConsts.Confirm.Cancel)
 			return;
 
 		// Words rejected by IsApprovedWord stop here with an alert and no request is sent.

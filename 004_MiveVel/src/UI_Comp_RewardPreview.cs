@@ -49,17 +49,17 @@ public class UI_Comp_RewardPreview : MonoBehaviour
 
                 GlobalConsts.ItemTypes tRewardType = MainSystem.Instance.Get_ItemTypeStringToKey(t_RewardData[i]["reward_type"]);
 
-                if (tRewardType == GlobalConsts.ItemTypes.Costume)
+                if (tRewardType == GlobalConsts.ItemTypes.TALK_COLLECTION)
                 {
                     tSlot.MainIcon.color = Color.white;
                     // Costume rewards use the card icon of the costume's artist, with a sub icon
                     // picked by the costume type, for example type 2 gives "icon_dress_2".
-                    tSlot.MainIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.Card, MainSystem.Instance.CostumeDB[t_RewardData[i]["reward_id"]]["artist_id"].ToInt());
+                    tSlot.MainIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, MainSystem.Instance.CostumeDB[t_RewardData[i]["reward_id"]]["artist_id"].ToInt());
                     tSlot.SubIcon.sprite = MainSystem.Instance.PublicIcon[string.Format("icon_dress_{0}", MainSystem.Instance.CostumeDB[t_RewardData[i]["reward_id"]]["type"])];
                     tSlot.SubIcon.gameObject.SetActive(true);
                     tSlot.SubText.gameObject.SetActive(false);
                 }
-                else if (tRewardType == GlobalConsts.ItemTypes.Illust)
+                else if (tRewardType == GlobalConsts.ItemTypes.ILLUST)
                 {
                     tSlot.SubIcon.gameObject.SetActive(false);
 

@@ -214,13 +214,13 @@ public class UI_Comp_Store : MonoBehaviour
                     case InvenType.ui_inven_cash:
                         InvenIcon.sprite = UI_Main.m_Top.spr_Star.sprite;
                         InvenCount.text = string.Format("{0:#,##0}", MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Cash]);
-                        InvenName.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.ITEM_TYPE_CASH, 2);
+                        InvenName.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.CURRENCY, 2);
                         break;
                     // 골드
                     case InvenType.ui_inven_coin:
                         InvenIcon.sprite = UI_Main.m_Top.spr_Coin.sprite;
                         InvenCount.text = string.Format("{0:#,##0}", MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Coin]);
-                        InvenName.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.ITEM_TYPE_CASH, 1);
+                        InvenName.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.CURRENCY, 1);
                         break;
                     // 아이템 1, 2, 3
                     default:
@@ -234,9 +234,9 @@ public class UI_Comp_Store : MonoBehaviour
                         }
                         else
                         {
-                            InvenIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.ITEM_TYPE_POINT, ItemCode);
-                            InvenCount.text = MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.ITEM_TYPE_POINT, ItemCode).ToString();
-                            InvenName.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.ITEM_TYPE_POINT, ItemCode);
+                            InvenIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.INVENTORY, ItemCode);
+                            InvenCount.text = MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.INVENTORY, ItemCode).ToString();
+                            InvenName.text = MainSystem.Instance.Get_ItemName(GlobalConsts.ItemTypes.INVENTORY, ItemCode);
                         }
                         break;
                 }
@@ -469,7 +469,7 @@ public class UI_Comp_Store : MonoBehaviour
         // "-" marks an item bought with in-game currency. Any other value is a store IAP id.
         if (Set_StoreData.market_iap_id == "-")
         {
-            if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.ITEM_TYPE_CASH, (int)Set_StoreData.shop_cost_type, Set_StoreData.shop_cost_amount, true))
+            if (MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)Set_StoreData.shop_cost_type, Set_StoreData.shop_cost_amount, true))
             {
                 UI_Public.m_Confirm.ShowConfirmWithSprite(string.Format(MainSystem.Instance.StringDB[122], StoreData[a_StoreData.display_title]["name"]), MainSystem.Instance.StringDB[541], a_ItemSprite, 1.5f, Confirm_BuyNormalItem);
             }
@@ -513,7 +513,7 @@ public class UI_Comp_Store : MonoBehaviour
     /// </summary>
     void Confirm_BuyNormalItem(ClientConsts.Confirm Result)
     {
-        if (Result == ClientConsts.Confirm.NO)
+        if (Result == ClientConsts.Confirm.Cancel)
         {
             UI_Public.Loading(false);
             return;

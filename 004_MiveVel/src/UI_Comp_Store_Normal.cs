@@ -84,7 +84,7 @@ public class UI_Comp_Store_Normal : MonoBehaviour
                 ItemData.PriceValue.text = MainStore.StoreData[ItemID]["price"];
                 //------------------------------------
                 //상품금액
-                if (MainStore.StoreItemList[MainStore.NowCategory][i].shop_cost_type == GlobalConsts.CurrencyTypes.CURRENCY_TYPE_USD_GLOBAL)
+                if (MainStore.StoreItemList[MainStore.NowCategory][i].shop_cost_type == GlobalConsts.CurrencyTypes.REAL_MONEY)
                 {
                     // USD-priced items hide the currency icon and center the price text.
                     ItemData.PriceIcon.gameObject.SetActive(false);

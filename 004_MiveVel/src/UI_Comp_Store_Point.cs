@@ -97,7 +97,7 @@ public class UI_Comp_Store_Point : MonoBehaviour
 
                 ItemData.StoreItemName.text = PointShopCommonData["name"];                        // 상품이름
 
-                ItemData.PriceIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.ITEM_TYPE_POINT, MainStore.PointShopData[i]["point_id"].ToInt());
+                ItemData.PriceIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.INVENTORY, MainStore.PointShopData[i]["point_id"].ToInt());
                 ItemData.PriceValue.text = MainStore.PointShopData[i]["point_count"];
 
                 // 신규, 할인 아이템 여부
@@ -116,7 +116,7 @@ public class UI_Comp_Store_Point : MonoBehaviour
         m_BuyIndex = a_index;
 
         // 구매 가능한 포인트 인지 체크
-        if(!MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.ITEM_TYPE_POINT, MainStore.PointShopData[m_BuyIndex]["point_id"].ToInt(), MainStore.PointShopData[m_BuyIndex]["point_count"].ToInt(), false))
+        if(!MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.INVENTORY, MainStore.PointShopData[m_BuyIndex]["point_id"].ToInt(), MainStore.PointShopData[m_BuyIndex]["point_count"].ToInt(), false))
         {
             SoundSystem.PlaySE("SE_Alert");
             string PointCurrencyName = string.Empty;
@@ -143,7 +143,7 @@ public class UI_Comp_Store_Point : MonoBehaviour
     void ConfirmBuyShopItem(ClientConsts.Confirm result)
     {
         // 구매를 원하지 않은경우 아무것도 하지 않습니다.
-        if (result == ClientConsts.Confirm.NO)
+        if (result == ClientConsts.Confirm.Cancel)
         {
             return;
         }
@@ -153,7 +153,7 @@ public class UI_Comp_Store_Point : MonoBehaviour
         List<SM_Share.ClientServerPacket.ShareFormat.CountableItemData> Data = new List<SM_Share.ClientServerPacket.ShareFormat.CountableItemData>();
         // The reward is requested as a single ITEM_TYPE_POINT item, with count 1, whatever table
         // the reward came from.
-        Data.Add(new SM_Share.ClientServerPacket.ShareFormat.CountableItemData(GlobalConsts.ItemTypes.ITEM_TYPE_POINT, MainStore.PointShopData[m_BuyIndex]["reward_id"].ToInt(), 1));
+        Data.Add(new SM_Share.ClientServerPacket.ShareFormat.CountableItemData(GlobalConsts.ItemTypes.INVENTORY, MainStore.PointShopData[m_BuyIndex]["reward_id"].ToInt(), 1));
         // Sends the point id and count as the cost along with the reward list. The reply arrives
         // in ResultBuyPointShopItem.
         GetComponent<ajax_Item>().GetItem(MainStore.PointShopData[m_BuyIndex]["point_id"].ToInt(), MainStore.PointShopData[m_BuyIndex]["point_count"].ToInt(), Data, ResultBuyPointShopItem);

@@ -84,8 +84,6 @@ public class UI_Comp_Story_Detail_Chara : MonoBehaviour
 				ArtistSpine.Initialize(true);
 				
 				SpineSlotManager.Instance.SetArtistSpineAll(ArtistSpine.Skeleton);
-				SpineSlotManager.Instance.SetArtistSpine(ArtistSpine.Skeleton, GlobalConsts.AvataDressTypes.Option);
-				SpineSlotManager.Instance.SetArtistSpine(ArtistSpine.Skeleton, GlobalConsts.AvataDressTypes.Effect);
 			}
 		}
 	}

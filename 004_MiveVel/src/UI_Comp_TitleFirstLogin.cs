@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using OwlLib;
 
 
 /// <summary>
@@ -52,11 +51,11 @@ public class UI_Comp_TitleFirstLogin : MonoBehaviour
 		
 		// AccountTransfer goes straight to nickname entry; LoginToken asks for a token; other
 		// types first ask the server whether an account exists.
-		if( isTempAccountType == GlobalConsts.AcccountLinkBenderType.AccountTransfer )
+		if( isTempAccountType == GlobalConsts.AcccountLinkBenderType.NONE )
 		{
 			ShowInputNickname();
 		}
-		else if( isTempAccountType == GlobalConsts.AcccountLinkBenderType.LoginToken )
+		else if( isTempAccountType == GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET )
 		{
 			ShowInputLoginToken();
 		}
@@ -81,11 +80,20 @@ public class UI_Comp_TitleFirstLogin : MonoBehaviour
 		UI_Public.Loading(true);
 		
 		MainSystem.Instance.LoginToken = a_logintoken;
-		GetComponent<ajax_Account>().LoginWithBender(GlobalConsts.AcccountLinkBenderType.LoginToken, ResultLoginWithBender);
+		GetComponent<ajax_Account>().LoginWithBender(GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET, ResultLoginWithBender);
 	}
 	
 	void ResultCheckAccountBender(bool Result, GlobalConsts.AcccountLinkBenderType AccountType)
 	{
+		// A failed connection reports type NONE (0): stop here instead of creating an account.
+		if( Result == false && AccountType == GlobalConsts.AcccountLinkBenderType.NONE )
+		{
+			UI_Public.Loading(false);
+			SoundSystem.PlaySE("SE_alert");
+			UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[201], null);
+			return;
+		}
+
 		isTempAccountType = AccountType;
 		
 		// 존재하면 기존 계정으로 로그인, 없으면 닉네임 생성으로 진행.

@@ -122,7 +122,7 @@ public class UI_Comp_TitleGameStart : MonoBehaviour
 			break;
 			
 		case 17:
-			GetComponent<ajax_IntervalRegen>().GetRegenState(GlobalConsts.IntervalRegenTypes.STAMINA, ResultLoginProcess);
+			GetComponent<ajax_IntervalRegen>().GetRegenState(GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM, ResultLoginProcess);
 			break;
 			
 		// Past the last step: push final data, refresh disabled flags, then play the start cut-in,
@@ -190,9 +190,9 @@ public class UI_Comp_TitleGameStart : MonoBehaviour
 	void ResetLimitSystem(bool result)
 	{
 		// Ignores result: a failed fetch still checks the stored expiry time.
-		if( MainSystem.Instance.LimitSystemData[ GlobalConsts.LimitSystemTypes.Type1 ].LeftExpireSecond <= 0 )
+		if( MainSystem.Instance.LimitSystemData[ GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY ].LeftExpireSecond <= 0 )
 		{
-			GetComponent<ajax_LimitSystem>().LimitSystemReset( ReulstLimitSystemReset, GlobalConsts.LimitSystemTypes.Type1 );
+			GetComponent<ajax_LimitSystem>().LimitSystemReset( ReulstLimitSystemReset, GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY );
 		}
 		else
 		{

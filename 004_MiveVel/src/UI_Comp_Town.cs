@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
-using DramevoDll;
 using Spine.Unity;
 using SM_Share.ClientServerPacket.ShareFormat;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using OwlCodeExtensions;
-using OwlLibForUnity;
 using OwlDataAssetComponent;
 
 /// <summary>
@@ -76,7 +75,7 @@ public class UI_Comp_Update : MonoBehaviour {
 			UI_Public.m_MsgBox.ShowMsgBox(a_ContentVer, CheckAssetbundlePath, false);
 		} else if (Result == ClientConsts.ServerState.Download_NewVersion) {
 			MainSystem.Instance.GoStoreForClientUpdate();
-		} else if (Result == ClientConsts.ServerState.Succeed) {
+		} else if (Result == ClientConsts.ServerState.isSuccess) {
 			CheckDownloadWarning();
 		}
 	}

@@ -197,13 +197,13 @@ public class UI_Concert_Info : MonoBehaviour
 
 				GlobalConsts.ItemTypes Type = MainSystem.Instance.Get_ItemTypeStringToKey(RewardDB[i]["reward_type"]);
 				
-				if(Type == GlobalConsts.ItemTypes.Costume)
+				if(Type == GlobalConsts.ItemTypes.TALK_COLLECTION)
 				{
-					ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.Artist, MainSystem.Instance.CostumeDB[RewardDB[i]["reward_id"]]["artist_id"].ToInt());
+					ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, MainSystem.Instance.CostumeDB[RewardDB[i]["reward_id"]]["artist_id"].ToInt());
 					CostumeIcon.sprite = MainSystem.Instance.PublicIcon[string.Format("icon_dress_{0}", MainSystem.Instance.CostumeDB[RewardDB[i]["reward_id"]]["type"])];
 					ItemCount.gameObject.SetActive(true);
 				}
-				else if(Type == GlobalConsts.ItemTypes.Illust)
+				else if(Type == GlobalConsts.ItemTypes.ILLUST)
 				{
 					CostumeIcon.gameObject.SetActive(false);
 					// An unlocked illust shows its own icon; a locked one shows a placeholder and
@@ -211,7 +211,7 @@ public class UI_Concert_Info : MonoBehaviour
 					if(MainSystem.Instance.IsUnlockIllust(RewardDB[i]["reward_id"]))
 					{
 						ItemCount.gameObject.SetActive(false);
-						ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.Illust, RewardDB[i]["reward_id"].ToInt());
+						ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.ILLUST, RewardDB[i]["reward_id"].ToInt());
 					}
 					else
 					{
@@ -310,7 +310,7 @@ public class UI_Concert_Info : MonoBehaviour
 	public void OnClick_StartConcert()
 	{
 		// The panel stays open with no request when the cost check fails.
-		if(MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.Corin, 1, UsePrice))
+		if(MainSystem.Instance.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, 1, UsePrice))
 		{
 			SoundSystem.PlaySE("SE_Touch");
 

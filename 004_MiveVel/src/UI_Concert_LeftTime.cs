@@ -32,7 +32,7 @@ public class UI_Concert_LeftTime : MonoBehaviour
 	{
 		UI_Main.m_Bottom.ConcertAlert.SetActive(false);
 
-		if(Result == ClientConsts.ConcertState.Available)
+		if(Result == ClientConsts.ConcertState.Play)
 		{
 			// Any non-positive remaining time counts as ready.
 			SetCooltime = MainSystem.Instance.CoolTimeData[ClientConsts.CoolTimeType.Concert] - DateTime.Now;

@@ -95,19 +95,19 @@ public class UI_Concert_List : MonoBehaviour
 
 						GlobalConsts.ItemTypes Type = MainSystem.Instance.Get_ItemTypeStringToKey(tmpReward[b]["reward_type"]);
 						
-						if(Type == GlobalConsts.ItemTypes.Costume)
+						if(Type == GlobalConsts.ItemTypes.TALK_COLLECTION)
 						{
-							ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.Artist, MainSystem.Instance.CostumeDB[tmpReward[b]["reward_id"]]["artist_id"].ToInt());
+							ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, MainSystem.Instance.CostumeDB[tmpReward[b]["reward_id"]]["artist_id"].ToInt());
 							CostumeIcon.sprite = MainSystem.Instance.PublicIcon[string.Format("icon_dress_{0}", MainSystem.Instance.CostumeDB[tmpReward[b]["reward_id"]]["type"])];
 							ItemCount.gameObject.SetActive(true);
 						}
-						else if(Type == GlobalConsts.ItemTypes.Illust)
+						else if(Type == GlobalConsts.ItemTypes.ILLUST)
 						{
 							CostumeIcon.gameObject.SetActive(false);
 							if(MainSystem.Instance.IsUnlockIllust(tmpReward[b]["reward_id"]))
 							{
 								ItemCount.gameObject.SetActive(false);
-								ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.Illust, tmpReward[b]["reward_id"].ToInt());
+								ItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.ILLUST, tmpReward[b]["reward_id"].ToInt());
 							}
 							else
 							{

@@ -53,13 +53,13 @@ public class UI_Concert_TotalReward : MonoBehaviour {
 		UI_Comp_Public_Slot tmpScript           = tmp.GetComponent<UI_Comp_Public_Slot>();
 		tmpScript.MainText.text	= MainSystem.Instance.Get_ItemName(TotalReward[ShowStep].RewardItemType, TotalReward[ShowStep].RewardItemId, TotalReward[ShowStep].RewardItemCount);
 		tmpScript.ReserveIcon[0].sprite			= MainSystem.Instance.ArtistIcon[MainSystem.Instance.ArtistDB[TotalReward[ShowStep].AvataId.ToString()]["icon"]];
-		if (TotalReward[ShowStep].RewardItemType == GlobalConsts.ItemTypes.CostumePartItem) {
-			tmpScript.MainIcon.sprite			= MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.Avata, MainSystem.Instance.CostumeDB[TotalReward[ShowStep].RewardItemId.ToString()]["artist_id"].ToInt());
+		if (TotalReward[ShowStep].RewardItemType == GlobalConsts.ItemTypes.TALK_COLLECTION) {
+			tmpScript.MainIcon.sprite			= MainSystem.Instance.Get_ItemIcon(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, MainSystem.Instance.CostumeDB[TotalReward[ShowStep].RewardItemId.ToString()]["artist_id"].ToInt());
 			tmpScript.SubIcon.sprite			= MainSystem.Instance.PublicIcon[string.Format("icon_dress_{0}",MainSystem.Instance.CostumeDB[TotalReward[ShowStep].RewardItemId.ToString()]["type"])];
 			tmpScript.SubIcon.gameObject.SetActive(true);
 		}else{
 			tmpScript.SubIcon.gameObject.SetActive(false);
-			if( TotalReward[ShowStep].RewardItemType == GlobalConsts.ItemTypes.Illust ){
+			if( TotalReward[ShowStep].RewardItemType == GlobalConsts.ItemTypes.ILLUST ){
 				// An illustration counts as unlocked only when the owned count reaches
 				// unlock_count; until then the placeholder icon is shown and it is not queued for
 				// viewing.

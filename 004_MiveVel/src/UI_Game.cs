@@ -316,7 +316,7 @@ public class UI_Game : MonoBehaviour
         }
     }
 
-    public static void OpenStoryDetail(Dictionary<string, string> StoryDB, GameObject a_target, string a_method)
+    public static void OpenStoryDetail(Dictionary<string, string> StoryDB, GameObject a_target = null, string a_method = null)
     {
         UI_Comp_Story_Detail a = Instantiate(m_Set_StoryDetail).GetComponent<UI_Comp_Story_Detail>();
         a.ShowStoryDetail(StoryDB, a_target, a_method);
@@ -365,7 +365,7 @@ public class UI_Game : MonoBehaviour
         a.ShowFlowerInfo(a_PotSlot, a_target, a_method, isTuto);
     }
 
-    public static void OpenInvenSeed(UI_Comp_Garden_PotSlot a_Pot)
+    public static void OpenInvenSeed(UI_Comp_Garden_PotSlot a_Pot = null)
     {
         UI_Comp_InvenSeed a = Instantiate(m_Set_InvenSeed).GetComponent<UI_Comp_InvenSeed>();
         a.ShowInvenSeed(a_Pot);
@@ -397,7 +397,7 @@ public class UI_Game : MonoBehaviour
     {
         UI_Comp_ArtistInfo a = Instantiate(m_Set_ArtistInfo).GetComponent<UI_Comp_ArtistInfo>();
 
-        if (a_Type == ClientConsts.ArtistInfoType.Default)
+        if (a_Type == ClientConsts.ArtistInfoType.ArtistInfo)
         {
             a.ShowArtistInfo(a_ArtistID, a_target, a_method);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using OwlCodeExtensions;
-using OwlLibForUnity;
 using OwlDataAssetComponent;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using OwlCodeExtensions;
-using OwlLibForUnity;
 using OwlDataAssetComponent;
 
 public class UI_Logic_GetIllustCategory {

@@ -23,7 +23,7 @@ public class UI_Logic_ImageAlphaAnime {
 	/// With a_Default true, the stored Time and Delay are kept (3 s and 0 unless set before), and
 	/// it heads to full alpha first.
 	/// </summary>
-	public void AnimationStart(float a_Delay, float a_Time, bool a_Default = false){
+	public void AnimationStart(float a_Delay = 0f, float a_Time = 3f, bool a_Default = false){
 		AnimationImageColor = AnimationImage.color;
 		if (!a_Default) {
 			Time = a_Time;

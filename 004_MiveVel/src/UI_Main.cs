@@ -44,12 +44,12 @@ public class UI_Main : MonoBehaviour
 
     public static void ShowTopUI(ClientConsts.TopUIType a_type)
     {
-        // Both top bars are switched off first, so a TopUIType other than Default or FriendInfo
+        // Both top bars are switched off first, so a TopUIType other than MyInfo or FriendInfo
         // leaves no top bar shown.
         m_Top.gameObject.SetActive(false);
         m_Top_Friend.gameObject.SetActive(false);
 
-        if (a_type == ClientConsts.TopUIType.Default)
+        if (a_type == ClientConsts.TopUIType.MyInfo)
         {
             m_Top.gameObject.SetActive(true);
         }

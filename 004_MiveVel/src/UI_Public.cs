@@ -82,7 +82,7 @@ public class UI_Public : MonoBehaviour {
 		return null;
 	}
 
-	public static void Loading(bool a_show) {
+	public static void Loading(bool a_show = true) {
 		// The flag is set before the indicator is toggled, so isLoading reflects the request even
 		// if the indicator object is inactive in hierarchy.
 		isLoading = a_show;
@@ -111,9 +111,9 @@ public class UI_Public : MonoBehaviour {
 		string strMoreUrl = string.Empty;
 
 		// Other device types leave the URL empty and still pass it to OpenURL.
-		if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.IPhone) {
+		if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.IOS) {
 			strMoreUrl = MainSystem.Instance.SettingDB["moregames_ios"];
-		} else if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.Android) {
+		} else if(MainSystem.Instance.DeviceType == GlobalConsts.DeviceTypes.ANDROID) {
 			strMoreUrl = MainSystem.Instance.SettingDB["moregames_android"];
 		}
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 
 using System.IO;
-using UnityEngine.Networking;
 
 public class WebImageDownLoader : MonoBehaviour
 {

@@ -1,8 +1,5 @@
 using UnityEngine;
 using OwlLibForUnity.Network.Http;
-using OwlLibForUnity.Network.Http.Sender;
-using OwlLibForUnity.Network.Http.Receiver;
-using OwlLibForUnity;
 using SM_Share.ClientServerPacket.ToClient;
 using SM_Share.ClientServerPacket.ToServer;
 using SM_Share.ClientServerPacket.ShareFormat;
@@ -46,7 +43,7 @@ public class ajax_Account : MonoBehaviour
 	{
 		m_running = false;
 
-		// On failure the link type is reported as 0, not the type that was sent.
+		// On failure the link type is reported as 0 (NONE); the title's link check reads that as a failed connection.
 		if (m_ResultHandler != null) { m_ResultHandler(false, 0); m_ResultHandler = null; }
 
 		if (m_ResultHandler_Nickname != null) { m_ResultHandler_Nickname(false, null); m_ResultHandler_Nickname = null; }
@@ -146,15 +143,15 @@ public class ajax_Account : MonoBehaviour
 
         // Facebook and Google Play Games send only a token. Game Center sends an id plus signature
         // details. Any other link type sends just the type.
-        if (AccountType == GlobalConsts.AcccountLinkBenderType.FaceBook)
+        if (AccountType == GlobalConsts.AcccountLinkBenderType.FACEBOOK)
         {
             T_SendData.BenderToken = MainSystem.Instance.FBData[ClientConsts.FacebookData.Token];
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.GooglePlayGames)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY)
         {
             T_SendData.BenderToken = MainSystem.Instance.GPData[ClientConsts.GPGSData.Token];
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.AppleGameCenter)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER)
         {
             T_SendData.BenderId = MainSystem.Instance.GCData[ClientConsts.GameCenterData.ID];
 
@@ -212,15 +209,15 @@ public class ajax_Account : MonoBehaviour
 		T_SendData.AvataIllustId = 0;
 		T_SendData.LanguageCode = 1;
 
-        if (AccountType == GlobalConsts.AcccountLinkBenderType.FaceBook)
+        if (AccountType == GlobalConsts.AcccountLinkBenderType.FACEBOOK)
         {
             T_SendData.BenderToken = MainSystem.Instance.FBData[ClientConsts.FacebookData.Token];
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.GooglePlayGames)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY)
         {
             T_SendData.BenderToken = MainSystem.Instance.GPData[ClientConsts.GPGSData.Token];
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.AppleGameCenter)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER)
         {
             T_SendData.BenderId = MainSystem.Instance.GCData[ClientConsts.GameCenterData.ID];
 
@@ -371,15 +368,15 @@ public class ajax_Account : MonoBehaviour
 
         Debug.Log("ajax_Account Regist " + T_SendData.BenderType);
 
-        if (AccountType == GlobalConsts.AcccountLinkBenderType.FaceBook)
+        if (AccountType == GlobalConsts.AcccountLinkBenderType.FACEBOOK)
         {
             T_SendData.BenderToken = MainSystem.Instance.FBData[ClientConsts.FacebookData.Token];
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.GooglePlayGames)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY)
         {
             T_SendData.BenderToken = MainSystem.Instance.GPData[ClientConsts.GPGSData.Token];
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.AppleGameCenter)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER)
         {
             T_SendData.BenderId = MainSystem.Instance.GCData[ClientConsts.GameCenterData.ID];
 
@@ -511,15 +508,15 @@ public class ajax_Account : MonoBehaviour
 
         T_SendData.BenderType = AccountType;
 
-        if (AccountType == GlobalConsts.AcccountLinkBenderType.FaceBook)
+        if (AccountType == GlobalConsts.AcccountLinkBenderType.FACEBOOK)
         {
             T_SendData.BenderToken = MainSystem.Instance.FBData[ClientConsts.FacebookData.Token];
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.GooglePlayGames)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.GOOGLE_PLAY)
         {
             T_SendData.BenderToken = MainSystem.Instance.GPData[ClientConsts.GPGSData.Token];
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.AppleGameCenter)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.APPLE_GAME_CENTER)
         {
             T_SendData.BenderId = MainSystem.Instance.GCData[ClientConsts.GameCenterData.ID];
 
@@ -529,7 +526,7 @@ public class ajax_Account : MonoBehaviour
             T_SendData.BenderAppleInfo.SignatureOnBase64 = MainSystem.Instance.GCData[ClientConsts.GameCenterData.Signature];
             T_SendData.BenderAppleInfo.Timestamp = System.UInt64.Parse(MainSystem.Instance.GCData[ClientConsts.GameCenterData.Timestamp]);
         }
-        else if (AccountType == GlobalConsts.AcccountLinkBenderType.ServerID)
+        else if (AccountType == GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET)
         {
             T_SendData.BenderId = MainSystem.Instance.LoginToken;
         }
@@ -634,7 +631,7 @@ public class ajax_Account : MonoBehaviour
         // A ticket is fetched by sending a link request with the ServerID type and no token or id.
         RegistAccountWithLinkBenderRequest T_SendData = new RegistAccountWithLinkBenderRequest();
 
-        T_SendData.BenderType = GlobalConsts.AcccountLinkBenderType.ServerID;
+        T_SendData.BenderType = GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET;
 
         Public_Control.HttpGameRequster.RequestUser<RegistAccountWithLinkBenderRequest, RegistAccountWithLinkBenderResponse>(T_SendData, Succ_Connection_GetTicket, Fail_Connection);
 

@@ -5,7 +5,7 @@ using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ToServer;
 using SM_Share.ClientServerPacket.ToClient;
 using ClientConsts;
-using GlobalConsts;
+using static GlobalConsts;
 using OwlCodeExtensions;
 
 public class ajax_Achievement : MonoBehaviour

@@ -56,7 +56,7 @@ public class ajax_CollectionReward : MonoBehaviour
 		request.CollectQuestID 		= RewardItem["id"].ToInt();
 		if( MainSystem.Instance.RewardAleadyHave(MainSystem.Instance.Get_ItemTypeStringToKey(RewardItem["reward_type"]), RewardItem["reward_id"]) == true )
 		{
-			request.RewardItemType 			= GlobalConsts.ItemTypes.Money;
+			request.RewardItemType 			= GlobalConsts.ItemTypes.CURRENCY;
 			request.RewardItemID 			= MainSystem.Instance.Get_ItemTypeStringToInt(RewardItem["alternative_type"]);
 			request.RewardItemCount 		= RewardItem["alternative_count"].ToInt();
 

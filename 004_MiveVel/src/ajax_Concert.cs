@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 
-using Public_Control;
+using static Public_Control;
 using OwlCodeExtensions;
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ToServer;
@@ -175,12 +175,12 @@ public class ajax_Concert : MonoBehaviour {
 		if( result.ResultNumber == 0 ) {
 			
 			if( result.UseMoney > 0 || result.UseStar > 0 ) {
-				MainSystem.Instance.PlayerInfo[ (int)ClientConsts.PlayerInfo.Coin ] -= result.UseMoney;
-				MainSystem.Instance.PlayerInfo[ (int)ClientConsts.PlayerInfo.Cash ] -= result.UseStar;
+				MainSystem.Instance.PlayerInfo[ ClientConsts.PlayerInfo.Coin ] -= result.UseMoney;
+				MainSystem.Instance.PlayerInfo[ ClientConsts.PlayerInfo.Cash ] -= result.UseStar;
 				UI_Main.m_Top.Update_UI_Top();
 			}
 			if( result.UseInventoryItemId > 0 ) {
-				MainSystem.Instance.DataList_SlotType[ (int)ClientConsts.GameData.Items ].Decrease( result.UseInventoryItemId, result.UseInventoryItemCount );
+				MainSystem.Instance.DataList_SlotType[ ClientConsts.GameData.Items ].Decrease( result.UseInventoryItemId, result.UseInventoryItemCount );
 			}
 			
 			m_ResultHandler(true);
@@ -207,7 +207,7 @@ public class ajax_Concert : MonoBehaviour {
 		delivery.ExploredCount = MainSystem.Instance.ConcertData.ExplredCount;
 		delivery.IsUnlimitedType = MainSystem.Instance.ConcertData.IsUnlimitedType;
 
-		if( MainSystem.Instance.PlayerInfo[(int)ClientConsts.PlayerInfo.Lv] >= MainSystem.Instance.SettingDB["level_limit"].ToInt() ) {
+		if( MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Lv] >= MainSystem.Instance.SettingDB["level_limit"].ToInt() ) {
 			delivery.AcquireExp = 0;
 		}
 		else {
@@ -227,9 +227,9 @@ public class ajax_Concert : MonoBehaviour {
 			
 			MainSystem.Instance.UpdateAchievementData( result.AchievementStatus );
 			
-			MainSystem.Instance.PlayerInfo[ (int)ClientConsts.PlayerInfo.Exp ] += result.AcquireExp;
+			MainSystem.Instance.PlayerInfo[ ClientConsts.PlayerInfo.Exp ] += result.AcquireExp;
 			
-			MainSystem.Instance.DataList_BoolType[ (int)ClientConsts.GameData.Concert].SetEnable( result.ExploreId );
+			MainSystem.Instance.DataList_BoolType[ ClientConsts.GameData.Concert].SetEnable( result.ExploreId );
 			
 			UI_Main.m_Top.Update_UI_Top();
 			UI_Main.m_Top.Update_UI_Lv();

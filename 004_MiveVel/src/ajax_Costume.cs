@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using Public_Control;
+using static Public_Control;
 using OwlCodeExtensions;
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ToServer;
@@ -48,17 +48,18 @@ public class ajax_Costume : MonoBehaviour {
         AcquireRandomTalkCollectionRequest delivery = new AcquireRandomTalkCollectionRequest(); 
         
         delivery.TalkCollectionId = CosData[ "id" ].ToInt();
-        delivery.CurrentMoney = MainSystem.Instance.PlayerInfo[ (int)ClientConsts.PlayerInfo.Coin ];
-        delivery.CurrentStar = MainSystem.Instance.PlayerInfo[ (int)ClientConsts.PlayerInfo.Cash ];
+        delivery.CurrentMoney = MainSystem.Instance.PlayerInfo[ ClientConsts.PlayerInfo.Coin ];
+        delivery.CurrentStar = MainSystem.Instance.PlayerInfo[ ClientConsts.PlayerInfo.Cash ];
         delivery.UseMoney = 0;
         delivery.UseStar = 0;
 		
 		int Use_ITEM_ID = MainSystem.Instance.SettingDB[ "costume_coupon_item_id" ].ToInt();
-		delivery.CurrentItemCount = MainSystem.Instance.DataList_SlotType[ (int)ClientConsts.GameData.Items ].GetItemCount( Use_ITEM_ID );
+		delivery.CurrentItemCount = MainSystem.Instance.DataList_SlotType[ ClientConsts.GameData.Items ].GetItemCount( Use_ITEM_ID );
         delivery.UseItemId = Use_ITEM_ID;
         delivery.UseItemCount = CosData[ "buy_item_count" ].ToInt();
 
 		HttpGameRequster.RequestUser<AcquireRandomTalkCollectionRequest, AcquireRandomTalkCollectionResponse>( delivery, Succ_Connection, Fail_Connection, true );
+		m_running = true;
 	}
 	
 	void Succ_Connection(AcquireRandomTalkCollectionResponse result, AcquireRandomTalkCollectionRequest delivery) {
@@ -70,12 +71,12 @@ public class ajax_Costume : MonoBehaviour {
 			
 			MainSystem.Instance.SetUpdateData( 2, result.UseItemId, result.UseItemCount, true );
 			
-	        MainSystem.Instance.PlayerInfo[ (int)ClientConsts.PlayerInfo.Cash ] -= result.UseStar;
-	        MainSystem.Instance.PlayerInfo[ (int)ClientConsts.PlayerInfo.Coin ] -= result.UseMoney;
+	        MainSystem.Instance.PlayerInfo[ ClientConsts.PlayerInfo.Cash ] -= result.UseStar;
+	        MainSystem.Instance.PlayerInfo[ ClientConsts.PlayerInfo.Coin ] -= result.UseMoney;
 			UI_Main.m_Top.Update_UI_Top();
 			  
 			if( result.IsEnabledTalkCollection ) {
-				MainSystem.Instance.DataList_BoolType[ (int)ClientConsts.GameData.Costume].SetEnable( result.TalkCollectionId ); 
+				MainSystem.Instance.DataList_BoolType[ ClientConsts.GameData.Costume].SetEnable( result.TalkCollectionId ); 
 			}
 			
 			// ------------- set harvest data -------------				

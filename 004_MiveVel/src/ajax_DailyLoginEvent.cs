@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI_Game_DB;
 using OwlLibForUnity.Network.Http;
 using SM_Share.ClientServerPacket.ToServer;
 using SM_Share.ClientServerPacket.ToClient;

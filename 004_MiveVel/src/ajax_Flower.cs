@@ -5,7 +5,6 @@ using SM_Share.ClientServerPacket.ToServer;
 using UnityEngine;
 using OwlLibForUnity.Network.Http;
 using OwlCodeExtensions;
-using OwlUnityExtensions;
 
 public class ajax_Flower : MonoBehaviour {
 	public delegate void delegate_ResultHandler_PlantSeed(bool arg_connection, int arg_SlotID, int arg_SeedID);
@@ -319,11 +318,11 @@ public class ajax_Flower : MonoBehaviour {
 			costume_coin = MainSystem.Instance.CostumeDB[fdata.TalkCollectionId.ToString()] ["coin"].ToInt ();
 		}
 		string aid = MainSystem.Instance.SeedDB [fdata.SeedId.ToString()] ["artist_id"];
-		if (fdata.PlantType == GlobalConsts.PlantTypes.Seed_Seed) {//種から育っているならパターン
+		if (fdata.PlantType == GlobalConsts.PlantTypes.SeedInventory) {//種から育っているならパターン
 			send_data.PlantMandrakeId = 0;
 			send_data.PlantTalkCollectionId = 0;
 			send_data.PlantIntervalSecond = 0;
-		} else if (fdata.PlantType == GlobalConsts.PlantTypes.NoMandrake_Mandrake) {//休耕地から育っているならパターン
+		} else if (fdata.PlantType == GlobalConsts.PlantTypes.Meteor) {//休耕地から育っているならパターン
 			//アーティストからの成長速度を決める
 			int recompense_Time = UnityEngine.Random.Range (30, MainSystem.Instance.ArtistDB [aid] ["grow_time"].ToInt () + 1);
 			//▼事前計算の困難なコスチュームや、成長速度は基準点を確保しDB抽選をここでやらせる

@@ -1,12 +1,11 @@
 using UnityEngine;
 
-using SM_Share.FunctionCode;
 using System;
 using OwlLibForUnity.Network.Http;
 using System.Collections.Generic;
 using SM_Share.ClientServerPacket.ToServer;
 using SM_Share.ClientServerPacket.ToClient;
-using Public_Control;
+using static Public_Control;
 
 public class ajax_FriendList : MonoBehaviour
 {

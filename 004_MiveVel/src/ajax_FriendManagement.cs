@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using OwlLibForUnity.Network;
 using OwlLibForUnity.Network.Http;
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ShareFormat;
@@ -138,7 +137,7 @@ public class ajax_FriendManagement : MonoBehaviour {
 		{
 			RequestData.ConfirmAgree = true;
 		}
-		else if(a_confirm == ClientConsts.Confirm.Refuse)
+		else if(a_confirm == ClientConsts.Confirm.Cancel)
 		{
 			RequestData.ConfirmAgree = false;
 		}

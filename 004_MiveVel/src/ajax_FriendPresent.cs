@@ -1,5 +1,4 @@
 using UnityEngine;
-using OwlLibForUnity.Network;
 using OwlLibForUnity.Network.Http;
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ShareFormat;

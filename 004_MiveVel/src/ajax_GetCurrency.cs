@@ -1,7 +1,6 @@
 using UnityEngine;
 using SM_Share.ClientServerPacket;
 
-using OwlLibForUnity.Network;
 using OwlLibForUnity.Network.Http;
 
 /// <summary>

@@ -6,8 +6,6 @@ using SM_Share.ClientServerPacket.ToServer;
 using SM_Share.ClientServerPacket.ToClient;
 
 using OwlCodeExtensions;
-using OwlLibForUnity.Util;
-using OwlLibForUnity.UI;
 
 /// <summary>
 /// Sends interior purchase requests for a single item or a set. Both share one handler, one busy
@@ -49,13 +47,13 @@ public class ajax_Interior : MonoBehaviour
 
         // Item prices send the player's current holding so the server can compare it. The
         // request's currency fields are left at their defaults in this case.
-        if (type == GlobalConsts.ItemTypes.ITEM)
+        if (type == GlobalConsts.ItemTypes.INVENTORY)
         {
             request.CurrentUseItemCount = MainSystem.Instance.DataList_SlotType[ClientConsts.GameData.Items].GetItemCount(priceID);
             request.UseItemId = priceID;
             request.UseItemCount = priceCount;
         }
-        else if (type == GlobalConsts.ItemTypes.COIN)
+        else if (type == GlobalConsts.ItemTypes.CURRENCY)
         {
             // Under a coin price type, price_id 1 charges coin (UseMoney) and 2 charges cash
             // (UseStar). Any other id charges nothing.
@@ -103,13 +101,13 @@ public class ajax_Interior : MonoBehaviour
         int priceID = m_BuyItem["price_id"].ToInt();
         int priceCount = m_BuyItem["price_count"].ToInt();
 
-        if (type == GlobalConsts.ItemTypes.ITEM)
+        if (type == GlobalConsts.ItemTypes.INVENTORY)
         {
             request.CurrentUseItemCount = MainSystem.Instance.DataList_SlotType[ClientConsts.GameData.Items].GetItemCount(priceID);
             request.UseItemId = priceID;
             request.UseItemCount = priceCount;
         }
-        else if (type == GlobalConsts.ItemTypes.COIN)
+        else if (type == GlobalConsts.ItemTypes.CURRENCY)
         {
             if (priceID == 1)
             {

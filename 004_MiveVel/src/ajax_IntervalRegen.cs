@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using OwlCodeExtensions;
-using OwlLibForUnity.UI;
-using OwlLibForUnity.ExceptionHandle;
-using OwlLibForUnity.Util;
 
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ToServer;
@@ -89,11 +85,11 @@ public class ajax_IntervalRegen : MonoBehaviour
 
             // The time to the next refill drives the matching cooldown timer: fan count drives
             // Cheerup, heart drives InteriorItem. Other types only update the cache.
-            if(result.IntervalRegenType == GlobalConsts.IntervalRegenTypes.FAN_COUNT)
+            if(result.IntervalRegenType == GlobalConsts.IntervalRegenTypes.RANDOM_EXPLORE_DECREASE_TIME)
             {
                 MainSystem.Instance.Setup_Cooltime(ClientConsts.CoolTimeType.Cheerup, result.NextOneRegenLeftSecond);                
             }
-            else if (result.IntervalRegenType == GlobalConsts.IntervalRegenTypes.HEART)
+            else if (result.IntervalRegenType == GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM)
             {
                 MainSystem.Instance.Setup_Cooltime(ClientConsts.CoolTimeType.InteriorItem, result.NextOneRegenLeftSecond);
             }
@@ -142,14 +138,14 @@ public class ajax_IntervalRegen : MonoBehaviour
             for (int i = 0; i < result.AcquireItemList.Count; i++)
             {
                 // Every acquired entry is applied as ITEM type, whatever the item is.
-                MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.ITEM, result.AcquireItemList[i].ItemId, result.AcquireItemList[i].ItemCount, false);
+                MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.INVENTORY, result.AcquireItemList[i].ItemId, result.AcquireItemList[i].ItemCount, false);
             }
 
             // Indexes the cache directly, so GetRegenState must have stored this type first, or
             // this throws KeyNotFoundException.
             MainSystem.Instance.IntervalState[result.IntervalRegenType].CurrentCount -= result.UseIntervalRegenCount;
 
-            if (result.IntervalRegenType == GlobalConsts.IntervalRegenTypes.HEART)
+            if (result.IntervalRegenType == GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM)
             {
                 PushNotificationManager.SetLocalPush(ClientConsts.PushType.InteriorItem);
                 // After a heart is spent, the cooldown restarts at a full interval rather than the
@@ -176,7 +172,7 @@ public class ajax_IntervalRegen : MonoBehaviour
         m_ResultHandler = a_ResultHandler;
 
         DecreaseExploreLeftTimeForIntervalRegenRequest request = new DecreaseExploreLeftTimeForIntervalRegenRequest();
-        request.IntervalRegenType = GlobalConsts.IntervalRegenTypes.FAN_COUNT;
+        request.IntervalRegenType = GlobalConsts.IntervalRegenTypes.RANDOM_EXPLORE_DECREASE_TIME;
         request.UseIntervalRegenCount = 1;
         request.ExploreId = MainSystem.Instance.ConcertData.ExploreId;
         // Always reports a current count of 1, not the cached count.
@@ -218,13 +214,13 @@ public class ajax_IntervalRegen : MonoBehaviour
             PushNotificationManager.SetLocalPush(ClientConsts.PushType.Concert);
             // The Cheerup cooldown uses the cached time-to-next before the two lines below reset
             // it to a full interval. Moving those lines above this one changes the timer.
-            MainSystem.Instance.Setup_Cooltime(ClientConsts.CoolTimeType.Cheerup, MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.FAN_COUNT].NextOneRegenLeftSecond);
+            MainSystem.Instance.Setup_Cooltime(ClientConsts.CoolTimeType.Cheerup, MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.RANDOM_EXPLORE_DECREASE_TIME].NextOneRegenLeftSecond);
 
             // Requires a FAN_COUNT entry in the cache. For example, a count of 3 becomes 2, and
             // next-regen resets to the unit interval.
-            MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.FAN_COUNT].CurrentCount -= result.UseIntervalRegenCount;
-            MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.FAN_COUNT].NextOneRegenLeftSecond 
-                = MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.FAN_COUNT].RegenUnitIntervalSecond;
+            MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.RANDOM_EXPLORE_DECREASE_TIME].CurrentCount -= result.UseIntervalRegenCount;
+            MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.RANDOM_EXPLORE_DECREASE_TIME].NextOneRegenLeftSecond 
+                = MainSystem.Instance.IntervalState[GlobalConsts.IntervalRegenTypes.RANDOM_EXPLORE_DECREASE_TIME].RegenUnitIntervalSecond;
 
             // The server's achievement status is applied after the resource state is updated.
             MainSystem.Instance.UpdateAchievementData(result.AchievementStatus);

@@ -1,8 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Common;
-using ClientServerPacket;
-using OwlLibForUnity;
+using ToServer = SM_Share.ClientServerPacket.ToServer;
+using ToClient = SM_Share.ClientServerPacket.ToClient;
+using ShareFormat = SM_Share.ClientServerPacket.ShareFormat;
 using OwlLibForUnity.Network.Http;
 using SM_Share.ClientServerPacket;
 
@@ -75,7 +75,7 @@ public class ajax_Item : MonoBehaviour{
 		send_packet.CurrentMoney = MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Coin];
 		// Only STAR and COIN set a spend amount; any other currency type sends the request with
 		// nothing to spend.
-		if( UseCurrencyType == GlobalConsts.CurrencyTypes.STAR ){
+		if( UseCurrencyType == GlobalConsts.CurrencyTypes.CASH ){
 			send_packet.UseStar = UseCount;
 		}//if..
 		else if( UseCurrencyType == GlobalConsts.CurrencyTypes.COIN ){
@@ -119,7 +119,7 @@ public class ajax_Item : MonoBehaviour{
 			for(int i=0;i<result.AcquireItemList.Count;i++){
 				// The last argument is false here and true for the item spent in the item-for-item
 				// trade, so it appears to choose between adding and removing the count.
-				MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.COUNTABLE_ITEM, result.AcquireItemList[i].ItemId, result.AcquireItemList[i].ItemCount ,false);
+				MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.INVENTORY, result.AcquireItemList[i].ItemId, result.AcquireItemList[i].ItemCount ,false);
 			}
 			
 			UI_Main.m_Top.Update_UI_Top();
@@ -177,7 +177,7 @@ public class ajax_Item : MonoBehaviour{
 			}//if..
 			//아이템 업데이트
 			for(int i=0;i<result.AcquireItemList.Count;i++){
-				MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.COUNTABLE_ITEM, result.AcquireItemList[i].ItemId, result.AcquireItemList[i].ItemCount ,false);
+				MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.INVENTORY, result.AcquireItemList[i].ItemId, result.AcquireItemList[i].ItemCount ,false);
 			}//for..
 			UI_Main.m_Top.Update_UI_Top();
 			m_ResultHandler.Invoke(true , result.AcquireItemList);
@@ -228,11 +228,11 @@ public class ajax_Item : MonoBehaviour{
 
 		if (result.ResultNumber == 0) {
 			//사용한아이템 업데이트
-			MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.COUNTABLE_ITEM, result.UseItemId , result.UseItemCount ,true);
+			MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.INVENTORY, result.UseItemId , result.UseItemCount ,true);
 
 			//획득한 아이템 업데이트
 			for(int i=0;i<result.AcquireItemList.Count;i++){
-				MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.COUNTABLE_ITEM, result.AcquireItemList[i].ItemId, result.AcquireItemList[i].ItemCount ,false);
+				MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.INVENTORY, result.AcquireItemList[i].ItemId, result.AcquireItemList[i].ItemCount ,false);
 			}//for..
 			// This path does not refresh the top UI, unlike the currency paths.
 			m_ResultHandler.Invoke(true , result.AcquireItemList);
@@ -267,7 +267,7 @@ public class ajax_Item : MonoBehaviour{
 		if( GetCurrencyType == GlobalConsts.CurrencyTypes.COIN ){
 			send_packet.AcquireMoney = GetCount;
 		}//if..
-		else if( GetCurrencyType == GlobalConsts.CurrencyTypes.STAR ){
+		else if( GetCurrencyType == GlobalConsts.CurrencyTypes.CASH ){
 			send_packet.AcquireStar = GetCount;
 		}//else if..
 
@@ -302,7 +302,7 @@ public class ajax_Item : MonoBehaviour{
 			// star amount, while both balances still increase.
 			if( result.AcquireStar > 0 ){
 				MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Cash]+=result.AcquireStar;
-				get_type = GlobalConsts.CurrencyTypes.STAR;
+				get_type = GlobalConsts.CurrencyTypes.CASH;
 				cnt = result.AcquireStar;
 			}//if..
 			UI_Main.m_Top.Update_UI_Top();

@@ -1,7 +1,6 @@
 using UnityEngine;
-using Common;
-using ClientServerPacket;
-using OwlLibForUnity;
+using ToServer = SM_Share.ClientServerPacket.ToServer;
+using ToClient = SM_Share.ClientServerPacket.ToClient;
 using OwlLibForUnity.Network.Http;
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ShareFormat;

@@ -459,10 +459,10 @@ public class ajax_Town : MonoBehaviour {
 			// The server may report an item taken back into the inventory and one used from it.
 			// Each is applied only when it is present. The final flag tells the two apart.
 			if( result.IsEmptyAcquireInventoryItem() == false )
-			{		MainSystem.Instance.SetUpdateData( GlobalConsts.ItemTypes.InventoryItem, result.AcquireInventoryItemId, 1 , false);			}
+			{		MainSystem.Instance.SetUpdateData( GlobalConsts.ItemTypes.INVENTORY, result.AcquireInventoryItemId, 1 , false);			}
 			
 			if( result.IsEmptyUseInventoryItemId() == false )
-			{		MainSystem.Instance.SetUpdateData( GlobalConsts.ItemTypes.InventoryItem, result.UseInventoryItemId, 1 , true);			}
+			{		MainSystem.Instance.SetUpdateData( GlobalConsts.ItemTypes.INVENTORY, result.UseInventoryItemId, 1 , true);			}
 			
 			m_ResultHandler_SetDecoData(true, result.ChangeTownObjectSlot);
 		}

@@ -569,9 +569,9 @@ public class ajax_UserData : MonoBehaviour
 		
 		// Only one currency is charged. A use_type other than Money or Star sends both costs as 0,
 		// and use_value is ignored.
-		if( use_type == GlobalConsts.CurrencyTypes.Money )
+		if( use_type == GlobalConsts.CurrencyTypes.COIN )
 			reqHeader.UseMoney = int.Parse ( use_value );
-		else if( use_type == GlobalConsts.CurrencyTypes.Star )
+		else if( use_type == GlobalConsts.CurrencyTypes.CASH )
 			reqHeader.UseStar = int.Parse ( use_value );
 		
 		Public_Control.HttpGameRequster.RequestUser< SM_Share.ClientServerPacket.ToServer.ChangeAvataRequest, SM_Share.ClientServerPacket.ToClient.ChangeAvataResponse > ( reqHeader, Succ_Connection, Fail_Connection, true );

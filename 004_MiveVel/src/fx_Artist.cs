@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-using CodeStage.AntiCheat.ObscuredTypes;
 using Spine.Unity;
 using ClientConsts;
 using OwlCodeExtensions;
-using OwlDataExtensions;
-using OwlDataAssetComponent;
 
 /// <summary>
 /// Plays harvest and seeding effects over pot slots, loading character skeleton and voice bundles

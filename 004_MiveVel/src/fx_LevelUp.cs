@@ -1,9 +1,7 @@
 using UnityEngine;
 
 using Spine.Unity;
-using CodeStage.AntiCheat.ObscuredTypes;
 using OwlDataAssetComponent;
-using ServerPacket;
 using ClientConsts;
 
 /// <summary>

@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Spine.Unity;
-using CodeStage.AntiCheat.ObscuredTypes;
-using OwlDataAssetComponent;
-using ServerPacket;
 using ClientConsts;
 
 /// <summary>

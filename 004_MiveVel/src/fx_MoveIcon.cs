@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using CodeStage.AntiCheat.ObscuredTypes;
-using ServerPacket;
-using OwlDataAssetComponent;
 
 /// <summary>
 /// Flies an icon to a target while BlockPanel stops input, then calls the handler once.

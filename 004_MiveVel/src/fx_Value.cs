@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using CodeStage.AntiCheat.ObscuredTypes;
-using ServerPacket;
-using OwlDataAssetComponent;
 using ClientConsts;
 
 /// <summary>

@@ -159,17 +159,19 @@ namespace OwlLibForUnity.Network.Http
             {
                 pending.Elapsed += deltaTime;
                 Attempt attempt = pending.Current;
-                if (!attempt.Done && pending.Elapsed < pending.Timeout)
+                bool done = attempt.Done;
+                if (!done && pending.Elapsed < pending.Timeout)
                 {
                     continue;
                 }
-                if (!attempt.Done)
+                // Read once: an aborted attempt's thread may still write its own state.
+                ResponseState state = done ? attempt.State : ResponseState.Timeout;
+                string error = done ? attempt.Error : "timeout after " + pending.Timeout.TotalSeconds + "s";
+                if (!done)
                 {
-                    attempt.State = ResponseState.Timeout;
-                    attempt.Error = "timeout after " + pending.Timeout.TotalSeconds + "s";
                     try { attempt.Web.Abort(); } catch (Exception) { }
                 }
-                if (attempt.State == ResponseState.Success)
+                if (state == ResponseState.Success)
                 {
                     this.running.Remove(pending);
                     Deliver(pending, attempt.Response);
@@ -182,7 +184,7 @@ namespace OwlLibForUnity.Network.Http
                 else
                 {
                     this.running.Remove(pending);
-                    Fail(pending.OnError, attempt.State, pending.Name + ": " + attempt.Error);
+                    Fail(pending.OnError, state, pending.Name + ": " + error);
                 }
             }
 
@@ -250,7 +252,7 @@ namespace OwlLibForUnity.Network.Http
                 }
                 catch (WebException e)
                 {
-                    attempt.State = e.Response != null ? ResponseState.HttpStatusError : ResponseState.NetworkError;
+                    attempt.State = e.Status == WebExceptionStatus.Timeout ? ResponseState.Timeout : (e.Response != null ? ResponseState.HttpStatusError : ResponseState.NetworkError);
                     attempt.Error = e.Message;
                 }
                 catch (Exception e)

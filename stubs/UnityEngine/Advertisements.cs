@@ -1,0 +1,28 @@
+// Stand-in for Unity Ads (UnityEngine.Advertisements): ads are not available here. IsReady is always
+// false, and Show reports ShowResult.Failed to the result callback at once.
+using System;
+
+namespace UnityEngine.Advertisements
+{
+    public enum ShowResult
+    {
+        Failed = 0,
+        Skipped = 1,
+        Finished = 2,
+    }
+
+    public class ShowOptions
+    {
+        public Action<ShowResult> resultCallback { get; set; }
+    }
+
+    public static class Advertisement
+    {
+        public static bool IsReady(string placementId) { return false; }
+
+        public static void Show(string placementId, ShowOptions showOptions)
+        {
+            if (showOptions != null && showOptions.resultCallback != null) showOptions.resultCallback(ShowResult.Failed);
+        }
+    }
+}
