@@ -375,6 +375,7 @@ public class UI_Comp_AccountInfo : MonoBehaviour
 
 			SoundSystem.PlaySE("SE_alert");
 			UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[286], null);
+			UI_Public.Loading(false);
 		}
 	}
 

@@ -107,9 +107,7 @@ public class ajax_FriendManagement : MonoBehaviour {
 			
 			Dictionary<ClientConsts.FriendCount, int> FriendCount = new Dictionary<ClientConsts.FriendCount, int>();
 			FriendCount.Add(ClientConsts.FriendCount.Count, result.UserList.Count);
-			// MaxCount carries the previously stored request count, which is replaced by the new
-			// TotalCount only afterwards; swapping these lines changes what the caller sees.
-			FriendCount.Add(ClientConsts.FriendCount.MaxCount, MainSystem.Instance.RequestFriendCount);
+			FriendCount.Add(ClientConsts.FriendCount.MaxCount, result.TotalCount);
 			MainSystem.Instance.RequestFriendCount = result.TotalCount;
 			
 			m_ResultHandler(true, FriendCount, result.UserList);
@@ -219,19 +217,19 @@ public class ajax_FriendManagement : MonoBehaviour {
 		{//친구 상한
 			SoundSystem.PlaySE("SE_Alert", false, 0);
 			UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[215], null, false);
-			m_RequsetConfirm(true);
+			m_RequsetConfirm(false);
 		}
 		else if(result.ResultNumber == 534)
 		{//상대방 친구 상한
 			SoundSystem.PlaySE("SE_Alert", false, 0);
 			UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[216], null, false);
-			m_RequsetConfirm(true);
+			m_RequsetConfirm(false);
 		}
 		else if(result.ResultNumber == 541)
 		{
 			SoundSystem.PlaySE("SE_Alert", false, 0);
 			UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[217], null, false);
-			m_RequsetConfirm(true);
+			m_RequsetConfirm(false);
 		}		
 		else
 		{			
