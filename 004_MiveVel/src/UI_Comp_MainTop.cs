@@ -208,8 +208,8 @@ public class UI_Comp_MainTop : MonoBehaviour
     void ResultCheckContentVersion(ClientConsts.ServerState Result, string a_ContentVer)
     {
         // Any mismatch with the local content version shows the alert and, once it is dismissed,
-        // sends the player to the Update scene.
-        if(a_ContentVer != MainSystem.Instance.SettingDB["content_ver"])
+        // sends the player to the Update scene. "-1" is a failed fetch, not a version.
+        if(a_ContentVer != "-1" && a_ContentVer != MainSystem.Instance.SettingDB["content_ver"])
         {
             SoundSystem.PlaySE("SE_Alert", false);
 	        UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.PublicString["t1004"], delegate()

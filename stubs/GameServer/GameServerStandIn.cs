@@ -3,7 +3,8 @@
 // SMHttpGameRequesterCreator binds) is decoded with the packet library's own request serializer and
 // answered with the matching ToClient XxxResponse through its own response serializer: ResultNumber 0,
 // the public fields/properties that share a name and type with the request's copied over, and a fresh
-// UserKey/UUID for a new account or link login (the client cannot go on without them). No game rules.
+// UserKey/UUID for a new account or link login and the standing state every account has (empty
+// books, the achievement and limit lists), which the client cannot go on without. No game rules.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
 using System;
 using System.Collections.Generic;
@@ -15,6 +16,7 @@ using OwlLibForUnity.Network.Packet;
 using OwlLibForUnity.Network.Packet.DataSerializer;
 using OwlLibForUnity.Network.Packet.Headers;
 using SM_Share;
+using SM_Share.ClientServerPacket.ShareFormat;
 using SM_Share.ClientServerPacket.ToClient;
 using SM_Share.ClientServerPacket.ToServer;
 
@@ -150,11 +152,72 @@ namespace GameServer
                 login.UUID = Guid.NewGuid().ToString();
             }
 
+            AddStandingState(response);
+
             byte[] packet = this.responseSerializer.Serialize(header, response);
             context.Response.ContentType = "application/octet-stream";
             context.Response.ContentLength64 = packet.Length;
             context.Response.OutputStream.Write(packet, 0, packet.Length);
             return types[1].Name + " ResultNumber " + response.ResultNumber;
+        }
+
+        /// <summary>
+        /// The state every account has, which the client's login reads without checking for it: its
+        /// books (flag lists sized for ids 1-1200, count lists for ids 1-100, all empty), the garden's
+        /// 20 empty flowerpots (the first unlocked), level 1, one achievement status per achievement
+        /// type and one limit per limit type, each expiring in a day.
+        /// </summary>
+        private static void AddStandingState(IToClientPacketBase response)
+        {
+            foreach (PropertyInfo p in response.GetType().GetProperties(PublicInstance))
+            {
+                if (p.PropertyType != typeof(List<BitGroupListRow>) && p.PropertyType != typeof(SlotGroupList))
+                {
+                    continue;
+                }
+                var flags = p.GetValue(response, null) as List<BitGroupListRow>;
+                if (flags != null && flags.Count == 0)
+                {
+                    flags.Add(new BitGroupListRow { GroupRowIndex = 1, RowList = new List<long>(new long[20]) });
+                }
+                var counts = p.GetValue(response, null) as SlotGroupList;
+                if (counts != null && counts.RowList.Count == 0)
+                {
+                    for (ushort group = 1; group <= 10; group++)
+                    {
+                        counts.RowList.Add(new SlotGroupList.SlotGroupRow { RowKey = group, SlotGroupIndex = group, SlotList = new List<int>(new int[10]) });
+                    }
+                }
+            }
+            var achievements = response as GetAchievementListResponse;
+            if (achievements != null)
+            {
+                for (int type = 1; type < (int)GlobalConsts.AcheivementTypes.CNT; type++)
+                {
+                    achievements.AchievementList.Add(new AchievementStatus { AchievementTypeNumber = type, LeftDailyExpireSecond = 86400 });
+                }
+            }
+            var status = response as GetCharacterStatusResponse;
+            if (status != null && status.Level == 0)
+            {
+                status.Level = 1;
+            }
+            var pots = response as GetFlowerpotListResponse;
+            if (pots != null)
+            {
+                for (short slot = 1; slot <= 20; slot++)
+                {
+                    pots.FlowerpotList.Add(new FlowerpotData { SlotId = slot, IsUnlock = slot == 1 });
+                }
+            }
+            var limits = response as GetLimitSystemDataListResponse;
+            if (limits != null)
+            {
+                limits.LimitSystemDataList.Add(new LimitSystemData
+                {
+                    LimitType = GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY, MaxCount = 1, LeftExpireSecond = 86400,
+                });
+            }
         }
 
         private string ServeFile(HttpListenerContext context, string path)

@@ -135,6 +135,14 @@ namespace UnityEngine
             return null;
         }
 
+        public T[] GetComponents<T>()
+        {
+            var result = new List<T>();
+            foreach (Component c in m_Components)
+                if (c is T && IsAlive(c)) result.Add((T)(object)c);
+            return result.ToArray();
+        }
+
         /// <summary>The first T on this object or its descendants that are active in the hierarchy.</summary>
         public T GetComponentInChildren<T>()
         {

@@ -220,6 +220,20 @@ namespace UnityEngine
             return (T)FindObjectOfType(typeof(T));
         }
 
+        /// <summary>Every object of the type on an active GameObject (GameObjects included), in creation order.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            var result = new List<T>();
+            foreach (GameObject go in EngineLoop.s_Objects.ToArray())
+            {
+                if (!go.activeInHierarchy) continue;
+                if (go is T) result.Add((T)(Object)go);
+                foreach (Component c in go.m_Components)
+                    if (c is T && IsAlive(c)) result.Add((T)(Object)c);
+            }
+            return result.ToArray();
+        }
+
         /// <summary>The first object of the type on an active GameObject (inactive objects are skipped).</summary>
         public static Object FindObjectOfType(Type type)
         {

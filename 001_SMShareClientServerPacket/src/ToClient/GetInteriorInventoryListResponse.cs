@@ -31,6 +31,6 @@ namespace SM_Share.ClientServerPacket.ToClient
         /// Tagged "INTERIOR_INVENTORY" and passed 60, the same value the other book conversions
         /// use.
         /// </summary>
-        public ShareUserGameDataFormat.LinearDataStorageWithEnable GetInteriorInventory() => BitGroupListRow.ToLinearDataStorageWithEnable("INTERIOR_INVENTORY", interiorInventoryList, 60);
+        public ShareUserGameDataFormat.LinearDataStorageWithEnable GetInteriorInventory() => BitGroupListRow.ToLinearDataStorageWithEnable("INTERIOR_INVENTORY", InteriorInventoryList, 60);
     }
 }

@@ -1,0 +1,422 @@
+// Stand-in for the Unity player and the game's scenes (not Unity API): the host's part only. The
+// scenes are not in the sources, so this builds each scene's root objects as the scenes would hold
+// them: the system object with its inspector settings pointed at this machine, the persistent UI
+// objects, and per scene the Scene_* script and the scripts the code looks up there. Every other
+// inspector reference is a blank placeholder (GameObject.placeholder), and prefab references are
+// placeholder templates (GameObject.prefabAsset). It runs frames at a fixed step, fires the Logo
+// animation's events as the Animator would and answers the download panel as its PlayMaker state
+// machine would, and takes input lines standing for a person's taps.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace UnityPlayer
+{
+    public class Player
+    {
+        /// <summary>Game seconds per frame.</summary>
+        public float Step = 1f / 30f;
+        /// <summary>Game seconds per real second: each frame sleeps Step / Speed (1 = real time).</summary>
+        public float Speed = 1f;
+        /// <summary>Length of the Logo animation: its events fire this long after "StartLogo" is set.</summary>
+        public float LogoLength = 2f;
+
+        // The GameObject fields the code passes to Instantiate (prefabs); all of UI_Game's are.
+        static readonly HashSet<string> PrefabFields = new HashSet<string> {
+            "GenSlot", "GenSlotTip", "GenTitleSlot", "GenContentGroup", "CategorySlot", "CategoryOption", "Slot",
+            "ContentSlot", "Slot_RewardItem", "UI_CollectionBook_Story", "UI_CollectionBook_Illust",
+            "UI_CollectionBook_Artist", "UI_CollecionBook_Furniture", "TotalRewardPanel", "ConcertPlaying",
+            "ConcertWorldMap", "ArtistObject", "TownPanel", "StoryTextBoxSlot_Right", "StoryTextBoxSlot_Left",
+            "StoryTextBoxSlot_Center", "StoryTextBoxSlot_Narration", "SourceObject", "ResetButton", "ProgressCanvas",
+            "PanelNewGame", "PanelAvataGen", "FriendMainPanel", "FriendFindPanel", "FriendRequestPanel",
+            "FriendDeletePanel", "ArtistSettingPanel",
+        };
+
+        // UI_Game's prefabs whose script is not named UI_Comp_<name>.
+        static readonly Dictionary<string, string> PrefabScripts = new Dictionary<string, string> {
+            { "UI_TownArtistDetail", "UI_Comp_TownArtistChange" }, { "UI_ConcertList", "UI_Concert_List" },
+            { "UI_ConcertInfo", "UI_Concert_Info" }, { "UI_Focus", "fx_Focus" }, { "UI_HelpContent", "UI_Comp_HelpContents" },
+        };
+
+        static readonly Assembly Game = typeof(MainSystem).Assembly;
+
+        string m_Url;
+        Animator m_LogoAnimator;
+        double m_LogoStart;
+        bool m_LogoSE;
+        double m_WaitUntil;
+        readonly HashSet<UI_Comp_DownloadProgress> m_ShownPanels = new HashSet<UI_Comp_DownloadProgress>();
+
+        /// <summary>Sets the settings and loads the first scene (Logo); runs its first frame.</summary>
+        public void Start(string url, string persistentPath)
+        {
+            ResetStatics();
+            m_Url = url.TrimEnd('/');
+            Application.PersistentDataPathOverride = Path.GetFullPath(persistentPath);
+            GameObject.OnPlaceholderComponent = Fill;
+            SceneManager.OnLoadRequested = BuildScene;
+            SceneManager.LoadScene("Logo");
+            Frame();
+        }
+
+        /// <summary>One frame, then what the download panel's state machine and the Logo animation do.</summary>
+        public void Frame()
+        {
+            EngineLoop.Tick(Step);
+            if (Speed > 0f) Thread.Sleep((int)(Step * 1000f / Speed));
+
+            // The download panel's PlayMaker state machine: "show" ends by calling back, "hide" hides it.
+            foreach (UI_Comp_DownloadProgress panel in Object.FindObjectsOfType<UI_Comp_DownloadProgress>())
+            {
+                string state = panel.FSMPanel.Fsm.LastEvent;
+                if (state == "hide") panel.gameObject.SetActive(false);
+                else if (state == "show" && m_ShownPanels.Add(panel)) panel.SendMessage("OnCompleteShowProgressPanel");
+            }
+
+            if (m_LogoAnimator == null) return;
+            object on;
+            if (m_LogoStart < 0 && m_LogoAnimator.RecordedParameters.TryGetValue("StartLogo", out on) && (bool)on)
+                m_LogoStart = Time.time;
+            if (m_LogoStart < 0) return;
+            if (!m_LogoSE && Time.time >= m_LogoStart + LogoLength / 4f)
+            {
+                m_LogoSE = true;
+                m_LogoAnimator.SendMessage("PlayLogoSE");
+            }
+            if (Time.time >= m_LogoStart + LogoLength)
+            {
+                Animator animator = m_LogoAnimator;
+                m_LogoAnimator = null;
+                animator.SendMessage("OnCompleteFinish");
+            }
+        }
+
+        public void RunFor(float seconds)
+        {
+            double end = Time.time + seconds;
+            while (Time.time < end - Step / 2f) Frame();
+        }
+
+        /// <summary>Runs frames until the condition holds or the time is up; true if it holds.</summary>
+        public bool RunUntil(Func<bool> condition, float seconds)
+        {
+            double end = Time.time + seconds;
+            while (!condition())
+            {
+                if (Time.time >= end) return false;
+                Frame();
+            }
+            return true;
+        }
+
+        /// <summary>True while a `wait` line is still running.</summary>
+        public bool Waiting { get { return Time.time < m_WaitUntil; } }
+
+        /// <summary>
+        /// One input line: send OBJECT METHOD [ARG] | type OBJECT TEXT (an InputField's text, or a
+        /// Toggle's state: on/off) | list | wait SECONDS | quit.
+        /// Returns false for quit. `wait` only sets the time; the caller keeps running frames (see Waiting).
+        /// </summary>
+        public bool Handle(string line)
+        {
+            string[] w = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0) return true;
+            switch (w[0])
+            {
+                case "quit":
+                    return false;
+                case "wait":
+                    float s;
+                    if (w.Length > 1 && float.TryParse(w[1], System.Globalization.NumberStyles.Float,
+                                                       System.Globalization.CultureInfo.InvariantCulture, out s))
+                        m_WaitUntil = Time.time + s;
+                    break;
+                case "list":
+                    List();
+                    break;
+                case "send":
+                    if (w.Length < 3) break;
+                    string[] ma = w[2].Split(new[] { ' ' }, 2);
+                    Send(w[1], ma[0], ma.Length > 1 ? ma[1] : null);
+                    break;
+                case "type":
+                    GameObject target = GameObject.Find(w.Length > 1 ? w[1] : "");
+                    string text = w.Length > 2 ? w[2] : "";
+                    // (GetComponentsInChildren makes nothing on a placeholder)
+                    InputField[] input = target == null ? new InputField[0] : target.GetComponentsInChildren<InputField>();
+                    Toggle[] toggle = target == null ? new Toggle[0] : target.GetComponentsInChildren<Toggle>();
+                    if (input.Length > 0) input[0].text = text;
+                    else if (toggle.Length > 0) toggle[0].isOn = text == "on";
+                    else Console.WriteLine("player: no active InputField or Toggle " + (w.Length > 1 ? w[1] : ""));
+                    break;
+                default:
+                    Console.WriteLine("player: unknown line: " + line);
+                    break;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// SendMessage to the active object, as a button wired in the scene calls it. ARG is an int or
+        /// a bool (true/false) if it parses; for a method taking a GameObject (a button passing itself), the child or active
+        /// object of that name; else a string.
+        /// </summary>
+        void Send(string objectName, string method, string arg)
+        {
+            GameObject go = GameObject.Find(objectName);
+            if (go == null)
+            {
+                Console.WriteLine("player: no active object " + objectName);
+                return;
+            }
+            if (arg == null)
+            {
+                go.SendMessage(method);
+                return;
+            }
+            int n;
+            bool b;
+            if (int.TryParse(arg, out n))
+            {
+                go.SendMessage(method, n);
+                return;
+            }
+            if (bool.TryParse(arg, out b))
+            {
+                go.SendMessage(method, b);
+                return;
+            }
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                MethodInfo m = mb.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                                                      null, new[] { typeof(GameObject) }, null);
+                if (m == null) continue;
+                Transform child = go.transform.Find(arg);
+                GameObject button = GameObject.Find(arg) ?? (child != null ? child.gameObject : null);
+                go.SendMessage(method, button);
+                return;
+            }
+            go.SendMessage(method, arg);
+        }
+
+        /// <summary>Prints the active objects (path, scripts, Text value).</summary>
+        void List()
+        {
+            Console.WriteLine("scene " + SceneManager.GetActiveScene().name);
+            foreach (GameObject go in Object.FindObjectsOfType<GameObject>())
+            {
+                if (go.transform.parent == null) ListTree(go, "");
+            }
+        }
+
+        static void ListTree(GameObject go, string path)
+        {
+            if (!go.activeInHierarchy) return;
+            path = path.Length == 0 ? go.name : path + "/" + go.name;
+            var sb = new StringBuilder("  " + path);
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                Text text = mb as Text;
+                if (text != null) sb.Append(" \"").Append(text.text.Replace("\n", " | ")).Append('"');
+                else if (mb.GetType().Assembly != typeof(GameObject).Assembly) sb.Append(" [").Append(mb.GetType().Name).Append(']');
+            }
+            Console.WriteLine(sb.ToString());
+            for (int i = 0; i < go.transform.childCount; i++) ListTree(go.transform.GetChild(i).gameObject, path);
+        }
+
+        // ---- Scenes ------------------------------------------------------------------------
+
+        void BuildScene(string scene)
+        {
+            var roots = new List<GameObject>();
+            switch (scene)
+            {
+                case "Logo":
+                    GameObject system = Root(roots, "System", typeof(SystemConfig), typeof(Public_Control), typeof(AssetBundleLoader),
+                        typeof(VersionChecker), typeof(CheckLocalFile), typeof(WebImageDownLoader), typeof(HttpDataLoader), typeof(TapjoyManager));
+                    SetSettings(system.GetComponent<SystemConfig>());
+                    new GameObject("PushNotificationManager").transform.SetParent(system.transform, false);
+                    system.transform.Find("PushNotificationManager").gameObject.AddComponent<PushNotificationManager>();
+                    Root(roots, "UI_Public", typeof(UI_Public));
+                    Root(roots, "UI_Game", typeof(UI_Game));
+                    m_LogoAnimator = Root(roots, "Scene_Logo", typeof(Scene_Logo), typeof(Animator)).GetComponent<Animator>();
+                    m_LogoStart = -1;
+                    m_LogoSE = false;
+                    break;
+                case "Reset":
+                    Root(roots, "Scene_Reset", typeof(Scene_Reset));
+                    break;
+                case "Update":
+                    Root(roots, "Scene_Update", typeof(Scene_Update), typeof(UI_Comp_Update), typeof(AssetbundleDownloadControl));
+                    break;
+                case "Title":
+                    Scene_Title title = Root(roots, "Scene_Title", typeof(Scene_Title), typeof(UI_Comp_TitleGameStart)).GetComponent<Scene_Title>();
+                    title.PanelFirstLogin.GetComponent<UI_Comp_TitleFirstLogin>();   // (a placeholder: made and filled)
+                    title.PanelAleadyLogin.GetComponent<UI_Comp_TitleAleadyLogin>();
+                    break;
+                // UI_Main wakes first: the scenes' panels read its statics in Awake/OnEnable.
+                case "Game":
+                    UIMain(roots);
+                    Scene_Game game = Root(roots, "Scene_Game", typeof(Scene_Game), typeof(TutorialManager)).GetComponent<Scene_Game>();
+                    game.Panel_Menu.GetComponent<UI_Comp_Menu>();
+                    // The garden's layout: its first child is the garden panel, and its four pot rows
+                    // hold five slots each (20 pots).
+                    var gardenPanel = new GameObject("GardenPanel") { placeholder = true };
+                    gardenPanel.transform.SetParent(game.Panel_Garden.transform, false);
+                    gardenPanel.transform.SetSiblingIndex(0);
+                    foreach (Transform row in game.Panel_Garden.Pots) row.GetChild(4);
+                    break;
+                case "Friend":
+                    UIMain(roots);
+                    Root(roots, "Scene_Friend", typeof(Scene_Friend), typeof(ajax_UserData));
+                    break;
+                case "Concert":
+                    UIMain(roots);
+                    Root(roots, "Scene_Concert", typeof(Scene_Concert), typeof(TutorialManager));
+                    break;
+                case "Town":
+                case "Collection":
+                case "TownArtistSetting":
+                    UIMain(roots);
+                    Root(roots, "Scene_" + scene, Game.GetType("Scene_" + scene));
+                    break;
+                default:
+                    Debug.LogError("player: no scene " + scene);
+                    break;
+            }
+            // As in a loaded scene, every reference is set before the first Awake.
+            foreach (GameObject go in roots) go.SetActive(true);
+        }
+
+        /// <summary>UI_Main, its interior shop button counting the interior shop's free draws.</summary>
+        static void UIMain(List<GameObject> roots)
+        {
+            UI_Main main = Root(roots, "UI_Main", typeof(UI_Main), typeof(Canvas)).GetComponent<UI_Main>();
+            UI_Util_CooltimeCheck shop = main.UI_Top.GetComponent<UI_Comp_MainTop>().ButtonInteriorShop;
+            shop.Type = GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM;
+            shop.CoolTimeType = ClientConsts.CoolTimeType.InteriorItem;
+        }
+
+        /// <summary>An inactive root object with the scripts, their inspector references filled.</summary>
+        static GameObject Root(List<GameObject> roots, string name, params Type[] scripts)
+        {
+            var go = new GameObject(name);
+            go.SetActive(false);
+            foreach (Type t in scripts) Fill(go.AddComponent(t));
+            roots.Add(go);
+            return go;
+        }
+
+        /// <summary>The system object's inspector settings, pointed at the stand-in server.</summary>
+        void SetSettings(SystemConfig c)
+        {
+            c.Test_Mode = ClientConsts.Mode.Test;
+            c.GameServer_T = c.GameServer_R = m_Url + "/";
+            c.ResServer_T = c.ResServer_R = m_Url;
+            c.LanguageOnlyTest = "eng";
+            c.PublicFolder = "Public";
+            c.NoticeFolder = "Notice";
+            c.ResourceFolder = "Resource";
+            c.Client_Ver = 1;
+            c.UpdateCheck_Path = "client_1";
+            c.Content_Path = "content";
+            c.URL_Appstore = c.URL_AppstoreReview = "https://store.invalid/app";
+            c.URL_Googleplay = c.URL_GoogleplayReview = "https://store.invalid/play";
+            c.MarketVersion = 1;
+        }
+
+        // ---- Inspector references -------------------------------------------------------
+
+        /// <summary>
+        /// Fills the unassigned inspector references of a script as a scene holds them: strings
+        /// empty, lists empty, and engine objects blank placeholders (a component type gets a
+        /// placeholder child object with that component; a prefab a placeholder template).
+        /// </summary>
+        static void Fill(Component c)
+        {
+            if (c.GetType().Assembly == typeof(GameObject).Assembly) return;
+            for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if ((!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly) continue;
+                    Type ft = f.FieldType;
+                    object v = f.GetValue(c);
+                    bool prefab = t == typeof(UI_Game) || PrefabFields.Contains(f.Name);
+                    if (ft == typeof(string))
+                    {
+                        if (v == null) f.SetValue(c, "");
+                    }
+                    else if (ft.IsArray && typeof(Object).IsAssignableFrom(ft.GetElementType()))
+                    {
+                        Array a = (Array)v ?? Array.CreateInstance(ft.GetElementType(), 0);
+                        for (int i = 0; i < a.Length; i++)
+                            if ((Object)a.GetValue(i) == null) a.SetValue(Make(c, ft.GetElementType(), f.Name + i, prefab), i);
+                        f.SetValue(c, a);
+                    }
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                    {
+                        if (v == null) f.SetValue(c, Activator.CreateInstance(ft));
+                    }
+                    else if (typeof(Object).IsAssignableFrom(ft) && (Object)v == null)
+                    {
+                        f.SetValue(c, Make(c, ft, f.Name, prefab));
+                    }
+                }
+            }
+        }
+
+        static Object Make(Component owner, Type type, string name, bool prefab)
+        {
+            if (type.IsAbstract) return null;
+            if (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type))
+            {
+                Object asset = (Object)Activator.CreateInstance(type, true);
+                asset.name = name;
+                return asset;
+            }
+            // A script's reference to a game script of its own object or a parent resolves there
+            // (this also ends reference cycles).
+            bool gameScript = type.Assembly != typeof(GameObject).Assembly;
+            for (Transform t = owner.transform; gameScript && !prefab && t != null; t = t.parent)
+                foreach (Component c in t.gameObject.GetComponents<Component>())
+                    if (type.IsInstanceOfType(c)) return c;
+            var go = new GameObject(name) { placeholder = true };
+            if (prefab)
+            {
+                go.prefabAsset = true;
+                string script;
+                if (!PrefabScripts.TryGetValue(name, out script)) script = name.Replace("UI_", "UI_Comp_");
+                Type st = owner is UI_Game ? Game.GetType(script) : null;
+                if (st != null) go.GetComponent(st);
+            }
+            else go.transform.SetParent(owner.transform, false);
+            if (type == typeof(GameObject)) return go;
+            return go.GetComponent(type);
+        }
+
+        /// <summary>
+        /// Every start is a new player process: no objects from an earlier run in this process
+        /// (EngineLoop.Reset), and the scripts' statics (singletons, caches) back to their first values.
+        /// </summary>
+        static void ResetStatics()
+        {
+            EngineLoop.Reset();
+            foreach (Type t in Game.GetTypes())
+            {
+                if (t.IsGenericTypeDefinition) continue;
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!f.IsLiteral) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+                if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+            }
+        }
+    }
+}
