@@ -22,7 +22,7 @@ namespace ClientConsts
 
     public enum BottomUIType { Public, Garden, Friend, FriendFind, Town, TownFriend }
 
-    public enum CollectionBook { Artist, Illust, Story, Furniture }
+    public enum CollectionBook { None, Artist, Illust, Story, Furniture }
 
     /// <summary>Play: a concert is running (GetRunningExplore result 0); Standby: none (548).</summary>
     public enum ConcertState { Standby, Play, Short, Error }

@@ -84,6 +84,8 @@ public partial class MainSystem {
 		}
 
 		FilterWords = OwlDataAssetManager.Instance.GetStringDataAll("word_filter", "word");
+		// The skeleton slots each dress part covers (table spine_slot).
+		SpineSlotManager.Instance.InitSlotData();
 	}
 
 	/// <summary>The table's rows in table order, localized; empty if the table is missing.</summary>
@@ -736,11 +738,17 @@ public partial class MainSystem {
 	#endregion
 
 	#region 콘서트
-	/// <summary>The concerts of a world-map hall (ConcertDB column hall_id), in table order.</summary>
+	/// <summary>
+	/// The concerts of a world-map hall (ConcertDB column hall_id), in table order, each with its
+	/// list state "SlotType": Complete (a one-time concert, limit_type 0, done), Enable (previous
+	/// concert done and condition met) or Disable.
+	/// </summary>
 	public List<Dictionary<string, string>> GetConcertList(string a_HallID) {
 		List<Dictionary<string, string>> result = new List<Dictionary<string, string>>();
 		foreach(Dictionary<string, string> row in ConcertDB.Values) {
 			if(row["hall_id"] == a_HallID) {
+				bool done = row["limit_type"] == "0" && IsEnable(ClientConsts.GameData.Concert, row["id"].ToInt());
+				row["SlotType"] = done ? "Complete" : IsConcertOpen(row) ? "Enable" : "Disable";
 				result.Add(row);
 			}
 		}
@@ -751,12 +759,16 @@ public partial class MainSystem {
 	public int GetConcertCountWithEnableCheck(string a_HallID) {
 		int count = 0;
 		foreach(Dictionary<string, string> row in GetConcertList(a_HallID)) {
-			bool prevDone = row["prev_id"] == "-" || IsEnable(ClientConsts.GameData.Concert, row["prev_id"].ToInt());
-			if(prevDone && ConditionManager.Instance.CheckCondition(row["condition_type"], row["condition_value"])) {
+			if(IsConcertOpen(row)) {
 				count++;
 			}
 		}
 		return count;
+	}
+
+	bool IsConcertOpen(Dictionary<string, string> a_Row) {
+		bool prevDone = a_Row["prev_id"] == "-" || IsEnable(ClientConsts.GameData.Concert, a_Row["prev_id"].ToInt());
+		return prevDone && ConditionManager.Instance.CheckCondition(a_Row["condition_type"], a_Row["condition_value"]);
 	}
 
 	/// <summary>

@@ -61,8 +61,7 @@ public class Scene_Collection : MonoBehaviour {
 
     private void OpenCollectionBook(ClientConsts.CollectionBook a_type)
     {
-        // Reopening the book already shown is ignored. m_LoadType starts at the enum's default
-        // value, so a first request for that same value also returns without creating a panel.
+        // Reopening the book already shown is ignored (m_LoadType starts at None).
         if (m_LoadType == a_type) {
             return;
         }

@@ -70,8 +70,9 @@ public class UI_Comp_FriendDel : MonoBehaviour
     void ResultGetFriendList(bool result)
     {
         //Get AssetList;
-        string key = MainSystem.Instance.ArtistDB[MainSystem.Instance.PlayerData[ClientConsts.PlayerData.LeaderID]]["asset_artist"];
-        if(LoadAssetList.Contains(key)==false)
+        // A player without a leader ("0") needs no bundle for it.
+        string key = MainSystem.Instance.PlayerData[ClientConsts.PlayerData.LeaderID] == "0" ? null : MainSystem.Instance.ArtistDB[MainSystem.Instance.PlayerData[ClientConsts.PlayerData.LeaderID]]["asset_artist"];
+        if(key != null && LoadAssetList.Contains(key)==false)
             LoadAssetList.Add(key);
 
         for (int i = 0; i < MainSystem.Instance.FriendList.Count; i++)

@@ -4,9 +4,12 @@
 // answered with the matching ToClient XxxResponse through its own response serializer: ResultNumber 0,
 // the public fields/properties that share a name and type with the request's copied over, and a fresh
 // UserKey/UUID for a new account or link login and the standing state every account has (empty
-// books, the achievement and limit lists), which the client cannot go on without. No game rules.
+// books, the achievement and limit lists), which the client cannot go on without; an account
+// keeps its nickname and links, its garden (GameServerStandIn.Garden.cs), and its town and concert (GameServerStandIn.Town.cs). No game rules.
+// A test may set a page's ResultNumber.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -22,7 +25,7 @@ using SM_Share.ClientServerPacket.ToServer;
 
 namespace GameServer
 {
-    public class GameServerStandIn
+    public partial class GameServerStandIn
     {
         private const BindingFlags PublicInstance = BindingFlags.Public | BindingFlags.Instance;
 
@@ -34,6 +37,27 @@ namespace GameServer
         private Thread thread;
         private string contentDir;
         private long lastUserKey;
+        // What the server keeps of the accounts, by UserKey (see KeepAccount).
+        private readonly Dictionary<long, Account> accounts = new Dictionary<long, Account>();
+
+        /// <summary>Stand-in setting: the ResultNumber a page (e.g. "CheckExistNick.aspx") is answered with; 0 for the others.</summary>
+        public readonly Dictionary<string, int> ResultNumbers = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The pages answered (e.g. "CreateAccount.aspx"), in order.</summary>
+        public readonly ConcurrentQueue<string> Answered = new ConcurrentQueue<string>();
+
+        /// <summary>
+        /// Called with each decoded request and the reply about to be sent (on the listener's thread):
+        /// a test gives the account a state of its own (e.g. its friends) through it.
+        /// </summary>
+        public Action<object, IToClientPacketBase> Answering;
+
+        private class Account
+        {
+            public string UUID;
+            public string Nick;
+            public readonly List<AccountLinkInfo> Links = new List<AccountLinkInfo>();
+        }
 
         public GameServerStandIn()
         {
@@ -120,7 +144,8 @@ namespace GameServer
         private string AnswerPage(HttpListenerContext context, string path)
         {
             Type[] types;
-            if (!this.pages.TryGetValue(path.Substring(path.LastIndexOf('/') + 1), out types))
+            string page = path.Substring(path.LastIndexOf('/') + 1);
+            if (!this.pages.TryGetValue(page, out types))
             {
                 context.Response.StatusCode = 404;
                 return "404 no such page";
@@ -136,7 +161,12 @@ namespace GameServer
             object request = this.requestSerializer.Deserialize(body, types[0], out header);
 
             var response = (IToClientPacketBase)Activator.CreateInstance(types[1]);
-            response.ResultNumber = 0;
+            int resultNumber;
+            lock (this.ResultNumbers)
+            {
+                this.ResultNumbers.TryGetValue(page, out resultNumber);
+            }
+            response.ResultNumber = resultNumber;
             CopySharedMembers(request, response);
 
             var created = response as CreateAccountResponse;
@@ -152,7 +182,18 @@ namespace GameServer
                 login.UUID = Guid.NewGuid().ToString();
             }
 
+            if (resultNumber == 0)
+            {
+                KeepAccount(request, response);
+                AnswerGarden(request, response);
+                AnswerTown(request, response);
+            }
             AddStandingState(response);
+            if (this.Answering != null)
+            {
+                this.Answering(request, response);
+            }
+            this.Answered.Enqueue(page);
 
             byte[] packet = this.responseSerializer.Serialize(header, response);
             context.Response.ContentType = "application/octet-stream";
@@ -162,10 +203,80 @@ namespace GameServer
         }
 
         /// <summary>
+        /// An account (made here, or first seen in a request) keeps its nickname (answered at login) and
+        /// its registered links (listed; the recovery code is a link of the login-ticket type, made
+        /// here, expiring in a day) until it is deleted; a link login with one of its links logs into it.
+        /// </summary>
+        private void KeepAccount(object request, IToClientPacketBase response)
+        {
+            var created = response as CreateAccountResponse;
+            if (created != null)
+            {
+                this.accounts[created.UserKey] = new Account { UUID = created.UUID, Nick = ((CreateAccountRequest)request).Nick };
+            }
+            var linkLogin = request as LoginAccountWithLinkBenderRequest;
+            if (linkLogin != null)
+            {
+                foreach (KeyValuePair<long, Account> pair in this.accounts)
+                {
+                    if (pair.Value.Links.Exists(l => l.LinkBenderType == linkLogin.BenderType && l.LinkBenderId == linkLogin.BenderId))
+                    {
+                        ((LoginAccountWithLinkBenderResponse)response).UserKey = pair.Key;
+                        ((LoginAccountWithLinkBenderResponse)response).UUID = pair.Value.UUID;
+                    }
+                }
+            }
+
+            var user = request as IToServerPacketUser;
+            Account account;
+            if (user == null)
+            {
+                return;
+            }
+            if (!this.accounts.TryGetValue(user.UserKey, out account))
+            {
+                this.accounts[user.UserKey] = account = new Account { UUID = user.UserUUID };
+            }
+            var login = response as LoginResponse;
+            if (login != null)
+            {
+                login.Nick = account.Nick;
+            }
+            var nick = request as ChangeNickRequest;
+            if (nick != null)
+            {
+                account.Nick = nick.Nick;
+            }
+            var regist = request as RegistAccountWithLinkBenderRequest;
+            if (regist != null)
+            {
+                bool ticket = regist.BenderType == GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET;
+                account.Links.RemoveAll(l => l.LinkBenderType == regist.BenderType);
+                account.Links.Add(new AccountLinkInfo
+                {
+                    LinkBenderType = regist.BenderType, IsExpirable = ticket,
+                    LinkBenderId = ticket ? Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant() : regist.BenderId,
+                    ExpireLeftTime = ticket ? TimeSpan.FromDays(1) : TimeSpan.Zero,
+                });
+            }
+            var list = response as GetAccountLinkListResponse;
+            if (list != null)
+            {
+                list.LinkInfoList = new List<AccountLinkInfo>(account.Links);
+            }
+            if (request is DeleteAccountRequest)
+            {
+                this.accounts.Remove(user.UserKey);
+            }
+        }
+
+        /// <summary>
         /// The state every account has, which the client's login reads without checking for it: its
-        /// books (flag lists sized for ids 1-1200, count lists for ids 1-100, all empty), the garden's
-        /// 20 empty flowerpots (the first unlocked), level 1, one achievement status per achievement
-        /// type and one limit per limit type, each expiring in a day.
+        /// books (flag lists sized for ids 1-1200, count lists for ids 1-100, all empty; the shop's
+        /// buy record too: products 1-1200, none bought), level 1
+        /// (its garden: AnswerGarden), one achievement status per achievement
+        /// type and one limit per limit type, each expiring in a day; it may still name the player
+        /// who recommended the game.
         /// </summary>
         private static void AddStandingState(IToClientPacketBase response)
         {
@@ -202,14 +313,6 @@ namespace GameServer
             {
                 status.Level = 1;
             }
-            var pots = response as GetFlowerpotListResponse;
-            if (pots != null)
-            {
-                for (short slot = 1; slot <= 20; slot++)
-                {
-                    pots.FlowerpotList.Add(new FlowerpotData { SlotId = slot, IsUnlock = slot == 1 });
-                }
-            }
             var limits = response as GetLimitSystemDataListResponse;
             if (limits != null)
             {
@@ -217,6 +320,16 @@ namespace GameServer
                 {
                     LimitType = GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY, MaxCount = 1, LeftExpireSecond = 86400,
                 });
+            }
+            var bought = response as GetShopProductBuyRecordListResponse;
+            if (bought != null && bought.ShopProductBuyRecordGroupList.Count == 0)
+            {
+                bought.ShopProductBuyRecordGroupList.AddRange(new long[20]);
+            }
+            var nominate = response as GetNominateStatusResponse;
+            if (nominate != null)
+            {
+                nominate.IsNominatable = true;
             }
         }
 

@@ -1,7 +1,8 @@
 // Stand-in for Unity's AssetBundle (read from the project's plain bundle format) and Resources.
 // Bundle file: UTF-8 text; each asset starts with a line "#asset <TypeName> <name>", and the lines up to
 // the next "#asset" line are its text (TextAsset.text). Assets of other types are blank objects holding
-// only their name. Resources.Load reads a file from a folder as a TextAsset.
+// only their name, except a GameObject (a prefab): its text lines "x y" are its children's local
+// positions. Resources.Load reads a file from a folder as a TextAsset.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -134,6 +135,21 @@ namespace UnityEngine
             o.name = e.Name;
             TextAsset ta = o as TextAsset;
             if (ta != null) ta.text = e.Text;
+            GameObject go = o as GameObject;
+            if (go != null)
+            {
+                // A prefab, out of the scene; each text line "x y" is a child at that local position.
+                go.prefabAsset = true;
+                foreach (string line in e.Text.Split('\n'))
+                {
+                    string[] xy = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (xy.Length < 2) continue;
+                    var child = new GameObject(go.transform.childCount.ToString());
+                    child.transform.SetParent(go.transform, false);
+                    child.transform.localPosition = new Vector3(float.Parse(xy[0], System.Globalization.CultureInfo.InvariantCulture),
+                                                                float.Parse(xy[1], System.Globalization.CultureInfo.InvariantCulture), 0f);
+                }
+            }
             if (e.Instance == null) e.Instance = o;
             return o;
         }

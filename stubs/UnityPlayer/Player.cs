@@ -4,8 +4,9 @@
 // objects, and per scene the Scene_* script and the scripts the code looks up there. Every other
 // inspector reference is a blank placeholder (GameObject.placeholder), and prefab references are
 // placeholder templates (GameObject.prefabAsset). It runs frames at a fixed step, fires the Logo
-// animation's events as the Animator would and answers the download panel as its PlayMaker state
-// machine would, and takes input lines standing for a person's taps.
+// animation's, the effects' and the login windows' animation events as the Animator would, answers
+// the download panel as its PlayMaker state machine would, and takes input lines standing for a
+// person's taps.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -54,11 +55,26 @@ namespace UnityPlayer
         bool m_LogoSE;
         double m_WaitUntil;
         readonly HashSet<UI_Comp_DownloadProgress> m_ShownPanels = new HashSet<UI_Comp_DownloadProgress>();
+        readonly HashSet<Animator> m_Played = new HashSet<Animator>();
+
+        /// <summary>Length of an effect's animation: its end event fires this long after it is shown.</summary>
+        public float EffectLength = 1f;
+        // The effects whose animation ends in an event (the Animator's): script -> event method.
+        static readonly Dictionary<Type, string> EffectEnds = new Dictionary<Type, string> {
+            { typeof(fx_Meteor), "OnCompleteState" }, { typeof(fx_ArtistSlot), "OnCompleteAnimation" },
+            { typeof(UI_Concert_CheerupFx), "SelfDisable" }, { typeof(fx_Focus), "OnCompleteAnimation" },
+        };
+        // The shown effects, with the time their animation ends (-1: its event fired).
+        readonly Dictionary<MonoBehaviour, double> m_Effects = new Dictionary<MonoBehaviour, double>();
 
         /// <summary>Sets the settings and loads the first scene (Logo); runs its first frame.</summary>
         public void Start(string url, string persistentPath)
         {
             ResetStatics();
+            // No device here: the clipboard plugin copies through its editor board (the engine's
+            // copy buffer), as off a device, not through its Android board's Java class.
+            Game.GetType("UniClipboard").GetField("_board", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, Activator.CreateInstance(Game.GetType("EditorBoard"), true));
             m_Url = url.TrimEnd('/');
             Application.PersistentDataPathOverride = Path.GetFullPath(persistentPath);
             GameObject.OnPlaceholderComponent = Fill;
@@ -79,6 +95,30 @@ namespace UnityPlayer
                 string state = panel.FSMPanel.Fsm.LastEvent;
                 if (state == "hide") panel.gameObject.SetActive(false);
                 else if (state == "show" && m_ShownPanels.Add(panel)) panel.SendMessage("OnCompleteShowProgressPanel");
+            }
+
+            // The effects' animations: a hidden effect starts again when shown.
+            foreach (MonoBehaviour fx in new List<MonoBehaviour>(m_Effects.Keys))
+                if (fx == null || !fx.gameObject.activeInHierarchy) m_Effects.Remove(fx);
+            foreach (MonoBehaviour fx in Object.FindObjectsOfType<MonoBehaviour>())
+            {
+                string end;
+                double at;
+                if (!EffectEnds.TryGetValue(fx.GetType(), out end)) continue;
+                if (!m_Effects.TryGetValue(fx, out at)) m_Effects[fx] = Time.time + EffectLength;
+                else if (at >= 0 && Time.time >= at)
+                {
+                    m_Effects[fx] = -1;
+                    fx.SendMessage(end);
+                }
+            }
+
+            // A login window's day slot: its "GetItem" animation ends by calling the slot back.
+            foreach (Animator animator in Object.FindObjectsOfType<Animator>())
+            {
+                object got;
+                if (animator.RecordedParameters.TryGetValue("GetItem", out got) && (bool)got && m_Played.Add(animator))
+                    animator.SendMessage("OnComplete");
             }
 
             if (m_LogoAnimator == null) return;
@@ -121,8 +161,8 @@ namespace UnityPlayer
         public bool Waiting { get { return Time.time < m_WaitUntil; } }
 
         /// <summary>
-        /// One input line: send OBJECT METHOD [ARG] | type OBJECT TEXT (an InputField's text, or a
-        /// Toggle's state: on/off) | list | wait SECONDS | quit.
+        /// One input line: send OBJECT METHOD [ARG] | type OBJECT TEXT (an InputField's text, a
+        /// Toggle's state: on/off, or a Slider's value) | list | wait SECONDS | quit.
         /// Returns false for quit. `wait` only sets the time; the caller keeps running frames (see Waiting).
         /// </summary>
         public bool Handle(string line)
@@ -153,9 +193,13 @@ namespace UnityPlayer
                     // (GetComponentsInChildren makes nothing on a placeholder)
                     InputField[] input = target == null ? new InputField[0] : target.GetComponentsInChildren<InputField>();
                     Toggle[] toggle = target == null ? new Toggle[0] : target.GetComponentsInChildren<Toggle>();
+                    Slider[] slider = target == null ? new Slider[0] : target.GetComponentsInChildren<Slider>();
+                    float at;
                     if (input.Length > 0) input[0].text = text;
                     else if (toggle.Length > 0) toggle[0].isOn = text == "on";
-                    else Console.WriteLine("player: no active InputField or Toggle " + (w.Length > 1 ? w[1] : ""));
+                    else if (slider.Length > 0 && float.TryParse(text, System.Globalization.NumberStyles.Float,
+                                                                 System.Globalization.CultureInfo.InvariantCulture, out at)) slider[0].value = at;
+                    else Console.WriteLine("player: no active InputField, Toggle or Slider " + (w.Length > 1 ? w[1] : ""));
                     break;
                 default:
                     Console.WriteLine("player: unknown line: " + line);
@@ -165,9 +209,10 @@ namespace UnityPlayer
         }
 
         /// <summary>
-        /// SendMessage to the active object, as a button wired in the scene calls it. ARG is an int or
-        /// a bool (true/false) if it parses; for a method taking a GameObject (a button passing itself), the child or active
-        /// object of that name; else a string.
+        /// SendMessage to the active object, as a button wired in the scene calls it. ARG is a string
+        /// for a method taking a string; for a method taking a GameObject (a button passing itself), the
+        /// active object or child of that name; else an int, a bool (true/false) or a float (0.5) if it
+        /// parses; else a string.
         /// </summary>
         void Send(string objectName, string method, string arg)
         {
@@ -182,6 +227,25 @@ namespace UnityPlayer
                 go.SendMessage(method);
                 return;
             }
+            // A method taking a string (an InputField passing its text) gets ARG as it is, digits too.
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                if (mb.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                                           null, new[] { typeof(string) }, null) == null) continue;
+                go.SendMessage(method, arg);
+                return;
+            }
+            // A method taking a GameObject (a button passing itself, named "0" too) gets that object.
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                MethodInfo m = mb.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                                                      null, new[] { typeof(GameObject) }, null);
+                if (m == null) continue;
+                Transform child = go.transform.Find(arg);
+                GameObject button = GameObject.Find(arg) ?? (child != null ? child.gameObject : null);
+                go.SendMessage(method, button);
+                return;
+            }
             int n;
             bool b;
             if (int.TryParse(arg, out n))
@@ -194,14 +258,10 @@ namespace UnityPlayer
                 go.SendMessage(method, b);
                 return;
             }
-            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            float f;
+            if (float.TryParse(arg, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out f))
             {
-                MethodInfo m = mb.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                                                      null, new[] { typeof(GameObject) }, null);
-                if (m == null) continue;
-                Transform child = go.transform.Find(arg);
-                GameObject button = GameObject.Find(arg) ?? (child != null ? child.gameObject : null);
-                go.SendMessage(method, button);
+                go.SendMessage(method, f);   // (a slider passing its value)
                 return;
             }
             go.SendMessage(method, arg);
@@ -246,7 +306,8 @@ namespace UnityPlayer
                     new GameObject("PushNotificationManager").transform.SetParent(system.transform, false);
                     system.transform.Find("PushNotificationManager").gameObject.AddComponent<PushNotificationManager>();
                     Root(roots, "UI_Public", typeof(UI_Public));
-                    Root(roots, "UI_Game", typeof(UI_Game));
+                    GamePanels(Root(roots, "UI_Game", typeof(UI_Game)).GetComponent<UI_Game>());
+                    Root(roots, "Fx_Manager", typeof(Fx_Manager));
                     m_LogoAnimator = Root(roots, "Scene_Logo", typeof(Scene_Logo), typeof(Animator)).GetComponent<Animator>();
                     m_LogoStart = -1;
                     m_LogoSE = false;
@@ -266,7 +327,19 @@ namespace UnityPlayer
                 case "Game":
                     UIMain(roots);
                     Scene_Game game = Root(roots, "Scene_Game", typeof(Scene_Game), typeof(TutorialManager)).GetComponent<Scene_Game>();
-                    game.Panel_Menu.GetComponent<UI_Comp_Menu>();
+                    // The menu grid: a button per menu, in the enum's order, named after its menu.
+                    UI_Comp_Menu menu = game.Panel_Menu.GetComponent<UI_Comp_Menu>();
+                    menu.MenuName = (ClientConsts.Menu[])Enum.GetValues(typeof(ClientConsts.Menu));
+                    menu.MenuImage = new Sprite[menu.MenuName.Length];
+                    foreach (ClientConsts.Menu m in menu.MenuName)
+                        new GameObject(m.ToString()) { placeholder = true }.transform.SetParent(menu.MenuGrid, false);
+                    // The garden's avatar panel is made by the garden from its prefab (no object in the scene).
+                    Object.DestroyImmediate(game.Panel_Garden.PanelAvataInfo.gameObject);
+                    game.Panel_Garden.PanelAvataInfo = null;
+                    // The harvest result (hidden until shown): its costume lists, a slot per dress type.
+                    UI_Comp_HarvestResult_Costume costumes = game.Panel_Garden.HarvestResult.GetComponent<UI_Comp_HarvestResult_Costume>();
+                    DressSlots(costumes.ListContent_CostumeZoom, costumes.ListContent_CostumeIcon);
+                    costumes.gameObject.SetActive(false);
                     // The garden's layout: its first child is the garden panel, and its four pot rows
                     // hold five slots each (20 pots).
                     var gardenPanel = new GameObject("GardenPanel") { placeholder = true };
@@ -276,17 +349,51 @@ namespace UnityPlayer
                     break;
                 case "Friend":
                     UIMain(roots);
-                    Root(roots, "Scene_Friend", typeof(Scene_Friend), typeof(ajax_UserData));
+                    Scene_Friend friends = Root(roots, "Scene_Friend", typeof(Scene_Friend), typeof(ajax_UserData)).GetComponent<Scene_Friend>();
+                    // The friend panels' prefabs, each with its script (their requests' scripts come as asked).
+                    friends.FriendMainPanel.GetComponent<UI_Comp_Friend>();
+                    friends.FriendFindPanel.GetComponent<UI_Comp_FriendFind>();
+                    friends.FriendRequestPanel.GetComponent<UI_Comp_FriendRequest>();
+                    friends.FriendDeletePanel.GetComponent<UI_Comp_FriendDel>();
                     break;
                 case "Concert":
                     UIMain(roots);
-                    Root(roots, "Scene_Concert", typeof(Scene_Concert), typeof(TutorialManager));
+                    Scene_Concert concert = Root(roots, "Scene_Concert", typeof(Scene_Concert), typeof(TutorialManager)).GetComponent<Scene_Concert>();
+                    // The world map, and the running concert: its state panel (whose total reward's
+                    // slots show the artist's icon) and its stage.
+                    concert.ConcertWorldMap.GetComponent<UI_Concert_WorldMap>();
+                    UI_Concert_TotalReward total = concert.ConcertPlaying.GetComponent<UI_Concert_State>().TotalRewardPanel.GetComponent<UI_Concert_TotalReward>();
+                    UI_Comp_Public_Slot rewardSlot = total.Slot.GetComponent<UI_Comp_Public_Slot>();
+                    rewardSlot.ReserveIcon = new Image[1];
+                    Fill(rewardSlot);
+                    concert.ConcertPlaying.GetComponent<UI_Concert_Playing>();
+                    break;
+                case "Collection":
+                    UIMain(roots);
+                    Scene_Collection books = Root(roots, "Scene_Collection", typeof(Scene_Collection)).GetComponent<Scene_Collection>();
+                    books.UI_CollectionBook_Artist.GetComponent<UI_Comp_CollectionArtist>();
+                    books.UI_CollectionBook_Illust.GetComponent<UI_Comp_CollectionIllust>();
+                    books.UI_CollectionBook_Story.GetComponent<UI_Comp_CollectionStory>();
+                    books.UI_CollecionBook_Furniture.GetComponent<UI_Comp_CollectionFurniture>();
                     break;
                 case "Town":
-                case "Collection":
+                    UIMain(roots);
+                    Root(roots, "Main Camera", typeof(Camera)).tag = "MainCamera";
+                    // The town panel: the town (two artist-move icons), its editor and preview mode.
+                    GameObject townPanel = Root(roots, "Scene_Town", typeof(Scene_Town)).GetComponent<Scene_Town>().TownPanel;
+                    townPanel.GetComponent<UI_Comp_Town>().ArtistMoveIcon = new GameObject[2];
+                    Fill(townPanel.GetComponent<UI_Comp_Town>());
+                    townPanel.GetComponent<UI_Comp_TownEditor>();
+                    townPanel.GetComponent<UI_Comp_TownPrevMode>();
+                    break;
                 case "TownArtistSetting":
                     UIMain(roots);
-                    Root(roots, "Scene_" + scene, Game.GetType("Scene_" + scene));
+                    // The setting panel: one slot per town avatar slot (five).
+                    GameObject settingPanel = Root(roots, "Scene_TownArtistSetting", typeof(Scene_TownArtistSetting))
+                        .GetComponent<Scene_TownArtistSetting>().ArtistSettingPanel;
+                    Children(settingPanel.GetComponent<UI_Comp_TownArtistSetting>().ContentPanel, 5, typeof(UI_Comp_TownArtistSetting_Slot));
+                    settingPanel.GetComponent<ajax_Town>();
+                    settingPanel.GetComponent<TutorialManager>();
                     break;
                 default:
                     Debug.LogError("player: no scene " + scene);
@@ -303,6 +410,84 @@ namespace UnityPlayer
             UI_Util_CooltimeCheck shop = main.UI_Top.GetComponent<UI_Comp_MainTop>().ButtonInteriorShop;
             shop.Type = GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM;
             shop.CoolTimeType = ClientConsts.CoolTimeType.InteriorItem;
+            // (and the town's bottom-bar shop button the same)
+            UI_Util_CooltimeCheck townShop = main.UI_Bottom.GetComponent<UI_Comp_MainBottom>().InteriorShop.GetComponent<UI_Util_CooltimeCheck>();
+            townShop.Type = shop.Type;
+            townShop.CoolTimeType = shop.CoolTimeType;
+        }
+
+        /// <summary>Placeholder children 0..count-1 of a layout, each with the scripts.</summary>
+        static void Children(Transform parent, int count, params Type[] scripts)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                var child = new GameObject(i.ToString()) { placeholder = true };
+                child.transform.SetParent(parent, false);
+                foreach (Type t in scripts) child.GetComponent(t);
+            }
+        }
+
+        /// <summary>Inside UI_Game's panels, as their prefabs hold them: what the code looks up there.</summary>
+        /// <summary>A child per dress type (Makeup to OnePiece) in each list, named after it.</summary>
+        static void DressSlots(params Transform[] lists)
+        {
+            foreach (Transform list in lists)
+                for (var dress = GlobalConsts.AvataDressTypes.Makeup; dress <= GlobalConsts.AvataDressTypes.OnePiece; dress++)
+                    new GameObject(dress.ToString()) { placeholder = true }.transform.SetParent(list, false);
+        }
+
+        static void GamePanels(UI_Game ui)
+        {
+            // Concert info: nine member slots, each with an icon for the master mark.
+            Transform members = ui.UI_ConcertInfo.GetComponent<UI_Concert_Info>().MemberListGrid;
+            for (int i = 0; i < 9; i++)
+            {
+                var member = new GameObject("Member" + i) { placeholder = true };
+                member.transform.SetParent(members, false);
+                UI_Comp_Public_Slot slot = member.GetComponent<UI_Comp_Public_Slot>();
+                slot.ReserveIcon = new Image[1];
+                Fill(slot);
+            }
+            // Town artist detail, flower info and artist info: a costume button (slot) per dress type.
+            UI_Comp_ArtistInfo artistInfo = ui.UI_ArtistInfo.GetComponent<UI_Comp_ArtistInfo>();
+            DressSlots(ui.UI_TownArtistDetail.GetComponent<UI_Comp_TownArtistChange>().ListContent_Costume,
+                ui.UI_FlowerInfo.GetComponent<UI_Comp_FlowerInfo>().ListContent_Costume, artistInfo.InfoList_Costume, artistInfo.ListContent_CostumeSlot);
+            // Flower info: its video-reward button's script; its pot is the tapped one (no object of its own).
+            ui.UI_FlowerInfo.GetComponent<UI_Comp_Dorong>();
+            UI_Comp_FlowerInfo flowerInfo = ui.UI_FlowerInfo.GetComponent<UI_Comp_FlowerInfo>();
+            Object.DestroyImmediate(flowerInfo.m_FlowerSlot.gameObject);
+            flowerInfo.m_FlowerSlot = null;
+            // Artist selection: each artist slot's three check marks.
+            UI_Comp_SelectArtist_Slot artistSlot = ui.UI_SelectArtist.GetComponent<UI_Comp_SelectArtist>().ContentSlot.GetComponent<UI_Comp_SelectArtist_Slot>();
+            artistSlot.CheckImage = new GameObject[3];
+            Fill(artistSlot);
+            // Options: the push checkbox reports to the panel.
+            UI_Comp_Option option = ui.UI_Option.GetComponent<UI_Comp_Option>();
+            option.CheckPush.Target = option.gameObject;
+            option.CheckPush.Send_Messege = "OnClick_PushState";
+            // The event list's two events; the login windows' day slots (7; the limited one's 10,
+            // each with its normal and today marks).
+            ui.UI_EventList.GetComponent<UI_Comp_EventList>().ListByType =
+                new[] { UI_Comp_EventList.EventType.DailyLogin, UI_Comp_EventList.EventType.CreateAccount };
+            Children(ui.UI_DailyLogin.GetComponent<UI_Comp_DailyLogin>().ItemList, 7, typeof(UI_Comp_Public_Slot));
+            UI_Comp_DailyLoginLimit limit = ui.UI_DailyLimitLogin.GetComponent<UI_Comp_DailyLoginLimit>();
+            Children(limit.MainPanel.transform, 10, typeof(UI_Comp_Public_Slot));
+            limit.ItemList = limit.MainPanel.GetComponentsInChildren<UI_Comp_Public_Slot>(true);
+            foreach (UI_Comp_Public_Slot day in limit.ItemList)
+            {
+                day.ReserveObject = new GameObject[2];
+                Fill(day);
+            }
+            // A reward row's condition lines (two).
+            Children(ui.UI_CollectionReward.GetComponent<UI_Comp_CollectionReward>().GenSlot
+                .GetComponent<UI_Comp_CollectionReward_Slot>().NormalConditionList, 2);
+            // A story row's condition lines (three, and five artists); the story stage's four
+            // characters, and its reward request.
+            UI_Comp_Story_Slot story = ui.UI_Story.GetComponent<UI_Comp_Story>().GenSlot.GetComponent<UI_Comp_Story_Slot>();
+            Children(story.NormalConditionList, 3);
+            Children(story.CharacterConditionList, 5);
+            Children(ui.UI_StoryDetail.GetComponent<UI_Comp_Story_Detail>().CharacterList, 4, typeof(UI_Comp_Story_Detail_Chara));
+            ui.UI_StoryDetail.GetComponent<ajax_CollectionReward>();
         }
 
         /// <summary>An inactive root object with the scripts, their inspector references filled.</summary>
@@ -389,6 +574,9 @@ namespace UnityPlayer
             for (Transform t = owner.transform; gameScript && !prefab && t != null; t = t.parent)
                 foreach (Component c in t.gameObject.GetComponents<Component>())
                     if (type.IsInstanceOfType(c)) return c;
+            // A list slot's (UI_..._Slot's) other references to game scripts are to the panel that
+            // makes it, which sets the one it is: a slot prefab holds none.
+            if (type.Assembly == Game && !prefab && owner.GetType().Name.EndsWith("_Slot")) return null;
             var go = new GameObject(name) { placeholder = true };
             if (prefab)
             {

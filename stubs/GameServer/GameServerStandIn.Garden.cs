@@ -1,0 +1,157 @@
+// Stand-in for the game server's garden (part of GameServerStandIn): each account's 20 flowerpots,
+// kept as the account's requests leave them, its meteor, and the level up. The client draws every
+// planting (seed, artist, costume, grow time) and every harvest's rewards and sends them; the server
+// keeps the pot as sent and hands the rewards back under the reply's names. Its only reckoning: a
+// flower's time, less what the client sends per item used (the tutorial's -1 ripens it), and the
+// level up's next level (the client sends its level and the exp it uses up).
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using SM_Share;
+using SM_Share.ClientServerPacket.ShareFormat;
+using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
+
+namespace GameServer
+{
+    public partial class GameServerStandIn
+    {
+        /// <summary>A pot as the server keeps it: its data and when its flower is ripe.</summary>
+        private class Pot
+        {
+            public FlowerpotData Data;
+            public DateTime Ripe;
+        }
+
+        // UserKey -> slot -> pot (requests are answered one at a time, on the listener's thread)
+        private readonly Dictionary<long, Dictionary<short, Pot>> gardens = new Dictionary<long, Dictionary<short, Pot>>();
+
+        /// <summary>
+        /// The meteor every account has (meteor 1 offering seeds 1 and 2, the next reset a day away;
+        /// a reset keeps the meteor the client sends back), the level up the client asks for, and
+        /// the pots: a new account's 20 are empty, the first unlocked.
+        /// </summary>
+        private void AnswerGarden(object request, IToClientPacketBase response)
+        {
+            var meteor = response as GetMeteorListResponse;
+            if (meteor != null)
+            {
+                meteor.MeteorId = 1;
+                meteor.SeedList.AddRange(new[] { 1, 2 });
+                meteor.ResetLeftTimeSecond = 86400;
+            }
+            var reset = response as ResetMeteorSeedResponse;
+            if (reset != null)
+            {
+                reset.ResetLeftSecond = 86400;
+            }
+            var levelUp = request as LevelUpRequest;
+            if (levelUp != null)
+            {
+                ((LevelUpResponse)response).LevelResult = levelUp.CurrentLevel + 1;
+                ((LevelUpResponse)response).DecreaseExp = levelUp.MaxExpOnCurrentLevel;
+            }
+
+            var user = request as IToServerPacketUser;
+            if (user == null)
+            {
+                return;
+            }
+            Dictionary<short, Pot> garden;
+            if (!this.gardens.TryGetValue(user.UserKey, out garden))
+            {
+                garden = new Dictionary<short, Pot>();
+                for (short id = 1; id <= 20; id++)
+                {
+                    garden[id] = new Pot { Data = new FlowerpotData { SlotId = id, IsUnlock = id == 1 } };
+                }
+                this.gardens[user.UserKey] = garden;
+            }
+            DateTime now = DateTime.Now;
+            var list = response as GetFlowerpotListResponse;
+            if (list != null)
+            {
+                foreach (Pot each in garden.Values)
+                {
+                    list.FlowerpotList.Add(Snapshot(each, now));
+                }
+            }
+
+            FieldInfo slotField = request.GetType().GetField("FlowerpotSlotId");
+            Pot pot;
+            if (slotField == null || !garden.TryGetValue((short)slotField.GetValue(request), out pot))
+            {
+                return;
+            }
+            var byMeteor = request as PlantSeedUseMeteorRequest;
+            if (byMeteor != null)
+            {
+                Plant(pot, GlobalConsts.PlantTypes.Meteor, byMeteor.PlantSeedId, byMeteor.PlantMandrakeId, byMeteor.PlantTalkCollectionId,
+                      byMeteor.PlantDisplayType, byMeteor.PlantIntervalTime, now);
+            }
+            var bySeedBook = request as PlantSeedUseSeedBookRequest;
+            if (bySeedBook != null)
+            {
+                Plant(pot, GlobalConsts.PlantTypes.SeedInventory, bySeedBook.PlantSeedId, bySeedBook.PlantMandrakeId, bySeedBook.PlantTalkCollectionId,
+                      bySeedBook.PlantDisplayType, bySeedBook.PlantIntervalTime, now);
+            }
+            var harvest = request as HarvestAndPlantRequest;
+            if (harvest != null)
+            {
+                var reward = (HarvestAndPlantResponse)response;
+                reward.HarvestMandrakeId = harvest.CurrentMandrakeId;
+                reward.HarvestTalkCollectionId = harvest.CurrentTalkCollectionId;
+                reward.AcquireMoney = harvest.HarvestRewardMoney;
+                reward.AcquireExp = harvest.HarvestRewardExp;
+                reward.AcquireInventoryItemId = harvest.HarvestRewardInventoryItemId;
+                reward.AcquireInventoryItemCount = harvest.HarvestRewardInventoryItemCount;
+                reward.UseStar = harvest.HarvestUseStar;
+                // A meteor flower grows again as sent; a seed book's leaves the pot empty (no artist sent).
+                bool again = harvest.PlantMandrakeId != 0;
+                Plant(pot, again ? harvest.CurrentPlantType : GlobalConsts.PlantTypes.None, again ? harvest.CurrentSeedId : 0, harvest.PlantMandrakeId,
+                      harvest.PlantTalkCollectionId, harvest.PlantDisplayType, harvest.PlantIntervalTime, now);
+            }
+            if (request is CancelFlowerSeedRequest)
+            {
+                Plant(pot, GlobalConsts.PlantTypes.None, 0, 0, 0, 0, TimeSpan.Zero, now);
+            }
+            if (request is UnlockFlowerRequest)
+            {
+                pot.Data.IsUnlock = true;
+            }
+            var reduce = request as ReduceFlowerTimeFromInventoryItemRequest;
+            if (reduce != null)
+            {
+                pot.Ripe = reduce.ReduceSecondPerItem < 0 ? now : pot.Ripe.AddSeconds(-reduce.ReduceSecondPerItem * reduce.UseItemCount);
+            }
+
+            PropertyInfo potProperty = response.GetType().GetProperty("Flowerpot");
+            FieldInfo potField = response.GetType().GetField("Flowerpot");
+            if (potProperty != null)
+            {
+                potProperty.SetValue(response, Snapshot(pot, now), null);
+            }
+            else if (potField != null)
+            {
+                potField.SetValue(response, Snapshot(pot, now));
+            }
+        }
+
+        private static void Plant(Pot pot, GlobalConsts.PlantTypes type, int seed, int artist, int costume, short display, TimeSpan grow, DateTime now)
+        {
+            pot.Data = new FlowerpotData
+            {
+                SlotId = pot.Data.SlotId, IsUnlock = true, PlantType = type, SeedId = seed, MandrakeId = artist,
+                TalkCollectionId = costume, DisplayType = display, HarvestIntervalTime = grow,
+            };
+            pot.Ripe = now + grow;
+        }
+
+        /// <summary>The pot with its time left as of now.</summary>
+        private static FlowerpotData Snapshot(Pot pot, DateTime now)
+        {
+            pot.Data.LeftTime = pot.Ripe > now ? pot.Ripe - now : TimeSpan.Zero;
+            return pot.Data;
+        }
+    }
+}

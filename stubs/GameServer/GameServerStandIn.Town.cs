@@ -1,0 +1,207 @@
+// Stand-in for the game server's town and concerts (part of GameServerStandIn): a new account's five
+// town avatar slots (the first, the leader's, unlocked) and ten empty sticker slots; the stickers as
+// the account's requests place, move and remove them; a changed avatar answered as sent; and the
+// account's running concert, as started, until it is completed or cancelled ("none running": 548);
+// and the interior shop's free draw, one a day.
+// The client draws the rewards and sends them; the only reckoning is a concert's time left.
+using System;
+using System.Collections.Generic;
+using SM_Share;
+using SM_Share.ClientServerPacket.ShareFormat;
+using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
+
+namespace GameServer
+{
+    public partial class GameServerStandIn
+    {
+        private class RunningConcert
+        {
+            public GetRunningExploreResponse Data;
+            public DateTime End;
+        }
+
+        // UserKey -> sticker slots / running concert (requests are answered one at a time)
+        private readonly Dictionary<long, List<TownObjectSlot>> stickers = new Dictionary<long, List<TownObjectSlot>>();
+        private readonly Dictionary<long, RunningConcert> concerts = new Dictionary<long, RunningConcert>();
+        private readonly Dictionary<long, DateTime> freeDraws = new Dictionary<long, DateTime>();
+
+        /// <summary>
+        /// Stand-in setting: the account's running concert (e.g. one its client's tables no longer
+        /// know), with that much time left and these artists, each with a reward to take.
+        /// </summary>
+        public void SetRunningConcert(long userKey, int exploreId, TimeSpan left, params int[] artists)
+        {
+            var concert = new RunningConcert { Data = new GetRunningExploreResponse { ExploreId = exploreId }, End = DateTime.Now + left };
+            for (int i = 0; i < artists.Length; i++)
+            {
+                concert.Data.ExploreAvataSlotList.Add(new RunningExploreAvataSlotInfo { SlotNumber = i + 1, AvataId = artists[i], IsExistReward = true });
+            }
+            lock (this.concerts)
+            {
+                this.concerts[userKey] = concert;
+            }
+        }
+
+        private void AnswerTown(object request, IToClientPacketBase response)
+        {
+            var town = response as GetTownDataResponse;
+            if (town != null && town.TownAvataList.Count == 0)
+            {
+                for (short slot = 1; slot <= 5; slot++)
+                {
+                    town.TownAvataList.Add(new TownAvataData { TownAvataSlot = slot, IsUnlock = slot == 1 });
+                }
+            }
+            var avata = request as ChangeTownAvataRequest;
+            if (avata != null)
+            {
+                ((ChangeTownAvataResponse)response).ChangedTownUserAvata = avata.ChangeTownUserAvata;
+            }
+            var objects = request as GetTownObjectListRequest;
+            if (objects != null)
+            {
+                ((GetTownObjectListResponse)response).TownObjectSlotList = Stickers(objects.TargetUserKey).ConvertAll(Copy);
+            }
+
+            var user = request as IToServerPacketUser;
+            if (user == null)
+            {
+                return;
+            }
+            AnswerFreeDraw(request, response, user.UserKey);
+            var equip = request as EquipTownObjectRequest;
+            if (equip != null)
+            {
+                TownObjectSlot sent = equip.CurrentTownObjectSlot;
+                TownObjectSlot slot = Stickers(user.UserKey).Find(s => s.TownObjectSlotType == sent.TownObjectSlotType && s.SlotId == sent.SlotId);
+                if (slot != null)
+                {
+                    var reply = (EquipTownObjectResponse)response;
+                    reply.AcquireInventoryItemId = slot.ObjectId;   // a removed (or replaced) item goes back
+                    slot.ObjectId = equip.InventoryItemId;
+                    slot.PositionX = sent.PositionX;
+                    slot.PositionY = sent.PositionY;
+                    reply.ChangeTownObjectSlot = Copy(slot);
+                }
+            }
+            var move = request as MoveTownObjectRequest;
+            if (move != null)
+            {
+                foreach (TownObjectSlot sent in move.MoveObjectList)
+                {
+                    TownObjectSlot slot = Stickers(user.UserKey).Find(s => s.TownObjectSlotType == sent.TownObjectSlotType && s.SlotId == sent.SlotId);
+                    if (slot != null)
+                    {
+                        slot.PositionX = sent.PositionX;
+                        slot.PositionY = sent.PositionY;
+                        ((MoveTownObjectResponse)response).MoveObjectSlotList.Add(Copy(slot));
+                    }
+                }
+            }
+
+            lock (this.concerts)
+            {
+                AnswerConcert(request, response, user.UserKey);
+            }
+        }
+
+        private void AnswerConcert(object request, IToClientPacketBase response, long userKey)
+        {
+            DateTime now = DateTime.Now;
+            RunningConcert concert;
+            this.concerts.TryGetValue(userKey, out concert);
+            var start = request as StartExploreRequest;
+            if (start != null)
+            {
+                concert = new RunningConcert
+                {
+                    Data = new GetRunningExploreResponse { ExploreId = start.ExploreId, IsUnlimitedType = start.IsUnlimitedType, RewardVersion = start.RewardVersion },
+                    End = now + start.ExploreIntervalTime,
+                };
+                for (int i = 0; i < start.ExploreAvataIdList.Count; i++)
+                {
+                    if (start.ExploreAvataIdList[i] > 0)
+                    {
+                        concert.Data.ExploreAvataSlotList.Add(new RunningExploreAvataSlotInfo { SlotNumber = i + 1, AvataId = start.ExploreAvataIdList[i], IsExistReward = true });
+                    }
+                }
+                this.concerts[userKey] = concert;
+            }
+            var running = response as GetRunningExploreResponse;
+            if (running != null)
+            {
+                if (concert == null)
+                {
+                    running.ResultNumber = (int)GetRunningExploreResponse.Results.NotExistRunningExpore;
+                    return;
+                }
+                running.ExploreId = concert.Data.ExploreId;
+                running.IsUnlimitedType = concert.Data.IsUnlimitedType;
+                running.RewardVersion = concert.Data.RewardVersion;
+                running.ExploreAvataSlotList = concert.Data.ExploreAvataSlotList.ConvertAll(s =>
+                    new RunningExploreAvataSlotInfo { SlotNumber = s.SlotNumber, AvataId = s.AvataId, IsExistReward = s.IsExistReward });
+                running.LeftCompleteInTime = concert.End > now ? concert.End - now : TimeSpan.Zero;
+            }
+            var reduce = request as DecreaseExploreLeftTimeRequest;
+            if (concert != null && reduce != null && reduce.DecreaseCountUnit > 0)
+            {
+                concert.End -= TimeSpan.FromTicks(reduce.DecreaseTimeUnitPerUseCountUnit.Ticks * (reduce.UseItemCount / reduce.DecreaseCountUnit));
+                ((DecreaseExploreLeftTimeResponse)response).ExploreLeftTime = concert.End > now ? concert.End - now : TimeSpan.Zero;
+            }
+            var reward = request as AcquireExploreRewardRequest;
+            if (concert != null && reward != null)
+            {
+                concert.Data.ExploreAvataSlotList.ForEach(s => s.IsExistReward &= s.SlotNumber != reward.AvataSlotNumber);
+            }
+            if (request is CompleteExploreRequest || request is CancelExploreRequest)
+            {
+                this.concerts.Remove(userKey);
+            }
+        }
+
+        /// <summary>The interior shop's free draw: one, back a day after it is taken.</summary>
+        private void AnswerFreeDraw(object request, IToClientPacketBase response, long userKey)
+        {
+            DateTime now = DateTime.Now;
+            DateTime next;
+            this.freeDraws.TryGetValue(userKey, out next);
+            var draw = request as AcquireRewardFromIntervalRegenRequest;
+            if (draw != null && draw.IntervalRegenType == GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM)
+            {
+                this.freeDraws[userKey] = now.AddDays(1);
+            }
+            var state = response as GetIntervalRegenStateResponse;
+            if (state != null && state.IntervalRegenType == GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM)
+            {
+                state.MaxCount = 1;
+                state.CurrentCount = next > now ? 0 : 1;
+                state.RegenUnitIntervalTime = TimeSpan.FromDays(1);
+                state.NextOneRegenLeftTime = next > now ? next - now : TimeSpan.Zero;
+            }
+        }
+
+        private List<TownObjectSlot> Stickers(long userKey)
+        {
+            List<TownObjectSlot> list;
+            if (!this.stickers.TryGetValue(userKey, out list))
+            {
+                list = new List<TownObjectSlot>();
+                for (short slot = 1; slot <= 10; slot++)
+                {
+                    list.Add(new TownObjectSlot { TownObjectSlotType = GlobalConsts.TownObjectSlotTypes.STICKER, SlotId = slot });
+                }
+                this.stickers[userKey] = list;
+            }
+            return list;
+        }
+
+        private static TownObjectSlot Copy(TownObjectSlot slot)
+        {
+            return new TownObjectSlot
+            {
+                TownObjectSlotType = slot.TownObjectSlotType, SlotId = slot.SlotId, ObjectId = slot.ObjectId, PositionX = slot.PositionX, PositionY = slot.PositionY,
+            };
+        }
+    }
+}

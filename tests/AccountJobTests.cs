@@ -1,0 +1,228 @@
+// The account jobs (jobs.md J1-J4), headless and in-process: the player against the GameServer
+// stand-in on a free loopback port, from the Logo to the title's first-login panel (J1, J2's recovery
+// code) or with saved keys into the Game scene and its Menu -> Account panel (J3, J4); then the taps.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using GameServer;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityPlayer;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("Engine")]
+    public class AccountJobTests : IDisposable
+    {
+        readonly GameServerStandIn server = new GameServerStandIn();
+        readonly string url;
+        readonly string data = Path.Combine(Path.GetTempPath(), "AccountJobTests-" + Guid.NewGuid().ToString("N"));
+        readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
+
+        public AccountJobTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "MiveVel.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            server.Start(port, Path.Combine(dir, "004_MiveVel", "Content"));
+            url = "http://127.0.0.1:" + port;
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+            EngineLoop.Reset();
+            Application.PersistentDataPathOverride = null;
+            foreach (string dir in new[] { data, data + "-2" })
+                try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        static bool Active(string name) { return GameObject.Find(name) != null; }
+        static string S(int id, object arg = null) { return string.Format(MainSystem.Instance.StringDB[id], arg); }
+        int Sent(string page) { return server.Answered.Count(p => p == page + ".aspx"); }
+
+        /// <summary>Runs until the object is up and its opening animation is over, then taps.</summary>
+        void Tap(string waitFor, params string[] lines)
+        {
+            Assert.True(player.RunUntil(() => Active(waitFor), 30f), "not shown: " + waitFor);
+            player.RunFor(1f);
+            foreach (string line in lines) player.Handle(line);
+        }
+
+        /// <summary>Runs until a message box is up; closes it; its text.</summary>
+        string Message()
+        {
+            Tap("UI_MsgBox");
+            string text = UI_Public.m_MsgBox.lbl_text.text;
+            player.Handle("send UI_MsgBox OnClick_Close");
+            Assert.True(player.RunUntil(() => !Active("UI_MsgBox"), 5f));
+            return text;
+        }
+
+        void Type(string text)
+        {
+            Tap("UI_InputText", "type InputObj " + text, "send UI_InputText OnChange_Input " + text, "send UI_InputText OnClick_Confirm");
+        }
+
+        /// <summary>Logo, Update chain (download warning), Title: both terms and the notice.</summary>
+        void StartToTitle(string dataDir)
+        {
+            player.Start(url, dataDir);
+            Tap("UI_MsgBox", "send UI_MsgBox OnClick_Close");
+            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
+            player.RunFor(1f);
+            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
+            Tap("UI_Notice", "send UI_Notice OnClick_Close");
+        }
+
+        /// <summary>Saved keys (account 7), the login chain, the Game scene, Menu -> Account.</summary>
+        UI_Comp_AccountInfo ToAccountPanel()
+        {
+            Application.PersistentDataPathOverride = data;
+            PlayerPrefs.SetString("UUID", "11111111-2222-3333-4444-555555555555");
+            PlayerPrefs.SetString("UserKey", "7");
+            PlayerPrefs.SetString("SVKey", "1");
+            StartToTitle(data);
+            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            for (int i = 0; i < MainSystem.Instance.TutorialComplete.Length; i++) MainSystem.Instance.TutorialComplete[i] = true;
+            Tap("UI_Bottom", "send UI_Bottom OnClick_Button GardenMenu");
+            Tap("Panel_Menu", "send Panel_Menu OnClick_Button Account");
+            Assert.True(player.RunUntil(() => Sent("GetAccountLinkList") == 2 && !UI_Public.isLoading, 10f));
+            player.RunFor(1f);
+            return UnityEngine.Object.FindObjectOfType<UI_Comp_AccountInfo>();
+        }
+
+        [Fact]
+        public void J1_CreateAccountWithNickname()
+        {
+            StartToTitle(data);
+            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
+            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Guest");
+            Tap("UI_Novel(Clone)", "send UI_Novel(Clone) OnClick_Close");
+            Type("Tester");
+            Tap("UI_Novel(Clone)", "send UI_Novel(Clone) OnClick_Close");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+
+            Assert.Equal(1, Sent("CreateAccount"));
+            Assert.NotEqual("", PlayerPrefs.GetString("UserKey"));
+            Assert.Equal(MainSystem.Instance.PlayerData[ClientConsts.PlayerData.UserKey], PlayerPrefs.GetString("UserKey"));
+            Assert.Equal(MainSystem.Instance.PlayerData[ClientConsts.PlayerData.UUID], PlayerPrefs.GetString("UUID"));
+            Assert.Equal("Tester", MainSystem.Instance.PlayerData[ClientConsts.PlayerData.Nick]);   // as the server keeps it
+        }
+
+        [Fact]
+        public void J1_RefusedSignInAndNicknames()
+        {
+            StartToTitle(data);
+            // Facebook's sign-in answers "not signed in": its message, no overlay, no link check.
+            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
+            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Facebook");
+            Assert.Equal(S(286), Message());
+            Assert.False(UI_Public.m_Loading.activeSelf);
+
+            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
+            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Guest");
+            Tap("UI_Novel(Clone)", "send UI_Novel(Clone) OnClick_Close");
+            Tap("UI_InputText", "send UI_InputText OnClick_Confirm");
+            Assert.Equal(S(264, 2), Message());
+            Type("A");
+            Assert.Equal(S(264, 2), Message());
+            Type("ABCDEFGHIJK");
+            Assert.Equal(S(265, 10), Message());
+            Assert.Equal(0, Sent("CheckExistNick") + Sent("CheckAccountLinkWithBender"));
+
+            // The server's "taken": its message, the input again.
+            server.ResultNumbers["CheckExistNick.aspx"] = 545;
+            Type("Taken");
+            Assert.Equal(S(204, "Taken"), Message());
+            Assert.True(Active("UI_InputText"));
+            Assert.False(UI_Public.m_Loading.activeSelf);
+
+            // The word filter: refused before any request.
+            Type("badword");
+            Assert.Equal(S(163), Message());
+            Assert.Equal(1, Sent("CheckExistNick"));
+            Assert.Equal(0, Sent("CreateAccount"));
+            Assert.Equal("", PlayerPrefs.GetString("UUID"));
+        }
+
+        [Fact]
+        public void J3_RecoveryCode_J2_LoginWithItOnANewDevice()
+        {
+            UI_Comp_AccountInfo info = ToAccountPanel();
+            Assert.Equal(S(1177), info.RecoverCode.text);
+
+            Tap("UI_AccountInfo(Clone)", "send UI_AccountInfo(Clone) OnClick_GetRecoverCode");
+            Assert.True(player.RunUntil(() => info.RecoverCode.text.StartsWith("<size"), 10f), "no code shown");
+            string code = Regex.Match(info.RecoverCode.text, "<size=24>(.*)</size>").Groups[1].Value;
+            Tap("ButtonCopyClipboard", "send UI_AccountInfo(Clone) OnClick_CopyClipboardTicket");
+            Assert.Equal(S(123), Message());
+            Assert.Equal(code, GUIUtility.systemCopyBuffer);
+            // A second code while this one is unexpired: refused.
+            player.Handle("send UI_AccountInfo(Clone) OnClick_GetRecoverCode");
+            Assert.Equal(S(155), Message());
+            Assert.Equal(1, Sent("RegistAccountWithLinkBender"));
+
+            // Another device: the code (pasted) logs into account 7.
+            StartToTitle(data + "-2");
+            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
+            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData OwlToken");
+            Type(GUIUtility.systemCopyBuffer);
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            Assert.Equal("7", PlayerPrefs.GetString("UserKey"));
+            Assert.Equal("11111111-2222-3333-4444-555555555555", PlayerPrefs.GetString("UUID"));
+            Assert.Equal(0, Sent("CreateAccount"));
+        }
+
+        [Fact]
+        public void J3_LinkingFailsWithoutSignIn()
+        {
+            ToAccountPanel();
+
+            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook true");
+            Assert.Equal(S(286), Message());
+            Assert.False(UI_Public.m_Loading.activeSelf);
+            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountApple true");
+            Assert.Equal(S(286), Message());
+            Assert.False(UI_Public.m_Loading.activeSelf);
+            // Google Play first asks for the accounts permission, which the device refuses.
+            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountGoogle true");
+            Assert.Equal(S(172), Message());
+            player.RunFor(1f);
+            Assert.False(UI_Public.m_Loading.activeSelf);
+            Assert.Equal(0, Sent("RegistAccountWithLinkBender"));
+        }
+
+        [Fact]
+        public void J4_DeleteAccount()
+        {
+            ToAccountPanel();
+
+            player.Handle("send UI_AccountInfo(Clone) OnClick_DeleteAccount");
+            Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
+            Tap("UI_InputText");
+            string code = Regex.Match(UI_Public.m_Input.lbl_text.text, @"\d{4}").Value;
+            Type(code == "1000" ? "1001" : "1000");
+            Assert.Equal(S(284), Message());
+            Assert.Equal(0, Sent("DeleteAccount"));
+
+            player.Handle("send UI_AccountInfo(Clone) OnClick_DeleteAccount");
+            Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
+            Tap("UI_InputText");
+            Type(Regex.Match(UI_Public.m_Input.lbl_text.text, @"\d{4}").Value);
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Update", 10f), "no Update scene");
+            Assert.Equal(1, Sent("DeleteAccount"));
+            Assert.Equal("", PlayerPrefs.GetString("UUID", "-"));
+            Assert.Equal("", PlayerPrefs.GetString("UserKey", "-"));
+            Assert.False(PlayerPrefs.HasKey("TermsOfService"));
+        }
+    }
+}

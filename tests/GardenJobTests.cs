@@ -1,0 +1,348 @@
+// The garden's jobs (issue 8), each through the game's own classes: the player (stubs/UnityPlayer)
+// logs in with saved keys against the GameServer stand-in and reaches the garden; the taps are the
+// input lines a person's taps stand for.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using ClientConsts;
+using GameServer;
+using ShareUserGameDataFormat;
+using SM_Share.ClientServerPacket.ToClient;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityPlayer;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("Engine")]
+    public class GardenJobTests : IDisposable
+    {
+        readonly GameServerStandIn server = new GameServerStandIn();
+        readonly string url;
+        readonly string data = Path.Combine(Path.GetTempPath(), "GardenJobTests-" + Guid.NewGuid().ToString("N"));
+        readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
+
+        public GardenJobTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "MiveVel.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            server.Start(port, Path.Combine(dir, "004_MiveVel", "Content"));
+            url = "http://127.0.0.1:" + port;
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+            EngineLoop.Reset();
+            Application.PersistentDataPathOverride = null;
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+
+        static MainSystem Game { get { return MainSystem.Instance; } }
+
+        static bool Active(string name) { return GameObject.Find(name) != null; }
+
+        int Answered(string page) { return server.Answered.Count(p => p == page + ".aspx"); }
+
+        static string MsgBox() { return UI_Public.m_MsgBox.gameObject.activeSelf ? UI_Public.m_MsgBox.lbl_text.text : null; }
+
+        /// <summary>Runs until the object is shown and its opening is over, then taps.</summary>
+        void Tap(string waitFor, params string[] lines)
+        {
+            Assert.True(player.RunUntil(() => Active(waitFor), 30f), "not shown: " + waitFor);
+            player.RunFor(1f);
+            foreach (string line in lines) player.Handle(line);
+        }
+
+        /// <summary>A pot's object: the garden's four rows hold slots 15-11, 1-5, 20-16 and 6-10.</summary>
+        static string Pot(int slot)
+        {
+            int row = slot <= 5 ? 1 : slot <= 10 ? 3 : slot <= 15 ? 0 : 2;
+            return "Scene_Game/Panel_Garden/Pots" + row + "/Child" + (row % 2 == 1 ? (slot - 1) % 5 : 4 - (slot - 1) % 5);
+        }
+
+        /// <summary>A meteor flower of artist (and seed) 1 or 2, ripe in that many seconds.</summary>
+        static void Flower(int slot, int artist, int seconds = 0)
+        {
+            Game.FlowerData[slot] = new UserFlowerpotData
+            {
+                SlotId = (short)slot, PlantType = GlobalConsts.PlantTypes.Meteor, SeedId = artist, MandrakeId = artist, IsUnlock = true,
+                CompleteTime = DateTime.Now.AddSeconds(seconds), HarvestInterval = TimeSpan.FromSeconds(Math.Max(seconds, 30)),
+            };
+        }
+
+        /// <summary>
+        /// Saved keys, the login chain, the garden. `account` gives the account the state its server
+        /// would send (set on the client's copy as the Game scene loads); every account here has done
+        /// the tutorials (collection quests 593-600 claimed) and has artist 1, its leader.
+        /// </summary>
+        void ToGarden(Action account = null)
+        {
+            Application.PersistentDataPathOverride = data;
+            PlayerPrefs.SetString("UUID", "11111111-2222-3333-4444-555555555555");
+            PlayerPrefs.SetString("UserKey", "7");
+            PlayerPrefs.SetString("SVKey", "1");
+            player.Start(url, data);
+            Action<string> build = SceneManager.OnLoadRequested;
+            SceneManager.OnLoadRequested = scene =>
+            {
+                if (scene == "Game")
+                {
+                    for (int quest = 593; quest <= 600; quest++) Game.DataList_BoolType[GameData.CollectionReward].SetEnable(quest);
+                    Game.DataList_SlotType[GameData.Artist].Increase(1, 1);
+                    Game.PlayerData[PlayerData.LeaderID] = "1";
+                    if (account != null) account();
+                }
+                build(scene);
+            };
+            Tap("UI_MsgBox", "send UI_MsgBox OnClick_Close");
+            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
+            player.RunFor(1f);
+            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
+            Tap("UI_Notice", "send UI_Notice OnClick_Close");
+            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            player.RunFor(2f);
+        }
+
+        void PlantByMeteor(int slot)
+        {
+            player.Handle("send " + Pot(slot) + " OnClick_Flower");
+            Tap("UI_Meteor(Clone)", "send UI_Meteor(Clone) OnClick_SetRandomSeed");
+            Tap("Fx_Manager/MeteorFx", "send Fx_Manager/MeteorFx OnClick_Close", "send UI_Meteor(Clone) OnClick_Close");
+            player.RunFor(2f);
+        }
+
+        [Fact]
+        public void PlantViaMeteor()
+        {
+            ToGarden(() => Game.FlowerData[2].IsUnlock = true);
+
+            PlantByMeteor(1);
+            int seed = Game.FlowerData[1].SeedId;
+            Assert.Contains(seed, new[] { 1, 2 });   // one of the meteor's seeds
+            Assert.Equal(Game.SeedDB[seed.ToString()]["artist_id"], Game.FlowerData[1].MandrakeId.ToString());
+
+            player.Handle("send Scene_Game/Panel_Garden OnClick_SetAllRandomSeed");
+            Assert.True(player.RunUntil(() => !Game.FlowerData[2].IsEmpty() && !Active("Fx_Manager/ArtistFx"), 10f));
+            player.Handle("send Scene_Game/Panel_Garden OnClick_SetAllRandomSeed");
+            player.RunFor(1f);
+            Assert.Equal(Game.StringDB[240], MsgBox());   // no empty pot left
+            Assert.Equal(2, Answered("PlantSeedUseMeteor"));
+        }
+
+        [Fact]
+        public void PlantFromSeedBook()
+        {
+            ToGarden(() =>
+            {
+                Game.FlowerData[10].IsUnlock = Game.FlowerData[11].IsUnlock = true;
+                Game.DataList_BoolType[GameData.Seed].SetEnable(1);
+                Game.DataList_BoolType[GameData.Seed].SetEnable(2);
+            });
+            const string Seeds = "UI_InvenSeed(Clone)/ListContent/GenContentGroup(Clone)/";
+
+            player.Handle("send " + Pot(11) + " OnClick_Flower");
+            Tap(Seeds + "0", "send " + Seeds + "0 OnClick_Slot");
+            Tap("UI_ArtistInfo(Clone)", "send UI_ArtistInfo(Clone) OnClick_PlantSeed");
+            Tap("Fx_Manager/MeteorFx", "send Fx_Manager/MeteorFx OnClick_Close");
+            player.RunFor(2f);
+            Assert.Equal(1, Game.FlowerData[11].SeedId);
+            Assert.Equal(GlobalConsts.PlantTypes.SeedInventory, Game.FlowerData[11].PlantType);
+
+            // The bottom menu's seed book: seed 1 is growing already; for seed 2 no pot is free.
+            player.Handle("send UI_Main/UI_Bottom OnClick_Button GardenSeedShop");
+            foreach (int i in new[] { 0, 1 })
+            {
+                Tap(Seeds + i, "send " + Seeds + i + " OnClick_Slot");
+                Tap("UI_ArtistInfo(Clone)", "send UI_ArtistInfo(Clone) OnClick_PlantSeed");
+                player.RunFor(1f);
+                Assert.Equal(Game.StringDB[i == 0 ? 246 : 281], MsgBox());
+                player.Handle("send UI_MsgBox OnClick_Close");
+            }
+            Assert.Equal(1, Answered("PlantSeedUseSeedBook"));
+        }
+
+        [Fact]
+        public void Harvest()
+        {
+            ToGarden(() => { Flower(1, 1); Flower(2, 1); Flower(3, 2); Flower(4, 2); });
+
+            player.Handle("send " + Pot(1) + " OnClick_Flower");
+            const string Result = "Scene_Game/Panel_Garden/HarvestResult";
+            Tap(Result, "send " + Result + " OnClick_Skip", "send " + Result + " OnClick_Skip");   // its effect, its info
+            Assert.Equal(10, Game.PlayerInfo[PlayerInfo.Coin]);   // artist 1's get_coin and get_exp
+            Assert.Equal(50, Game.PlayerInfo[PlayerInfo.Exp]);
+            Assert.Equal(2, Game.DataList_SlotType[GameData.Artist].GetItemCount(1));
+            Assert.True(Game.FlowerData[1].GetLeftTime(DateTime.Now).TotalSeconds > 0);   // growing again
+            Assert.True(player.RunUntil(() => !Active(Result), 5f));
+
+            // Harvest all: pot 2, then pot 3 fails; its re-sync fails too and gives up after its retries.
+            lock (server.ResultNumbers) server.ResultNumbers["GetFlowerpotValue.aspx"] = 512;
+            player.Handle("send Scene_Game/Panel_Garden OnClick_HarvestAll");
+            Assert.True(player.RunUntil(() => Answered("HarvestAndPlant") == 2, 5f));
+            lock (server.ResultNumbers) server.ResultNumbers["HarvestAndPlant.aspx"] = 512;   // NEED_SNYC_FLOWERS
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Update", 20f), "no Update scene");
+            Assert.Equal(3, Answered("HarvestAndPlant"));
+            Assert.Equal(7, Answered("GetFlowerpotValue"));
+            Assert.Equal(20, Game.PlayerInfo[PlayerInfo.Coin]);
+        }
+
+        [Fact]
+        public void FinishNowForStars()
+        {
+            ToGarden(() => { Flower(1, 1, 7200); Flower(2, 1, 300); Game.PlayerInfo[PlayerInfo.Cash] = 5; });
+
+            // 10 minutes a star: pot 1 needs 12 stars, pot 2 one.
+            foreach (int slot in new[] { 1, 2 })
+            {
+                player.Handle("send " + Pot(slot) + " OnClick_Flower");
+                Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_CompleteNow");
+                player.RunFor(2f);
+                Assert.Equal(slot - 1, Answered("HarvestAndPlant"));
+            }
+            Assert.Equal(4, Game.PlayerInfo[PlayerInfo.Cash]);
+            Assert.Equal(10, Game.PlayerInfo[PlayerInfo.Coin]);
+            Assert.Equal(2, Game.DataList_SlotType[GameData.Artist].GetItemCount(1));
+        }
+
+        [Fact]
+        public void RemoveFlower()
+        {
+            ToGarden(() => Flower(1, 2, 600));
+
+            player.Handle("send " + Pot(1) + " OnClick_Flower");
+            Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_Remove");
+            Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
+            Assert.True(player.RunUntil(() => MsgBox() == Game.StringDB[278], 5f));
+            Assert.Equal(1, Answered("CancelFlowerSeed"));
+            Assert.True(Game.FlowerData[1].IsEmpty());
+        }
+
+        [Fact]
+        public void ReduceTimeWithItem()
+        {
+            ToGarden();
+            PlantByMeteor(1);
+            Assert.True(Game.FlowerData[1].GetLeftTime(DateTime.Now).TotalSeconds > 20);
+
+            // No watering can: the store is offered.
+            player.Handle("send " + Pot(1) + " OnClick_Flower");
+            Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_UseReduceItem");
+            player.RunFor(1f);
+            Assert.True(UI_Public.m_Confirm.gameObject.activeSelf);
+            player.Handle("send UI_Confirm OnClick_Close");
+            player.Handle("send UI_FlowerInfo(Clone) OnClick_Close");
+            player.RunFor(1f);
+
+            // Three cans (10 minutes each): none chosen, its message; one, the flower is ripe.
+            Game.DataList_SlotType[GameData.Items].Increase((int)ItemProcName.WaterCan, 3);
+            player.Handle("send " + Pot(1) + " OnClick_Flower");
+            Tap("UI_FlowerInfo(Clone)", "type UI_FlowerInfo(Clone)/SliderItemCount 0", "send UI_FlowerInfo(Clone) OnClick_UseReduceItem");
+            player.RunFor(1f);
+            Assert.Equal(Game.StringDB[303], MsgBox());
+            player.Handle("send UI_MsgBox OnClick_Close");
+            player.Handle("type UI_FlowerInfo(Clone)/SliderItemCount 1");
+            player.Handle("send UI_FlowerInfo(Clone) OnClick_UseReduceItem");
+            Assert.True(player.RunUntil(() => !Active("UI_FlowerInfo(Clone)"), 10f));   // closes once ripe
+            Assert.Equal(1, Answered("ReduceFlowerTimeFromInventoryItem"));
+            Assert.Equal(2, Game.DataList_SlotType[GameData.Items].GetItemCount((int)ItemProcName.WaterCan));
+            Assert.Equal(TimeSpan.Zero, Game.FlowerData[1].GetLeftTime(DateTime.Now));
+        }
+
+        [Fact]
+        public void AdRewardNeverClaimed()
+        {
+            ToGarden(() => Flower(1, 1, 600));
+
+            player.Handle("send " + Pot(1) + " OnClick_Flower");
+            Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_Dorong");
+            player.RunFor(1f);
+            Assert.Equal(1, Answered("GetUnityAdsRewardState"));
+            Assert.False(Active("UI_FlowerInfo(Clone)/DorongObject"));   // no ad ready: no button, no confirm
+            Assert.False(UI_Public.m_Confirm.gameObject.activeSelf);
+            Assert.Equal(0, Answered("AcquireUnityAdsReward"));
+        }
+
+        [Fact]
+        public void UnlockPot()
+        {
+            ToGarden(() => { Game.FlowerData[10].IsUnlock = true; Game.PlayerInfo[PlayerInfo.Coin] = 150; });
+
+            player.Handle("send " + Pot(2) + " OnClick_Flower");
+            Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
+            Assert.True(player.RunUntil(() => Game.FlowerData[2].IsUnlock, 5f));
+            Assert.Equal(50, Game.PlayerInfo[PlayerInfo.Coin]);
+            player.RunFor(1f);
+
+            // Pot 3 (shown now) needs level 3; pot 11 costs more coins than are left.
+            player.Handle("send " + Pot(3) + " OnClick_Flower");
+            player.RunFor(1f);
+            Assert.Equal(string.Format(Game.StringDB[252], string.Format(Game.StringDB[1501], 3)), MsgBox());
+            player.Handle("send UI_MsgBox OnClick_Close");
+            player.Handle("send " + Pot(11) + " OnClick_Flower");
+            Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
+            player.RunFor(1f);
+            Assert.True(UI_Public.m_Confirm.gameObject.activeSelf);   // the store is offered
+            Assert.Equal(1, Answered("UnlockFlower"));
+            Assert.False(Game.FlowerData[11].IsUnlock);
+        }
+
+        [Fact]
+        public void MeteorListAndReset()
+        {
+            // The account's meteor (as at login) is due for a reset in a second of the clock.
+            server.Answering = (request, response) =>
+            {
+                var meteor = response as GetMeteorListResponse;
+                if (meteor != null && Answered("GetMeteorList") == 0) meteor.ResetLeftTimeSecond = 1;
+            };
+            ToGarden(() => Game.PlayerInfo[PlayerInfo.Cash] = 15);
+            Assert.Equal("1", Game.MeteorID);
+            Assert.Equal(new[] { "1", "2" }, Game.MeteorItems.Select(row => row["seed_id"]));
+
+            // The garden resets it for free when the time is up.
+            Assert.True(player.RunUntil(() => Answered("ResetMeteorSeed") == 1, 60f));
+            player.RunFor(5f);
+            Assert.Equal(15, Game.PlayerInfo[PlayerInfo.Cash]);
+            Assert.True(Game.CoolTimeData[CoolTimeType.MeteorReset] > DateTime.Now.AddHours(23));
+
+            // The meteor panel: its list, and a paid reset before the next one is due.
+            player.Handle("send Scene_Game/Panel_Garden OnClick_MeteorInfo");
+            Tap("UI_Meteor(Clone)", "send UI_Meteor(Clone) OnClick_ResetMeteorList");
+            Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
+            Assert.True(player.RunUntil(() => MsgBox() == Game.StringDB[305], 10f));   // the new meteor
+            Assert.Equal(2, Answered("GetMeteorList"));
+            Assert.Equal(2, Answered("ResetMeteorSeed"));
+            Assert.Equal(5, Game.PlayerInfo[PlayerInfo.Cash]);
+        }
+
+        [Fact]
+        public void LevelUp()
+        {
+            lock (server.ResultNumbers) server.ResultNumbers["LevelUp.aspx"] = 535;   // NEED_SYNC_LEVEL_OR_EXP
+            ToGarden(() => { Game.PlayerInfo[PlayerInfo.Exp] = 100; Flower(1, 1); Flower(2, 1); });
+
+            // The garden asks for the level up; refused, it takes the server's level and exp again.
+            Assert.True(player.RunUntil(() => MsgBox() == Game.StringDB[255], 10f));
+            Assert.Equal(1, Answered("LevelUp"));
+            Assert.Equal(2, Answered("GetCharacterStatus"));   // (the first at login)
+            Assert.Equal(0, Game.PlayerInfo[PlayerInfo.Exp]);
+
+            // Two harvests (50 exp each) reach level 1's 100.
+            player.Handle("send UI_MsgBox OnClick_Close");
+            lock (server.ResultNumbers) server.ResultNumbers.Remove("LevelUp.aspx");
+            player.Handle("send Scene_Game/Panel_Garden OnClick_HarvestAll");
+            Assert.True(player.RunUntil(() => Game.PlayerInfo[PlayerInfo.Lv] == 2, 15f));
+            Assert.Equal(0, Game.PlayerInfo[PlayerInfo.Exp]);
+            Assert.Equal(2, Answered("LevelUp"));
+        }
+    }
+}

@@ -1,0 +1,467 @@
+// The jobs of issue 11 (collections and rewards, daily login, profile, options, story, tutorial and
+// the rest), each through the game's own classes: the player (stubs/UnityPlayer) logs in with saved
+// keys against the GameServer stand-in; the taps are the input lines a person's taps stand for.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using GameServer;
+using SM_Share.ClientServerPacket.ShareFormat;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityPlayer;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Tests
+{
+    [Collection("Engine")]
+    public class ProfileCollectionJobTests : IDisposable
+    {
+        readonly GameServerStandIn server = new GameServerStandIn();
+        readonly string url;
+        readonly string data = Path.Combine(Path.GetTempPath(), "ProfileCollectionJobTests-" + Guid.NewGuid().ToString("N"));
+        readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
+        readonly TextWriter console = Console.Out;
+
+        public ProfileCollectionJobTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "MiveVel.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            server.Start(port, Path.Combine(dir, "004_MiveVel", "Content"));
+            url = "http://127.0.0.1:" + port;
+            Console.SetOut(TextWriter.Null);   // (the game's log)
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(console);
+            server.Stop();
+            EngineLoop.Reset();
+            Application.PersistentDataPathOverride = null;
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+
+        static MainSystem Game { get { return MainSystem.Instance; } }
+        static int Coin { get { return Game.PlayerInfo[ClientConsts.PlayerInfo.Coin]; } }
+        static bool Active(string name) { return GameObject.Find(name) != null; }
+        static string MsgBox() { return Active("UI_MsgBox") ? UI_Public.m_MsgBox.lbl_text.text : null; }
+        int Sent(string page) { return server.Answered.Count(p => p.Replace(".aspx", "") == page); }
+
+        /// <summary>Runs until the object is shown and its opening tween is over, then taps.</summary>
+        void Tap(string waitFor, params string[] lines)
+        {
+            Assert.True(player.RunUntil(() => Active(waitFor), 20f), "not shown: " + waitFor);
+            player.RunFor(0.5f);
+            foreach (string line in lines) player.Handle(line);
+        }
+
+        /// <summary>Taps the shown object (a path) with the method its button calls.</summary>
+        void Press(string path, string method = "OnClick_Slot") { Tap(path, "send " + path + " " + method); }
+
+        /// <summary>Opens an input box with the tap, types the text and confirms it.</summary>
+        void Input(string open, string text)
+        {
+            player.Handle("send " + open);
+            Tap("UI_InputText", "type InputObj " + text, "send UI_InputText OnChange_Input " + text, "send UI_InputText OnClick_Confirm");
+            player.RunFor(1f);
+        }
+
+        /// <summary>The Game scene's menu, then one of its buttons.</summary>
+        void Menu(string menu)
+        {
+            Tap("Scene_Game", "send UI_Bottom OnClick_Button GardenMenu");
+            player.RunFor(0.5f);
+            player.Handle("send Panel_Menu OnClick_Button MenuGrid/" + menu);
+        }
+
+        /// <summary>Through the bottom bar's button to the scene; `Back` returns to the garden.</summary>
+        void Go(string button, string scene)
+        {
+            player.Handle("send UI_Bottom OnClick_Button " + button);
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == scene, 10f), "no scene " + scene);
+            player.RunFor(1f);
+        }
+
+        /// <summary>
+        /// Saved keys (terms, download warning and today's notice already seen), the login chain, the
+        /// Game scene. `account` gives the account's state as its server would (applied as the login
+        /// loads the Game scene); unless `tutorial`, the tutorials are done (quests 593-600 claimed).
+        /// </summary>
+        void ToGame(Action account = null, bool tutorial = false)
+        {
+            Application.PersistentDataPathOverride = data;
+            foreach (string[] pref in new[] { new[] { "UUID", "11111111-2222-3333-4444-555555555555" }, new[] { "UserKey", "7" }, new[] { "SVKey", "1" },
+                     new[] { "DownloadWarning", "1" }, new[] { "TermsOfService", "1" }, new[] { "TermsOfPrivacy", "1" }, new[] { "NoToday1", DateTime.Today.ToString() } })
+                PlayerPrefs.SetString(pref[0], pref[1]);
+            player.Start(url, data);
+            Action<string> build = SceneManager.OnLoadRequested;
+            bool loggedIn = false;
+            SceneManager.OnLoadRequested = scene =>
+            {
+                if (scene == "Game" && !loggedIn)
+                {
+                    loggedIn = true;
+                    for (int quest = 593; quest <= 600 && !tutorial; quest++)
+                        Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].SetEnable(quest);
+                    if (account != null) account();
+                }
+                build(scene);
+            };
+            Assert.True(player.RunUntil(() => Active("PanelAleadyLogin"), 60f), "no title");
+            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            player.RunFor(1f);
+        }
+
+        /// <summary>An account owning artist 1 (not its costume) with 500 coins.</summary>
+        static void OwnsArtist1()
+        {
+            Game.DataList_SlotType[ClientConsts.GameData.Artist].Increase(1, 1);
+            Game.PlayerInfo[ClientConsts.PlayerInfo.Coin] = 500;
+        }
+
+        /// <summary>Both login reward lists: day 1 gives 100 coins, due now.</summary>
+        static void LoginRewardsDue()
+        {
+            Game.DailyLoginEventList = Game.DailyLoginLimitEventList = new List<LoginRewardInfo> {
+                new LoginRewardInfo { LoginDay = 1, ItemType = GlobalConsts.ItemTypes.CURRENCY, ItemID = 1, ItemCount = 100 } };
+            Game.DailyRewardDay = Game.DailyLimitRewardDay = 1;
+            Game.CoolTimeData[ClientConsts.CoolTimeType.DailyLogin] = Game.CoolTimeData[ClientConsts.CoolTimeType.DailyLimitLogin] = DateTime.Now;
+        }
+
+        [Fact]
+        public void CollectionRewardsAchievementAndQuestsAreClaimed()
+        {
+            ToGame(() => Game.DataList_BoolType[ClientConsts.GameData.Costume].SetEnable(1));
+            player.Handle("send UI_Bottom OnClick_Button GardenReward");
+            Tap("UI_CollectionReward(Clone)/ListContent/Tip");
+            // An account that harvested once today: its first harvest reward (100 coins) is due.
+            Game.AchievementData[GlobalConsts.AcheivementTypes.HARVEST_COUNT].DailyCount = 1;
+            const string list = "UI_CollectionReward(Clone)/ListContent/0";
+            player.Handle("send UI_CollectionReward(Clone) OnClick_Category 0");
+            Press(list);
+            Press("UI_GetItem(Clone)", "OnClick_Close");
+            Assert.Equal(100, Coin);
+            // Quests: 601 (50 coins); 602's costume is owned, so 20 coins instead; 603 waits for level 99.
+            player.Handle("send UI_CollectionReward(Clone) OnClick_Category 430");
+            for (int quest = 601; quest <= 602; quest++)
+            {
+                Press(list);
+                Press("UI_GetItem(Clone)", "OnClick_Close");
+            }
+            Assert.Equal(170, Coin);
+            Press(list);   // (603 lists first now)
+            Assert.Equal("string 280", MsgBox());
+            Assert.Equal(1, Sent("AcquireAchievementDailyReward"));
+            Assert.Equal(2, Sent("CompleteCollectQuest"));
+        }
+
+        [Fact]
+        public void CollectionBooksListWhatIsCollected()
+        {
+            ToGame(() => { OwnsArtist1(); Game.DataList_BoolType[ClientConsts.GameData.CollectionFurniture].SetEnable(20); });
+            Go("GardenArtistCollection", "Collection");
+            Press("UI_CollectionBook_Artist(Clone)/ListContent/GenContentGroup(Clone)/1");   // (not owned)
+            Assert.Equal("string 267", MsgBox());
+            Assert.Equal("string 425 1/2", Object.FindObjectOfType<UI_Comp_CollectionArtist>().TextTitle.text);
+            Press("UI_MsgBox", "OnClick_Close");
+            Go("Back", "Game");
+            Menu("CollectionFurniture");
+            Press("UI_CollecionBook_Furniture(Clone)/ListContent/1");   // (not collected)
+            Assert.Equal("string 203", MsgBox());
+            Assert.Equal("string 435 1/3", Object.FindObjectOfType<UI_Comp_CollectionFurniture>().TextTitle.text);
+            Press("UI_MsgBox", "OnClick_Close");
+            Press("UI_CollecionBook_Furniture(Clone)/ListContent/0");
+            Assert.True(player.RunUntil(() => Active("UI_InteriorItemInfo(Clone)"), 5f), "no furniture info");
+        }
+
+        [Fact]
+        public void ViewingAnUnrewardedIllustGivesItsReward()
+        {
+            ToGame(() => Game.DataList_SlotType[ClientConsts.GameData.Illust].Increase(1, 1));
+            Menu("CollectionIllust");
+            const string book = "UI_CollectionBook_Illust(Clone)/ListContent/";
+            Press(book + "0");
+            Press("UI_GetItem(Clone)", "OnClick_Close");
+            Tap("UI_IllustInfo(Clone)/TopInfoUI", "send UI_IllustInfo(Clone) OnClick_Close");
+            Assert.Equal(30, Coin);
+            Assert.True(Game.DataList_BoolType[ClientConsts.GameData.IllustReward].IsEnable(1));
+            // Seen again: no second reward. Illust 2 (0 of its 2 pieces) is not shown.
+            Press(book + "0");
+            Tap("UI_IllustInfo(Clone)/TopInfoUI", "send UI_IllustInfo(Clone) OnClick_Close");
+            Press(book + "1");
+            Assert.Equal("string 282", MsgBox());
+            Assert.Equal(1, Sent("AcquireIllustReward"));
+        }
+
+        [Fact]
+        public void DailyAndLimitedLoginRewardsAreClaimed()
+        {
+            ToGame(LoginRewardsDue);
+            Press("UI_DailyLogin(Clone)", "OnClick_Close");
+            Press("UI_GetItem(Clone)", "OnClick_Close");
+            Assert.Equal(100, Coin);
+            Assert.True(player.RunUntil(() => !Active("UI_DailyLogin(Clone)"), 5f));
+            Game.DailyLimitRewardDay = 1;   // (the stand-in's status echoes no day)
+            player.Handle("send UI_Top OnClick_Button ButtonEvent");
+            Press("UI_DailyLimitLogin(Clone)", "OnClick_Close");
+            Press("UI_GetItem(Clone)", "OnClick_Close");
+            Assert.Equal(200, Coin);
+            Assert.Equal(1, Sent("AcquireLoginReward"));
+            Assert.Equal(1, Sent("AcquireLoginLimitReward"));
+        }
+
+        [Fact]
+        public void ArtistInfoShowsCostumeConditionAndBuysSeed()
+        {
+            ToGame(OwnsArtist1);
+            Go("GardenArtistCollection", "Collection");
+            Press("UI_CollectionBook_Artist(Clone)/ListContent/GenContentGroup(Clone)/0");
+            Tap("UI_ArtistInfo(Clone)/ButtonClose", "send UI_ArtistInfo(Clone) OnClick_BuyCostume Hat");
+            Assert.Equal("string 257 string 1501 5", MsgBox());
+            Press("UI_MsgBox", "OnClick_Close");
+            Tap("UI_ArtistInfo(Clone)/ButtonClose", "send UI_ArtistInfo(Clone) OnClick_Close");
+            // The seed shop's unowned seed 2 (100 coins): its info window buys it.
+            Go("Back", "Game");
+            player.Handle("send UI_Bottom OnClick_Button GardenSeedShop");
+            Press("UI_InvenSeed(Clone)/ListContent/GenContentGroup(Clone)/1");
+            Tap("UI_ArtistInfo(Clone)/ButtonClose", "send UI_ArtistInfo(Clone) OnClick_BuySeed");
+            Press("UI_Confirm", "OnClick_Confirm");
+            Assert.True(player.RunUntil(() => Game.DataList_BoolType[ClientConsts.GameData.Seed].IsEnable(2), 5f), "no seed");
+            Assert.Equal(400, Coin);
+        }
+
+        [Fact]
+        public void MyInfoChangesNicknameCommentLeaderAndAvatarIllust()
+        {
+            ToGame(() =>   // artists 1 (the leader) and 2, 15 stars
+            {
+                OwnsArtist1();
+                Game.DataList_SlotType[ClientConsts.GameData.Artist].Increase(2, 1);
+                Game.MyTownAvataList[0].TownAvataId = 1;
+                Game.PlayerData[ClientConsts.PlayerData.LeaderID] = "1";
+                Game.PlayerInfo[ClientConsts.PlayerInfo.Cash] = 15;
+            });
+            player.Handle("send UI_Top OnClick_OpenMyInfo");
+            Tap("UI_MyInfo(Clone)", "send UI_MyInfo(Clone) OnClick_OpenIllustSelectWindow");
+            Assert.Equal("string 141", MsgBox());   // (no illust yet)
+            // Nickname: a filtered word and a one-letter name are refused; a good one costs 10 stars.
+            foreach (string[] refused in new[] { new[] { "badword", "string 163" }, new[] { "A", "string 264" } })
+            {
+                Press("UI_MsgBox", "OnClick_Close");
+                Input("UI_MyInfo(Clone) OnClick_ChangeNickName", refused[0]);
+                Assert.Equal(refused[1], MsgBox());
+            }
+            Press("UI_MsgBox", "OnClick_Close");
+            Tap("UI_InputText", "type InputObj Newbie", "send UI_InputText OnChange_Input Newbie", "send UI_InputText OnClick_Confirm");
+            Assert.True(player.RunUntil(() => Game.PlayerData[ClientConsts.PlayerData.Nick] == "Newbie", 5f), "nick not changed");
+            Assert.Equal(5, Game.PlayerInfo[ClientConsts.PlayerInfo.Cash]);
+            Press("UI_MsgBox", "OnClick_Close");
+            Input("UI_MyInfo(Clone) OnClick_ChangeNickName", "Another");   // 5 stars left: the store is offered
+            Assert.StartsWith("string 171", UI_Public.m_Confirm.lbl_text.text);
+            Assert.Equal(1, Sent("ChangeNick"));
+            player.Handle("send UI_Confirm OnClick_Close");
+
+            Input("UI_MyInfo(Clone) OnClick_ChangeComment", "hello there");
+            Assert.True(player.RunUntil(() => Game.PlayerData[ClientConsts.PlayerData.Comment] == "hello there", 5f), "comment not changed");
+            Press("UI_MsgBox", "OnClick_Close");
+            player.Handle("send UI_MyInfo(Clone) OnClick_ChangeLeader");
+            Press("UI_SelectArtist(Clone)/ListContent/1");
+            Assert.True(player.RunUntil(() => Game.PlayerData[ClientConsts.PlayerData.LeaderID] == "2", 5f), "leader not changed");
+            Game.DataList_SlotType[ClientConsts.GameData.Illust].Increase(1, 1);
+            player.Handle("send UI_MyInfo(Clone) OnClick_OpenIllustSelectWindow");
+            Press("UI_SelectIllust(Clone)/ListContent/0");
+            Assert.True(player.RunUntil(() => Game.PlayerData[ClientConsts.PlayerData.IllustID] == "1", 5f), "avatar illust not changed");
+        }
+
+        [Fact]
+        public void OptionsSaveVolumesRevertRefusedPushAndOpenPages()
+        {
+            ToGame(() => Game.PlayerData[ClientConsts.PlayerData.Nick] = "Tester");
+            Menu("Option");
+            // A push toggle the server refuses turns back.
+            lock (server.ResultNumbers) server.ResultNumbers["UpdateDeviceInfo.aspx"] = 500;
+            Tap("UI_Option(Clone)", "send UI_Option(Clone) OnChange_VolumeBGM 0.25", "send CheckPush Touch");
+            Assert.True(player.RunUntil(() => MsgBox() == "string 232", 5f), "no failure message");
+            Assert.False(Game.Info_NoUsePush);
+            Assert.True(GameObject.Find("CheckPush").GetComponent<CheckBox>().isOn);
+            Press("UI_MsgBox", "OnClick_Close");
+            player.Handle("send UI_Option(Clone) OnClick_OptionMenu Contact");
+            player.Handle("send UI_Option(Clone) OnClick_OptionMenu Serialkey");
+            Assert.StartsWith("https://contact.invalid/?key=1&os=", Application.OpenedURLs[0]);
+            Assert.Equal("https://serial.invalid/?nick=Tester", Application.OpenedURLs[1]);
+            player.Handle("send UI_Option(Clone) OnClick_OptionMenu Terms1");
+            Press("UI_Terms(Clone)", "OnClick_Close");
+            player.Handle("send UI_Option(Clone) OnClick_OptionMenu GoTitle");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Update", 10f), "not back to the title");
+            Assert.Equal("0.25", PlayerPrefs.GetString("OPTION_BGM"));
+        }
+
+        [Fact]
+        public void HelpNoticeAndEventList()
+        {
+            ToGame();
+            Menu("Help");
+            Press("UI_Help(Clone)/ListContent/1");
+            Press("UI_HelpContent(Clone)", "OnClick_Close");
+            Assert.Equal("help 2 (placeholder text)", Object.FindObjectOfType<UI_Comp_HelpContents>().lbl_text.text);
+            PlayerPrefs.DeleteKey("NoToday1");
+            Menu("Notice");
+            Assert.True(player.RunUntil(() => UI_Public.m_Notice.NoticeText.text == "Notice 1 (placeholder text).", 5f), "no notice");
+            Press("UI_Notice", "OnClick_Close");
+            // The event list opens the daily login window; a failed claim shows no reward.
+            LoginRewardsDue();
+            lock (server.ResultNumbers) server.ResultNumbers["AcquireLoginReward.aspx"] = 500;
+            Menu("Event");
+            Press("UI_EventList(Clone)/ListContent/0");
+            Press("UI_DailyLogin(Clone)", "OnClick_Close");
+            Assert.True(player.RunUntil(() => MsgBox() == "string 201", 5f), "no failure message");
+            Press("UI_MsgBox", "OnClick_Close");
+            player.RunFor(1f);
+            Assert.False(Active("UI_GetItem(Clone)"));
+            Assert.Equal(0, Coin);
+        }
+
+        [Fact]
+        public void StoryIsReadAndItsCompletionRewarded()
+        {
+            ToGame(() => Game.PlayerData[ClientConsts.PlayerData.Nick] = "Tester");
+            Go("GardenTown", "Town");
+            player.Handle("send UI_Bottom OnClick_Button TownStory");
+            Press("UI_Story(Clone)/ListContent/1");   // (story 2 waits for level 99)
+            Assert.Equal("string 157 string 1501 99" + Environment.NewLine, MsgBox());
+            Press("UI_MsgBox", "OnClick_Close");
+            Press("UI_Story(Clone)/ListContent/0");
+            Tap("UI_StoryDetail(Clone)/PanelTitle", "send UI_StoryDetail(Clone) OnClick_Start");
+            Tap("UI_StoryDetail(Clone)/ButtonNext");
+            Assert.Equal("hello Tester", Object.FindObjectOfType<UI_Comp_Story_Detail_TextBox>().TextTalk.text);
+            player.Handle("send UI_StoryDetail(Clone) OnClick_NextTalk");
+            Tap("UI_StoryDetail(Clone)/ButtonNext", "send UI_StoryDetail(Clone) OnClick_NextTalk");
+            Press("UI_GetItem(Clone)", "OnClick_Close");
+            Tap("UI_StoryDetail(Clone)/PanelFinish", "send UI_StoryDetail(Clone) OnClick_Close", "send UI_Story(Clone) OnClick_Close");
+            Assert.Equal(40, Coin);
+            Assert.True(Game.CheckCompleteStory("1"));
+            // Back in the garden, the collection's story book replays it, without a second reward.
+            player.RunFor(1f);
+            Go("Back", "Game");
+            Menu("CollectionStory");
+            Press("UI_CollectionBook_Story(Clone)/ListContent/0");
+            Tap("UI_StoryDetail(Clone)/PanelTitle", "send UI_StoryDetail(Clone) OnClick_Skip");
+            Tap("UI_StoryDetail(Clone)/PanelFinish", "send UI_StoryDetail(Clone) OnClick_Close");
+            Assert.Equal(1, Sent("CompleteCollectQuest"));
+        }
+
+        [Fact]
+        public void TutorialStepsThroughItsDialoguesAndClaimsItsQuests()
+        {
+            ToGame(null, true);
+            Assert.Equal("tutorial step 3", Object.FindObjectOfType<UI_Comp_Novel>().TextContent.text);
+            // A person taps what each step shows: dialogues, focus marks, the meteor's effect, the
+            // harvest result (its effect, its info) and the quest rewards.
+            string[] taps = { "UI_Novel(Clone) OnClick_Close", "UI_Focus(Clone) OnClick_Touch", "UI_GetItem(Clone) OnClick_Close",
+                              "Fx_Manager/MeteorFx OnClick_Close", "Scene_Game/Panel_Garden/HarvestResult OnClick_Skip" };
+            for (int i = 0; i < 60 && !Game.TutorialComplete[0]; i++)
+            {
+                player.RunFor(0.5f);
+                string tap = taps.FirstOrDefault(t => Active(t.Split(' ')[0]));
+                if (tap != null) player.Handle("send " + tap);
+            }
+            Assert.True(Game.TutorialComplete[0], "tutorial not finished");
+            Assert.True(Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].IsEnable(600));
+            Assert.True(Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].IsEnable(599));
+            string[] steps = { "PlantSeedUseMeteor", "CompleteCollectQuest", "ReduceFlowerTimeFromInventoryItem", "HarvestAndPlant" };
+            Assert.Equal(new[] { steps[0], steps[1], steps[2], steps[3], steps[1] }, server.Answered.Select(p => p.Replace(".aspx", "")).Where(steps.Contains));
+        }
+
+        [Fact]
+        public void RecommendUserNominatesAfterNicknameChecks()
+        {
+            ToGame();
+            Menu("RecommendUser");
+            Tap("UI_RecommendUser(Clone)/PanelInput");
+            Input("UI_RecommendUser(Clone) OnClick_InputNickname", "badword");
+            Assert.Equal("string 163", MsgBox());
+            Press("UI_MsgBox", "OnClick_Close");
+            player.Handle("send UI_RecommendUser(Clone) OnClick_InputNickname");
+            Tap("UI_InputText", "type InputObj Friend1", "send UI_InputText OnChange_Input Friend1", "send UI_InputText OnClick_Close");
+            player.RunFor(1f);
+            Assert.Equal(0, Sent("ConfirmNominate"));   // (cancelled)
+            Input("UI_RecommendUser(Clone) OnClick_InputNickname", "Friend1");
+            Assert.True(player.RunUntil(() => Sent("GetNominateStatus") == 3, 5f), "state not fetched again");
+            Assert.Equal(1, Sent("ConfirmNominate"));
+        }
+
+        /// <summary>From the garden into the town: true if the review prompt shows there.</summary>
+        bool TownAsksForReview()
+        {
+            Go("GardenTown", "Town");
+            return Active("UI_Select");
+        }
+
+        [Fact]
+        public void ReviewPromptKeepsItsGatesAndSendsTheAnswer()
+        {
+            // Level 1 is under the limit (2); at level 2 an hour since the last prompt is too soon (a day).
+            ToGame(() => Game.ReviewLaterTime = 86400);
+            Assert.False(TownAsksForReview(), "asked under the level");
+            Go("Back", "Game");
+            Game.PlayerInfo[ClientConsts.PlayerInfo.Lv] = 2;
+            Game.ReviewLaterTime = 3600;
+            Assert.False(TownAsksForReview(), "asked too soon");
+            Go("Back", "Game");
+            Game.ReviewLaterTime = 86400;
+            Assert.True(TownAsksForReview());
+            player.Handle("send UI_Select OnClick_Select 0");   // later
+            Assert.True(player.RunUntil(() => Game.ReviewLaterTime == 0 && !Active("UI_Select"), 5f), "answer not taken");
+            Go("Back", "Game");
+            Assert.False(TownAsksForReview(), "asked again at once");
+            Go("Back", "Game");
+            Game.ReviewLaterTime = 86400;
+            Assert.True(TownAsksForReview());
+            player.Handle("send UI_Select OnClick_Select 2");   // review
+            Assert.True(player.RunUntil(() => Application.OpenedURLs.Contains("https://store.invalid/play"), 5f), "no store page");
+            Assert.Equal(2, Sent("UpdateReviewState"));
+        }
+
+        [Fact]
+        public void LocalPushIsScheduledUnlessPushIsOff()
+        {
+            ToGame();
+            // The login's meteor list (its reset a day away) scheduled the meteor push.
+            var scheduled = SA.Common.Pattern.Singleton<UM_NotificationController>.Instance.Scheduled;
+            Assert.Equal(new[] { "public string push_meteor" }, scheduled.Values);
+            Menu("Option");
+            Tap("UI_Option(Clone)", "send CheckPush Touch");
+            Assert.True(player.RunUntil(() => Game.Info_NoUsePush, 5f), "push not turned off");
+            Assert.Empty(scheduled);
+            player.Handle("send CheckPush Touch");
+            Assert.True(player.RunUntil(() => !Game.Info_NoUsePush, 5f), "push not turned on");
+            Assert.Equal(new[] { "public string push_meteor" }, scheduled.Values);
+        }
+
+        [Fact]
+        public void RegenCooldownFetchesItsStateAgainAndLimitsLoadAtLogin()
+        {
+            const GlobalConsts.IntervalRegenTypes draw = GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM;
+            ToGame(() =>   // the interior shop's free draw: none left, the next one due in a second
+            {
+                Game.IntervalState[draw].CurrentCount = 0;
+                Game.CoolTimeData[ClientConsts.CoolTimeType.InteriorItem] = DateTime.Now.AddSeconds(1);
+            });
+            Assert.Equal(1, Game.LimitSystemData[GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY].MaxCount);
+            Assert.Equal(0, Sent("UpdateLimitSystemData"));   // (not expired)
+            const string alert = "UI_Main/UI_Top/ButtonInteriorShop/TargetAlert";
+            Assert.False(Active(alert));
+            Assert.True(player.RunUntil(() => Active(alert), 30f), "no alert when the cooldown ends");
+            Assert.True(Sent("GetIntervalRegenState") > 1, "state not fetched again");
+            Assert.Equal(1, Game.IntervalState[draw].CurrentCount);
+        }
+    }
+}

@@ -1,0 +1,391 @@
+// The bag, store, friends and mail jobs (issue 9), each through the game's own classes: the player
+// (stubs/UnityPlayer) logs in with saved keys against the GameServer stand-in and reaches the garden;
+// the taps are the input lines a person's taps stand for. What this account's server lists (friends,
+// requests, found users, mails, products) the test gives through the stand-in's Answering hook.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using GameServer;
+using SM_Share.ClientServerPacket.ShareFormat;
+using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using UnityPlayer;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("Engine")]
+    public class SocialStoreJobTests : IDisposable
+    {
+        readonly GameServerStandIn server = new GameServerStandIn();
+        readonly string url;
+        readonly string data = Path.Combine(Path.GetTempPath(), "SocialStoreJobTests-" + Guid.NewGuid().ToString("N"));
+        readonly Player player = new Player { Speed = 10f };
+        // The account's lists on its server (users: requests to it and found users alike), and the requests it got.
+        readonly List<FriendUserData> friends = new List<FriendUserData>();
+        readonly List<OpenUserPublicData> users = new List<OpenUserPublicData>();
+        readonly List<GetMailListWithPageResponse.MailInfo> mails = new List<GetMailListWithPageResponse.MailInfo>();
+        readonly List<object> requests = new List<object>();
+
+        public SocialStoreJobTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "MiveVel.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            server.Answering = Answer;
+            server.Start(port, Path.Combine(dir, "004_MiveVel", "Content"));
+            url = "http://127.0.0.1:" + port;
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+            EngineLoop.Reset();
+            Application.PersistentDataPathOverride = null;
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+
+        void Answer(object request, IToClientPacketBase reply)
+        {
+            lock (requests)
+            {
+                requests.Add(request);
+                var friendList = reply as GetFriendUserListResponse;
+                if (friendList != null) { friendList.MaxFriendCount = 30; friendList.UserList.AddRange(friends); }
+                var requested = reply as GetFriendRequstedListResponse;
+                if (requested != null) { requested.TotalCount = users.Count; requested.UserList.AddRange(users); }
+                var found = reply as GetSearchUserListResponse;
+                if (found != null) { found.TotalCount = users.Count; found.UserList.AddRange(users); }
+                (reply as GetRecommandUserListResponse)?.UserList.AddRange(users);
+                var present = reply as RecvPresentFromFriendResponse;
+                if (present != null) present.ReweardInventoryItemCount = 1;
+                var status = reply as GetMailStatusResponse;
+                if (status != null) { status.TotalCount = 12; status.ItemNotRecvCount = mails.Count; }
+                (reply as GetMailListWithPageResponse)?.MailList.AddRange(mails);
+                (reply as GetNormalProductListResponse)?.NormalProductList.Add(new ShopNormalProductInfo { ShopProductId = 1, IsEnable = true, DisplayCategory = 1,
+                    DisplayTitle = "store_item_1", ShopCostType = GlobalConsts.CurrencyTypes.CASH, ShopCostAmount = 10, RewardItemType_1 = 1, RewardItemId_1 = 1, RewardItemCount_1 = 100 });
+                (reply as GetMarketProductListResponse)?.MarketProductList.Add(new ShopMarketProductInfo { ShopProductId = 2, IsEnable = true, MarketIapId = "iap_1",
+                    DisplayTitle = "store_item_1", ShopCostType = GlobalConsts.CurrencyTypes.REAL_MONEY, RewardItemType_1 = 1, RewardItemId_1 = 2, RewardItemCount_1 = 50 });
+            }
+        }
+
+        List<T> Sent<T>() { lock (requests) return requests.OfType<T>().ToList(); }
+        static bool Active(string name) => GameObject.Find(name) != null;
+        static string Text(string name) => GameObject.Find(name).GetComponent<Text>().text;
+        static string S(int id, params object[] args) => string.Format(MainSystem.Instance.StringDB[id], args);
+        static int Owned(int item) => MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.INVENTORY, item);
+        static void Own(int item, int count) => MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.INVENTORY, item, count);
+        static int Cash { get => MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Cash]; set => MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Cash] = value; }
+        static OpenUserPublicData User(long key, string nick) => new OpenUserPublicData { UserKey = key, NickName = nick, Comment = "", Level = 5 };
+        static FriendUserData Friend(long key, string nick, int level = 5) =>
+            new FriendUserData { UserKey = key, NickName = nick, Comment = "", Level = level, IsSendablePresent = true, IsRecvablePresent = true };
+        void Code(string page, int result) { lock (server.ResultNumbers) server.ResultNumbers[page + ".aspx"] = result; }
+
+        /// <summary>Runs until the object is shown and its opening is over, then taps it (`method`) or taps `lines`.</summary>
+        void Tap(string waitFor, string method, params string[] lines)
+        {
+            Assert.True(player.RunUntil(() => Active(waitFor), 20f), "not shown: " + waitFor);
+            player.RunFor(0.5f);
+            if (method != null) player.Handle("send " + waitFor + " " + method);
+            foreach (string line in lines) player.Handle(line);
+        }
+
+        /// <summary>The message box's text once shown; closes it and waits for what it leads to.</summary>
+        string Message()
+        {
+            Assert.True(player.RunUntil(() => Active("UI_MsgBox"), 10f), "no message");
+            string text = GameObject.Find("UI_MsgBox").GetComponent<UI_Comp_MsgBox>().lbl_text.text;
+            Tap("UI_MsgBox", "OnClick_Close");
+            Served<object>(0);
+            return text;
+        }
+
+        /// <summary>Runs until the server got `times` requests of type T and the loading screen is off.</summary>
+        void Served<T>(int times = 1)
+        {
+            Assert.True(player.RunUntil(() => Sent<T>().Count >= times && !UI_Public.isLoading, 10f), "not served: " + typeof(T).Name);
+            player.RunFor(0.5f);
+        }
+
+        /// <summary>Saved keys (terms, notice, download warning seen), the login chain, the garden, tutorials done.</summary>
+        void ToGame()
+        {
+            Application.PersistentDataPathOverride = data;
+            foreach (string[] pref in new[] { new[] { "UUID", "11111111-2222-3333-4444-555555555555" }, new[] { "UserKey", "7" }, new[] { "SVKey", "1" },
+                new[] { "DownloadWarning", "1" }, new[] { "TermsOfService", "1" }, new[] { "TermsOfPrivacy", "1" }, new[] { "NoToday1", DateTime.Today.ToString() } })
+                PlayerPrefs.SetString(pref[0], pref[1]);
+            player.Start(url, data);
+            Action<string> build = SceneManager.OnLoadRequested;
+            SceneManager.OnLoadRequested = scene =>
+            {
+                if (scene == "Game")   // the tutorials' collection quests 593-600 claimed
+                    for (int quest = 593; quest <= 600; quest++)
+                        MainSystem.Instance.DataList_BoolType[ClientConsts.GameData.CollectionReward].SetEnable(quest);
+                build(scene);
+            };
+            Tap("PanelAleadyLogin", "OnClick_Button PanelAleadyLogin");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            player.RunFor(1f);
+        }
+
+        /// <summary>From the garden (once) or the bottom bar, a friend panel, its list of type T loaded.</summary>
+        void Open<T>(string button)
+        {
+            if (button == "GardenFriend") ToGame();
+            int before = Sent<T>().Count;
+            player.Handle("send UI_Bottom OnClick_Button " + button);
+            Served<T>(before + 1);
+        }
+
+        const string Friend0 = "FriendMainPanel(Clone)/ListContent/0", Found0 = "FriendFindPanel(Clone)/ListContent/0",
+            Requested0 = "FriendRequestPanel(Clone)/ListContent/0", Deleted0 = "FriendDeletePanel(Clone)/ListContent/0";
+
+        [Fact]
+        public void FriendList()
+        {
+            friends.Add(Friend(21, "Amy"));
+            users.AddRange(new[] { User(31, "Bo"), User(32, "Cy") });
+            Open<GetFriendUserListRequest>("GardenFriend");
+
+            Assert.Equal(1, Sent<GetFriendRequstedListRequest>().Count);
+            Assert.True(Active("FriendReqestAlert"));
+            Assert.Equal("1/31", Text("TextFriendCount"));
+            Assert.Equal("Amy", Text(Friend0 + "/AvataName"));
+        }
+
+        [Fact]
+        public void FindUserAndRecommendedUsers()
+        {
+            users.Add(User(31, "Amy"));
+            Open<GetFriendUserListRequest>("GardenFriend");
+            Open<GetRecommandUserListRequest>("FriendFind");
+            Assert.Equal(5, Sent<GetRecommandUserListRequest>().Single().SearchCount);
+            Assert.Equal("Amy", Text(Found0 + "/AvataName"));
+
+            Tap("FriendFindPanel(Clone)", "OnChange_Input Amy", "send FriendFindPanel(Clone) OnClick_FindFriend");
+            Served<GetSearchUserListRequest>();
+            Assert.Equal("Amy", Sent<GetSearchUserListRequest>().Single().FindUserNickName);
+            Assert.Equal("Amy", Text(Found0 + "/AvataName"));
+        }
+
+        [Fact]
+        public void RequestAcceptRefuseAndRemoveFriend()
+        {
+            users.Add(User(31, "Amy"));
+            friends.Add(Friend(21, "Bo"));
+            Open<GetFriendUserListRequest>("GardenFriend");
+            Open<GetRecommandUserListRequest>("FriendFind");
+            Tap(Found0, "OnClick_SendRequest");
+            Assert.Equal(S(214), Message());
+            Assert.Equal(31, Sent<RequestFriendRequest>().Single().TargetUserKey);
+
+            Open<GetFriendUserListRequest>("Back");
+            Open<GetFriendRequstedListRequest>("FriendRequest");
+            Tap(Requested0, "OnClick_RequestAccept");
+            Assert.Equal(S(219), Message());
+            Tap(Requested0, "OnClick_RequestCancel");
+            Assert.Equal(S(218), Message());
+            Assert.Equal(new[] { true, false }, Sent<ConfirmFriendRequest>().Select(r => r.ConfirmAgree));
+
+            Open<GetFriendUserListRequest>("Back");
+            Open<GetFriendUserListRequest>("FriendDel");
+            Tap(Deleted0, "OnClick_SubMenu FriendDel");
+            Tap("UI_Confirm", "OnClick_Confirm");
+            Assert.Equal(S(213), Message());
+            Assert.Equal(21, Sent<RemoveFriendRequest>().Single().TargetFriendUserKey);
+        }
+
+        [Fact]
+        public void SendAndTakePresents()
+        {
+            friends.AddRange(new[] { Friend(21, "Amy"), Friend(22, "Bo") });
+            Open<GetFriendUserListRequest>("GardenFriend");
+            Tap(Friend0, "OnClick_SubMenu Send");
+            Assert.Equal(S(222, "Amy"), Message());
+            Tap(Friend0, "OnClick_SubMenu Take");
+            Assert.Equal(S(226, "Amy"), Message());
+            Assert.Equal(1, Owned(1));
+
+            Tap(Friend0, null, "send UI_Bottom OnClick_Button FriendPresentSendAll");
+            Assert.StartsWith(S(222, "Amy, Bo"), Message());
+            Tap(Friend0, null, "send UI_Bottom OnClick_Button FriendPresentReciveAll");
+            Assert.StartsWith(S(228, "Amy, Bo"), Message());
+            Assert.Equal(3, Owned(1));
+            Assert.Equal(new long[] { 21, 21, 22 }, Sent<SendPresentToFriendRequest>().Select(r => r.TargetFriendUserKey));
+        }
+
+        [Fact]
+        public void VisitFriendTownAndComeBack()
+        {
+            friends.Add(Friend(21, "Amy"));
+            Open<GetFriendUserListRequest>("GardenFriend");
+            Tap(Friend0, "OnClick_VisitFriend");
+            Served<GetTownDataRequest>(2);
+            Assert.Equal("Town", SceneManager.GetActiveScene().name);
+            Assert.Equal(21, Sent<GetTownDataRequest>().Last().TargetUserKey);
+            Assert.Equal("Amy", Text("UI_Main/UI_Top_Friend/lbl_Name"));
+
+            Open<GetFriendUserListRequest>("Back");
+            Assert.Equal("Friend", SceneManager.GetActiveScene().name);
+            Assert.False(MainSystem.Instance.IsVisitFriend);
+        }
+
+        /// <summary>What the friend screens refuse: locally (nothing sent), and on the result codes the code checks.</summary>
+        [Fact]
+        public void FriendRefusals()
+        {
+            users.Add(User(31, "Amy"));
+            Open<GetFriendUserListRequest>("GardenFriend");
+            foreach (var refusal in new[] { Tuple.Create("FriendPresentSendAll", 225), Tuple.Create("FriendPresentReciveAll", 229) })
+            {
+                player.Handle("send UI_Bottom OnClick_Button " + refusal.Item1);   // no friends
+                Assert.Equal(S(refusal.Item2), Message());
+            }
+            Open<GetRecommandUserListRequest>("FriendFind");
+            Tap("FriendFindPanel(Clone)", "OnClick_FindFriend");
+            Assert.Equal(S(209), Message());
+            Tap("FriendFindPanel(Clone)", "OnChange_Input a badword", "send FriendFindPanel(Clone) OnClick_FindFriend");
+            Assert.Equal(S(163), Message());
+            Assert.Empty(Sent<GetSearchUserListRequest>());
+            foreach (int[] code in new[] { new[] { 533, 215 }, new[] { 534, 216 }, new[] { 541, 217 }, new[] { 540, 201 } })
+            {
+                Code("RequestFriend", code[0]);
+                Tap(Found0, "OnClick_SendRequest");
+                Assert.Equal(S(code[1]), Message());
+            }
+            Assert.Single(Sent<GetRecommandUserListRequest>());   // a refused request is not followed by a new list
+
+            friends.Add(Friend(21, "Bo", 0));   // below town_friend_visit_limit_lv
+            Open<GetFriendUserListRequest>("Back");
+            Open<GetFriendRequstedListRequest>("FriendRequest");
+            foreach (int[] code in new[] { new[] { 533, 220 }, new[] { 534, 221 } })
+            {
+                Code("ConfirmFriend", code[0]);
+                Tap(Requested0, "OnClick_RequestAccept");
+                Assert.Equal(S(code[1]), Message());
+            }
+            Open<GetFriendUserListRequest>("Back");
+            Own(1, 10);                         // friend_present_limit presents held
+            Tap(Friend0, "OnClick_SubMenu Take");
+            Assert.Equal(S(230, "friend present", 10), Message());
+            Tap(Friend0, "OnClick_VisitFriend");
+            Assert.Equal(S(153, 1), Message());
+            Assert.Equal("Friend", SceneManager.GetActiveScene().name);
+            Assert.Empty(Sent<RecvPresentFromFriendRequest>());
+
+            Open<GetFriendUserListRequest>("FriendDel");
+            Code("RemoveFriend", 539);
+            Tap(Deleted0, "OnClick_SubMenu FriendDel");
+            Tap("UI_Confirm", "OnClick_Confirm");
+            Assert.Equal(S(211), Message());
+            Assert.Equal(4, Sent<GetFriendUserListRequest>().Count);   // nor is a refused removal
+        }
+
+        [Fact]
+        public void BagCombineAndInteriorItemSell()
+        {
+            ToGame();
+            Own(1, 3);
+            player.Handle("send UI_Top OnClick_Button TopBag");
+            Tap("UI_InvenItem(Clone)/ListContent/0", "OnClick_Slot");
+            Tap("UI_ItemCombine(Clone)", "OnClick_ItemCombine");   // the combine row of item 1: item 2
+            Assert.True(player.RunUntil(() => Active("UI_GetItem(Clone)"), 10f), "nothing got");
+            Assert.Equal(new[] { 2, 1 }, new[] { Owned(1), Owned(2) });
+
+            Own(22, 2);   // an interior item that sells for 2 points (item 3) each, as the town's interior list opens it
+            UI_Game.OpenInteriorItemSell(MainSystem.Instance.InteriorItemDB["22"], null, null, null);
+            Tap("UI_InteriorItemSell(Clone)", "OnClick_ItemSell");
+            Served<AcquireInventoryItemForItemRequest>(2);
+            Assert.Equal(new[] { 1, 2 }, new[] { Owned(22), Owned(3) });
+        }
+
+        const string Product0 = "UI_Store(Clone)/NormalPanel/ListContent/0", Point0 = "UI_Store(Clone)/PointPanel/ListContent/0";
+
+        [Fact]
+        public void StoreListStarAndPointPurchase()
+        {
+            ToGame();
+            Cash = 30;
+            player.Handle("send UI_Top OnClick_OpenStore Cash");
+            Served<GetMarketProductListRequest>();
+            Assert.Equal("store item 1", Text(Product0 + "/StoreItemName"));
+            Tap(Product0, "OnClick_Slot");
+            Tap("UI_Confirm", "OnClick_Confirm");
+            Assert.Equal(S(234), Message());
+            Assert.Equal(new[] { 20, 100 }, new[] { Cash, MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Coin] });
+            Assert.Equal(30, Sent<BuyNormalProductRequest>().Single().CurrenctValueWithCostType);
+
+            Own(3, 5);   // the point shop's row: item 2 for 5 points
+            Tap("UI_Store(Clone)", "OnClick_Category 3");
+            Tap(Point0, "OnClick_Slot");
+            Tap("UI_Confirm", "OnClick_Confirm");
+            Assert.True(player.RunUntil(() => Active("UI_GetItem(Clone)"), 10f), "nothing got");
+            Assert.Equal(new[] { 0, 1 }, new[] { Owned(3), Owned(2) });
+        }
+
+        /// <summary>What the store refuses: cancel on the confirm, too few stars or points, an unpaid market purchase.</summary>
+        [Fact]
+        public void StoreRefusals()
+        {
+            ToGame();
+            Cash = 30;
+            player.Handle("send UI_Top OnClick_OpenStore Cash");
+            Served<GetMarketProductListRequest>();
+            Tap(Product0, "OnClick_Slot");
+            Tap("UI_Confirm", "OnClick_Close");
+            Served<object>(0);
+            Cash = 5;
+            Tap(Product0, "OnClick_Slot");
+            Assert.Equal(S(171), Message());
+            Tap("UI_Store(Clone)", "OnClick_Category 3");
+            Tap(Point0, "OnClick_Slot");
+            Assert.Equal(S(171), Message());
+            Own(3, 5);
+            Tap(Point0, "OnClick_Slot");
+            Tap("UI_Confirm", "OnClick_Close");
+            Served<object>(0);
+
+            Tap("UI_Store(Clone)", "OnClick_Category 0");   // the market product: billing answers unpaid
+            Tap(Product0, "OnClick_Slot");
+            Served<object>(0);
+            Assert.Equal(new[] { 5, 0 }, new[] { Cash, MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Coin] });
+            Assert.Empty(Sent<BuyNormalProductRequest>().Concat<object>(Sent<BuyMarketProductRequest>()).Concat(Sent<AcquireInventoryItemForItemRequest>()));
+        }
+
+        [Fact]
+        public void MailCountPagesAndReceive()
+        {
+            mails.Add(new GetMailListWithPageResponse.MailInfo { MailKey = 1, Message = "gift", ItemType = GlobalConsts.ItemTypes.INVENTORY, ItemId = 2, ItemCount = 3 });
+            mails.Add(new GetMailListWithPageResponse.MailInfo { MailKey = 2, Message = "hello", ItemType = GlobalConsts.ItemTypes.NONE });
+            ToGame();
+            Served<GetMailStatusRequest>();
+            Assert.Equal(2, MainSystem.Instance.MailNoReadCount);
+            Assert.True(Active("Alert_Mail"));
+
+            player.Handle("send UI_Top OnClick_Button TopMail");
+            Served<GetMailListWithPageRequest>();
+            Assert.Equal(S(1160, 2), Text("UI_Mail(Clone)/TextNoRead"));
+            Assert.Equal(S(1159, 1, 2), Text("UI_Mail(Clone)/TextPage"));   // 12 mails, mail_page_max 10
+            Tap("UI_Mail(Clone)", "OnClick_PageNext");
+            Served<GetMailListWithPageRequest>(2);
+            Assert.Equal(2, Sent<GetMailListWithPageRequest>().Last().PageIndex);
+
+            Tap("UI_Mail(Clone)/ListContent/0", "OnClick_Slot");
+            Served<GetMailListWithPageRequest>(3);
+            Assert.True(Active("UI_GetItem(Clone)"));
+            Assert.Equal(3, Owned(2));
+            Tap("UI_Mail(Clone)/ListContent/1", "OnClick_Slot");
+            Assert.Equal(S(164), Message());
+            Assert.Equal(new long[] { 1, 2 }, Sent<RecvMailRequest>().Select(r => r.RecvMailKey));
+        }
+    }
+}
