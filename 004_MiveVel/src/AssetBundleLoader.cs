@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 using System.IO;
 
 /// <summary>
@@ -23,11 +24,18 @@ public class AssetBundleLoader : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens a_FileName and passes it to a_Result before returning. A bundle that is not on disk
-	/// is logged as an error and passed as null; the callers do not check for null.
+	/// Opens a_FileName and passes it to a_Result on a later frame, as a loader reading a file does:
+	/// the callers go on from the callback. A bundle that is not on disk is logged as an error and
+	/// passed as null; the callers do not check for null.
 	/// </summary>
 	public void GetSingleAssetBundle( string a_FileName, dlg_LoadAB a_Result )
 	{
+		StartCoroutine( LoadBundle( a_FileName, a_Result ) );
+	}
+
+	private IEnumerator LoadBundle( string a_FileName, dlg_LoadAB a_Result )
+	{
+		yield return null;
 		string path = LocalPath( a_FileName );
 		AssetBundle bundle = null;
 		if( File.Exists( path ) )

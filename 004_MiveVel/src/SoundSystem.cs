@@ -49,13 +49,12 @@ public static class SoundSystem
 	}
 
 	// Returns false while the bundle cannot be read yet (no loader, or not downloaded), so a
-	// later call tries again.
+	// later call tries again. The loader calls back on a later frame: the list fills then.
 	private static bool LoadSoundList( string a_FileName, Dictionary<string, AudioClip> a_List )
 	{
 		if( Public_Control.m_AssetBundle == null || !Public_Control.m_AssetBundle.IsDownloaded( a_FileName ) )
 			return false;
 
-		bool loaded = false;
 		Public_Control.m_AssetBundle.GetSingleAssetBundle( a_FileName, delegate( AssetBundle ab )
 		{
 			if( ab == null )
@@ -69,9 +68,8 @@ public static class SoundSystem
 				if( !a_List.ContainsKey( key ) )
 					a_List.Add( key, clips[i] );
 			}
-			loaded = true;
 		} );
-		return loaded;
+		return true;
 	}
 
 	private static AudioClip FindClip( Dictionary<string, AudioClip> a_List, string a_Name )
