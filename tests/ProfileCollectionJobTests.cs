@@ -378,6 +378,9 @@ namespace Tests
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].IsEnable(599));
             string[] steps = { "PlantSeedUseMeteor", "CompleteCollectQuest", "ReduceFlowerTimeFromInventoryItem", "HarvestAndPlant" };
             Assert.Equal(new[] { steps[0], steps[1], steps[2], steps[3], steps[1] }, server.Answered.Select(p => p.Replace(".aspx", "")).Where(steps.Contains));
+            // Logged in again, the account's claimed quests (kept by the server) keep the tutorial done.
+            ToGame(null, true);
+            Assert.True(Game.TutorialComplete[0], "tutorial started again");
         }
 
         [Fact]

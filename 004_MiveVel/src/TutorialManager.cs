@@ -720,7 +720,15 @@ public class TutorialManager : MonoBehaviour
 			break;
 			
 		case 9:
-			GameObject.FindObjectOfType<UI_Concert_Info>().OnClick_StartConcertWithTutorial( ResultConnect4 );
+			// Once the concert has started, the info window is gone and the scene, set up again,
+			// comes back here: go on to the playing concert's steps.
+			UI_Concert_Info ConcertInfo = GameObject.FindObjectOfType<UI_Concert_Info>();
+			if ( ConcertInfo == null )
+			{
+				NextTutotialStep4();
+				break;
+			}
+			ConcertInfo.OnClick_StartConcertWithTutorial( ResultConnect4 );
 			break;
 			
 		case 10:

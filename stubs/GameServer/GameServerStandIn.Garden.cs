@@ -29,7 +29,8 @@ namespace GameServer
         /// <summary>
         /// The meteor every account has (meteor 1 offering seeds 1 and 2, the next reset a day away;
         /// a reset keeps the meteor the client sends back), the level up the client asks for, and
-        /// the pots: a new account's 20 are empty, the first unlocked.
+        /// the pots: a new account's 20 are empty, the first unlocked, and for an account made here (a
+        /// new game) the first seed pot (11) too, which the seed tutorial plants in.
         /// </summary>
         private void AnswerGarden(object request, IToClientPacketBase response)
         {
@@ -52,6 +53,12 @@ namespace GameServer
                 ((LevelUpResponse)response).DecreaseExp = levelUp.MaxExpOnCurrentLevel;
             }
 
+            var created = response as CreateAccountResponse;
+            if (created != null)
+            {
+                this.gardens[created.UserKey] = NewGarden(true);
+            }
+
             var user = request as IToServerPacketUser;
             if (user == null)
             {
@@ -60,12 +67,7 @@ namespace GameServer
             Dictionary<short, Pot> garden;
             if (!this.gardens.TryGetValue(user.UserKey, out garden))
             {
-                garden = new Dictionary<short, Pot>();
-                for (short id = 1; id <= 20; id++)
-                {
-                    garden[id] = new Pot { Data = new FlowerpotData { SlotId = id, IsUnlock = id == 1 } };
-                }
-                this.gardens[user.UserKey] = garden;
+                this.gardens[user.UserKey] = garden = NewGarden(false);
             }
             DateTime now = DateTime.Now;
             var list = response as GetFlowerpotListResponse;
@@ -135,6 +137,17 @@ namespace GameServer
             {
                 potField.SetValue(response, Snapshot(pot, now));
             }
+        }
+
+        /// <summary>20 empty pots, the first unlocked, and the first seed pot (11) too for an account made here.</summary>
+        private static Dictionary<short, Pot> NewGarden(bool made)
+        {
+            var garden = new Dictionary<short, Pot>();
+            for (short id = 1; id <= 20; id++)
+            {
+                garden[id] = new Pot { Data = new FlowerpotData { SlotId = id, IsUnlock = id == 1 || (made && id == 11) } };
+            }
+            return garden;
         }
 
         private static void Plant(Pot pot, GlobalConsts.PlantTypes type, int seed, int artist, int costume, short display, TimeSpan grow, DateTime now)

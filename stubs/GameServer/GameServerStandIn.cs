@@ -5,7 +5,7 @@
 // the public fields/properties that share a name and type with the request's copied over, and a fresh
 // UserKey/UUID for a new account or link login and the standing state every account has (empty
 // books, the achievement and limit lists), which the client cannot go on without; an account
-// keeps its nickname and links, its garden (GameServerStandIn.Garden.cs), and its town and concert (GameServerStandIn.Town.cs). No game rules.
+// keeps its nickname, claimed collect quests and links, its garden (GameServerStandIn.Garden.cs), and its town and concert (GameServerStandIn.Town.cs). No game rules.
 // A test may set a page's ResultNumber.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
 using System;
@@ -57,6 +57,7 @@ namespace GameServer
             public string UUID;
             public string Nick;
             public readonly List<AccountLinkInfo> Links = new List<AccountLinkInfo>();
+            public readonly List<int> Quests = new List<int>();
         }
 
         public GameServerStandIn()
@@ -203,8 +204,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// An account (made here, or first seen in a request) keeps its nickname (answered at login) and
-        /// its registered links (listed; the recovery code is a link of the login-ticket type, made
+        /// An account (made here, or first seen in a request) keeps its nickname (answered at login), the
+        /// collect quests it claimed (listed) and its registered links (listed; the recovery code is a link of the login-ticket type, made
         /// here, expiring in a day) until it is deleted; a link login with one of its links logs into it.
         /// </summary>
         private void KeepAccount(object request, IToClientPacketBase response)
@@ -263,6 +264,22 @@ namespace GameServer
             if (list != null)
             {
                 list.LinkInfoList = new List<AccountLinkInfo>(account.Links);
+            }
+            var quest = request as CompleteCollectQuestRequest;
+            if (quest != null && !account.Quests.Contains(quest.CollectQuestID))
+            {
+                account.Quests.Add(quest.CollectQuestID);
+            }
+            var quests = response as GetCollectQuestCompleteStateListResponse;
+            if (quests != null)
+            {
+                // (ids 1-1200: 60 a chunk, bit id-1 of the chunk)
+                var chunks = new List<long>(new long[20]);
+                foreach (int id in account.Quests)
+                {
+                    chunks[(id - 1) / 60] |= 1L << ((id - 1) % 60);
+                }
+                quests.CollectQuestCompleteList.Add(new BitGroupListRow { GroupRowIndex = 1, RowList = chunks });
             }
             if (request is DeleteAccountRequest)
             {

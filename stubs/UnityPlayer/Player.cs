@@ -64,6 +64,9 @@ namespace UnityPlayer
             { typeof(fx_Meteor), "OnCompleteState" }, { typeof(fx_ArtistSlot), "OnCompleteAnimation" },
             { typeof(UI_Concert_CheerupFx), "SelfDisable" }, { typeof(fx_Focus), "OnCompleteAnimation" },
         };
+        // The town artists' talk events seen, and when a shown talk box's state ends.
+        readonly Dictionary<Logic_Artist, int> m_TalkEvents = new Dictionary<Logic_Artist, int>();
+        readonly Dictionary<Logic_Artist, double> m_TalkEnds = new Dictionary<Logic_Artist, double>();
         // The shown effects, with the time their animation ends (-1: its event fired).
         readonly Dictionary<MonoBehaviour, double> m_Effects = new Dictionary<MonoBehaviour, double>();
 
@@ -110,6 +113,22 @@ namespace UnityPlayer
                 {
                     m_Effects[fx] = -1;
                     fx.SendMessage(end);
+                }
+            }
+
+            // A town artist's talk box: its "show" state ends by calling the artist back.
+            foreach (Logic_Artist artist in Object.FindObjectsOfType<Logic_Artist>())
+            {
+                List<string> events = artist.TalkFSM.Fsm.Events;
+                int seen;
+                double end;
+                m_TalkEvents.TryGetValue(artist, out seen);
+                m_TalkEvents[artist] = events.Count;
+                if (events.Count > seen && events[events.Count - 1] == "show") m_TalkEnds[artist] = Time.time + EffectLength;
+                else if (m_TalkEnds.TryGetValue(artist, out end) && Time.time >= end)
+                {
+                    m_TalkEnds.Remove(artist);
+                    artist.SendMessage("OnCompleteTalkBox");
                 }
             }
 
@@ -379,12 +398,13 @@ namespace UnityPlayer
                 case "Town":
                     UIMain(roots);
                     Root(roots, "Main Camera", typeof(Camera)).tag = "MainCamera";
-                    // The town panel: the town (two artist-move icons), its editor and preview mode.
+                    // The town panel: the town (two artist-move icons), its editor, preview mode and tutorial.
                     GameObject townPanel = Root(roots, "Scene_Town", typeof(Scene_Town)).GetComponent<Scene_Town>().TownPanel;
                     townPanel.GetComponent<UI_Comp_Town>().ArtistMoveIcon = new GameObject[2];
                     Fill(townPanel.GetComponent<UI_Comp_Town>());
                     townPanel.GetComponent<UI_Comp_TownEditor>();
                     townPanel.GetComponent<UI_Comp_TownPrevMode>();
+                    townPanel.GetComponent<TutorialManager>();
                     break;
                 case "TownArtistSetting":
                     UIMain(roots);
