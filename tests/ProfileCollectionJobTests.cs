@@ -116,7 +116,10 @@ namespace Tests
             };
             Assert.True(player.RunUntil(() => Active("PanelAleadyLogin"), 60f), "no title");
             Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
-            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            // An account with a leader sees its cut-in first: a tap finishes its text, the next closes it.
+            for (int tap = 0; tap < 3 && !player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 20f); tap++)
+                if (Object.FindObjectOfType<UI_Comp_Cutin>() != null) Object.FindObjectOfType<UI_Comp_Cutin>().OnClick_Close();
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 20f), "no Game scene");
             player.RunFor(1f);
         }
 

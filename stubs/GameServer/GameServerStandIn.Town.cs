@@ -1,6 +1,7 @@
 // Stand-in for the game server's town and concerts (part of GameServerStandIn): a new account's five
-// town avatar slots (the first, the leader's, unlocked) and ten empty sticker slots; the stickers as
-// the account's requests place, move and remove them; a changed avatar answered as sent; and the
+// town avatar slots (the first, the leader's, unlocked) and ten empty sticker slots; the avatar slots
+// as the account's changes and unlocks leave them; the stickers as the account's requests place, move
+// and remove them; a changed avatar answered as sent; and the
 // account's running concert, as started, until it is completed or cancelled ("none running": 548);
 // and the interior shop's free draw, one a day.
 // The client draws the rewards and sends them; the only reckoning is a concert's time left.
@@ -21,7 +22,8 @@ namespace GameServer
             public DateTime End;
         }
 
-        // UserKey -> sticker slots / running concert (requests are answered one at a time)
+        // UserKey -> avatar slots / sticker slots / running concert (requests are answered one at a time)
+        private readonly Dictionary<long, List<TownAvataData>> townAvatas = new Dictionary<long, List<TownAvataData>>();
         private readonly Dictionary<long, List<TownObjectSlot>> stickers = new Dictionary<long, List<TownObjectSlot>>();
         private readonly Dictionary<long, RunningConcert> concerts = new Dictionary<long, RunningConcert>();
         private readonly Dictionary<long, DateTime> freeDraws = new Dictionary<long, DateTime>();
@@ -46,17 +48,31 @@ namespace GameServer
         private void AnswerTown(object request, IToClientPacketBase response)
         {
             var town = response as GetTownDataResponse;
-            if (town != null && town.TownAvataList.Count == 0)
+            var townRequest = request as GetTownDataRequest;
+            if (town != null && townRequest != null && town.TownAvataList.Count == 0)
             {
-                for (short slot = 1; slot <= 5; slot++)
-                {
-                    town.TownAvataList.Add(new TownAvataData { TownAvataSlot = slot, IsUnlock = slot == 1 });
-                }
+                town.TownAvataList = TownAvatas(townRequest.TargetUserKey).ConvertAll(Copy);
             }
             var avata = request as ChangeTownAvataRequest;
             if (avata != null)
             {
                 ((ChangeTownAvataResponse)response).ChangedTownUserAvata = avata.ChangeTownUserAvata;
+                TownAvataData sent = avata.ChangeTownUserAvata;
+                List<TownAvataData> slots = TownAvatas(avata.UserKey);
+                int index = slots.FindIndex(s => s.TownAvataSlot == sent.TownAvataSlot);
+                if (index >= 0)
+                {
+                    slots[index] = Copy(sent);
+                }
+            }
+            var unlock = request as UnlockTownAvataSlotRequest;
+            if (unlock != null)
+            {
+                TownAvataData slot = TownAvatas(unlock.UserKey).Find(s => s.TownAvataSlot == unlock.TownAvataSlot);
+                if (slot != null)
+                {
+                    slot.IsUnlock = true;
+                }
             }
             var objects = request as GetTownObjectListRequest;
             if (objects != null)
@@ -179,6 +195,29 @@ namespace GameServer
                 state.RegenUnitIntervalTime = TimeSpan.FromDays(1);
                 state.NextOneRegenLeftTime = next > now ? next - now : TimeSpan.Zero;
             }
+        }
+
+        private List<TownAvataData> TownAvatas(long userKey)
+        {
+            List<TownAvataData> list;
+            if (!this.townAvatas.TryGetValue(userKey, out list))
+            {
+                list = new List<TownAvataData>();
+                for (short slot = 1; slot <= 5; slot++)
+                {
+                    list.Add(new TownAvataData { TownAvataSlot = slot, IsUnlock = slot == 1 });
+                }
+                this.townAvatas[userKey] = list;
+            }
+            return list;
+        }
+
+        private static TownAvataData Copy(TownAvataData avata)
+        {
+            return new TownAvataData
+            {
+                TownAvataSlot = avata.TownAvataSlot, TownAvataId = avata.TownAvataId, TownAvataDressField = avata.TownAvataDressField, IsMasterAvata = avata.IsMasterAvata, IsUnlock = avata.IsUnlock,
+            };
         }
 
         private List<TownObjectSlot> Stickers(long userKey)
