@@ -35,15 +35,8 @@ namespace Tests
 
         public SocialStoreJobTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "MiveVel.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             server.Answering = Answer;
-            server.Start(port, Path.Combine(dir, "004_MiveVel", "Content"));
-            url = "http://127.0.0.1:" + port;
+            url = StartTests.StartServer(server);
         }
 
         public void Dispose()

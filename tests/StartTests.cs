@@ -25,12 +25,18 @@ namespace Tests
 
         public StartTests()
         {
+            url = StartServer(server);
+        }
+
+        /// <summary>Starts the server stand-in on a free loopback port with the game's content; its URL.</summary>
+        internal static string StartServer(GameServerStandIn server)
+        {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             server.Start(port, ContentFolder());
-            url = "http://127.0.0.1:" + port;
+            return "http://127.0.0.1:" + port;
         }
 
         public void Dispose()
