@@ -182,6 +182,9 @@ namespace UnityPlayer
         /// <summary>
         /// One input line: send OBJECT METHOD [ARG] | type OBJECT TEXT (an InputField's text, a
         /// Toggle's state: on/off, or a Slider's value) | list | wait SECONDS | quit.
+        /// OBJECT (and a GameObject ARG) is a name or path (A/B/C) of an active object; NAME#N is
+        /// the Nth (0-based) active object, in `list` order, of that name or path (`list` marks
+        /// the repeats of a path #1, #2, ...).
         /// Returns false for quit. `wait` only sets the time; the caller keeps running frames (see Waiting).
         /// </summary>
         public bool Handle(string line)
@@ -207,7 +210,7 @@ namespace UnityPlayer
                     Send(w[1], ma[0], ma.Length > 1 ? ma[1] : null);
                     break;
                 case "type":
-                    GameObject target = GameObject.Find(w.Length > 1 ? w[1] : "");
+                    GameObject target = Find(w.Length > 1 ? w[1] : "");
                     string text = w.Length > 2 ? w[2] : "";
                     // (GetComponentsInChildren makes nothing on a placeholder)
                     InputField[] input = target == null ? new InputField[0] : target.GetComponentsInChildren<InputField>();
@@ -235,7 +238,7 @@ namespace UnityPlayer
         /// </summary>
         void Send(string objectName, string method, string arg)
         {
-            GameObject go = GameObject.Find(objectName);
+            GameObject go = Find(objectName);
             if (go == null)
             {
                 Console.WriteLine("player: no active object " + objectName);
@@ -261,7 +264,7 @@ namespace UnityPlayer
                                                       null, new[] { typeof(GameObject) }, null);
                 if (m == null) continue;
                 Transform child = go.transform.Find(arg);
-                GameObject button = GameObject.Find(arg) ?? (child != null ? child.gameObject : null);
+                GameObject button = Find(arg) ?? (child != null ? child.gameObject : null);
                 go.SendMessage(method, button);
                 return;
             }
@@ -286,29 +289,52 @@ namespace UnityPlayer
             go.SendMessage(method, arg);
         }
 
-        /// <summary>Prints the active objects (path, scripts, Text value).</summary>
+        /// <summary>The active object of that name or path; NAME#N: the Nth of that name or path in `list` order.</summary>
+        static GameObject Find(string name)
+        {
+            int hash = name.LastIndexOf('#');
+            int n;
+            if (hash < 0 || !int.TryParse(name.Substring(hash + 1), out n)) return GameObject.Find(name);
+            string match = name.Substring(0, hash);
+            var found = new List<GameObject>();
+            Walk((go, path) => { if (go.name == match || path == match) found.Add(go); });
+            return n >= 0 && n < found.Count ? found[n] : null;
+        }
+
+        /// <summary>Prints the active objects (path, #N for a repeated path, scripts, Text value).</summary>
         void List()
         {
             Console.WriteLine("scene " + SceneManager.GetActiveScene().name);
-            foreach (GameObject go in Object.FindObjectsOfType<GameObject>())
+            var seen = new Dictionary<string, int>();
+            Walk((go, path) =>
             {
-                if (go.transform.parent == null) ListTree(go, "");
-            }
+                int n;
+                seen.TryGetValue(path, out n);
+                seen[path] = n + 1;
+                var sb = new StringBuilder("  " + path + (n > 0 ? "#" + n : ""));
+                foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+                {
+                    Text text = mb as Text;
+                    if (text != null) sb.Append(" \"").Append(text.text.Replace("\n", " | ")).Append('"');
+                    else if (mb.GetType().Assembly != typeof(GameObject).Assembly) sb.Append(" [").Append(mb.GetType().Name).Append(']');
+                }
+                Console.WriteLine(sb.ToString());
+            });
         }
 
-        static void ListTree(GameObject go, string path)
+        /// <summary>Visits the active objects with their paths, roots first, each followed by its children in order.</summary>
+        static void Walk(Action<GameObject, string> visit)
+        {
+            foreach (GameObject go in Object.FindObjectsOfType<GameObject>())
+                if (go.transform.parent == null) Walk(go, "", visit);
+        }
+
+        static void Walk(GameObject go, string path, Action<GameObject, string> visit)
         {
             if (!go.activeInHierarchy) return;
             path = path.Length == 0 ? go.name : path + "/" + go.name;
-            var sb = new StringBuilder("  " + path);
-            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-            {
-                Text text = mb as Text;
-                if (text != null) sb.Append(" \"").Append(text.text.Replace("\n", " | ")).Append('"');
-                else if (mb.GetType().Assembly != typeof(GameObject).Assembly) sb.Append(" [").Append(mb.GetType().Name).Append(']');
-            }
-            Console.WriteLine(sb.ToString());
-            for (int i = 0; i < go.transform.childCount; i++) ListTree(go.transform.GetChild(i).gameObject, path);
+            visit(go, path);
+            for (int i = 0; i < go.transform.childCount; i++) Walk(go.transform.GetChild(i).gameObject, path, visit);
         }
 
         // ---- Scenes ------------------------------------------------------------------------

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player's executable: `UnityPlayer.exe http://127.0.0.1:PORT [DATA_DIR]` plays
 // the game against the server at that address (the GameServer stand-in), in real time. DATA_DIR (else
 // $UNITYPLAYER_DATA, else ./PersistentData) is Application.persistentDataPath. Standard input lines,
-// handled between frames: send OBJECT METHOD [ARG], type OBJECT TEXT, list, wait SECONDS, quit.
+// handled between frames: send OBJECT METHOD [ARG], type OBJECT TEXT, list, wait SECONDS, quit
+// (OBJECT#N: the Nth object of that name, see Player.Handle).
 // At the end of input it exits once the last `wait` is over.
 using System;
 using System.Collections.Generic;
