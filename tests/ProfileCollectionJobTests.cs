@@ -275,6 +275,10 @@ namespace Tests
             player.Handle("send UI_MyInfo(Clone) OnClick_OpenIllustSelectWindow");
             Press("UI_SelectIllust(Clone)/ListContent/0");
             Assert.True(player.RunUntil(() => Game.PlayerData[ClientConsts.PlayerData.IllustID] == "1", 5f), "avatar illust not changed");
+            // Closed, the garden shows the new leader.
+            player.Handle("send UI_MyInfo(Clone) OnClick_Close");
+            Func<UI_Comp_Garden_Avata> garden = Object.FindObjectOfType<UI_Comp_Garden_Avata>;
+            Assert.True(player.RunUntil(() => garden() != null && garden().SpineAvata.gameObject.activeSelf && garden().SpineAvata.initialSkinName == "skin_2", 5f), "no new leader in the garden");
         }
 
         [Fact]
@@ -377,6 +381,8 @@ namespace Tests
             // Logged in again, the account's claimed quests (kept by the server) keep the tutorial done.
             ToGame(null, true);
             Assert.True(Game.TutorialComplete[0], "tutorial started again");
+            // It keeps what it got too: the harvested artist and the quests' and harvest's coins.
+            Assert.Equal(new[] { 30, 1 }, new[] { Coin, Game.DataList_SlotType[ClientConsts.GameData.Artist].GetItemCount(1) });
         }
 
         [Fact]

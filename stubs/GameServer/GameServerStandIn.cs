@@ -5,7 +5,9 @@
 // the public fields/properties that share a name and type with the request's copied over, and a fresh
 // UserKey/UUID for a new account or link login and the standing state every account has (empty
 // books, the achievement and limit lists), which the client cannot go on without; an account
-// keeps its nickname, claimed collect quests and links, its garden (GameServerStandIn.Garden.cs), and its town and concert (GameServerStandIn.Town.cs). No game rules.
+// keeps its nickname, claimed collect quests and links, its garden (GameServerStandIn.Garden.cs), its town and concert (GameServerStandIn.Town.cs),
+// its friends, presents, nomination and mails (GameServerStandIn.Friends.cs), and its money, stars, items,
+// artists and costumes (GameServerStandIn.Items.cs). No game rules.
 // A test may set a page's ResultNumber.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
 using System;
@@ -188,6 +190,8 @@ namespace GameServer
                 KeepAccount(request, response);
                 AnswerGarden(request, response);
                 AnswerTown(request, response);
+                AnswerFriends(request, response);
+                AnswerItems(request, response);   // (last: it reads what the others answer)
             }
             AddStandingState(response);
             if (this.Answering != null)
@@ -292,8 +296,7 @@ namespace GameServer
         /// books (flag lists sized for ids 1-1200, count lists for ids 1-100, all empty; the shop's
         /// buy record too: products 1-1200, none bought), level 1
         /// (its garden: AnswerGarden), one achievement status per achievement
-        /// type and one limit per limit type, each expiring in a day; it may still name the player
-        /// who recommended the game.
+        /// type and one limit per limit type, each expiring in a day.
         /// </summary>
         private static void AddStandingState(IToClientPacketBase response)
         {
@@ -342,11 +345,6 @@ namespace GameServer
             if (bought != null && bought.ShopProductBuyRecordGroupList.Count == 0)
             {
                 bought.ShopProductBuyRecordGroupList.AddRange(new long[20]);
-            }
-            var nominate = response as GetNominateStatusResponse;
-            if (nominate != null)
-            {
-                nominate.IsNominatable = true;
             }
         }
 

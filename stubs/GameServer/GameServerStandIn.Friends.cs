@@ -1,0 +1,218 @@
+// Stand-in for the game server's friends, presents and mail (part of GameServerStandIn): the
+// relations between the accounts kept here as their requests leave them: friend requests (a repeat:
+// 541), friends (both sides), each friend's present (sent today, waiting to be taken), each
+// account's nomination of another account (by nickname; none such: 612, a second one: 613) and the
+// mailbox the nomination's rewards arrive in (the nomination status names no reward, so its mails
+// carry none). Lists hold the other accounts that have a kept nickname, at level 1; requests and
+// found users come on one page. A request about an account or a mail not kept here is answered as
+// it is (the tests give such state through Answering). No limits, no game rules.
+using System;
+using System.Collections.Generic;
+using SM_Share;
+using SM_Share.ClientServerPacket.ShareFormat;
+using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
+
+namespace GameServer
+{
+    public partial class GameServerStandIn
+    {
+        // The client's mail pages hold the content's mail_page_max (10) mails.
+        private const int MailPageCount = 10;
+
+        // UserKey -> the accounts that asked it to be friends / its friends, in order; (sender, friend) ->
+        // the day the sender last sent a present / the presents not yet taken; nominator -> nominated;
+        // UserKey -> its mails, newest first (requests are answered one at a time).
+        private readonly Dictionary<long, List<long>> friendRequests = new Dictionary<long, List<long>>();
+        private readonly Dictionary<long, List<long>> friends = new Dictionary<long, List<long>>();
+        private readonly Dictionary<Tuple<long, long>, DateTime> presentsSent = new Dictionary<Tuple<long, long>, DateTime>();
+        private readonly HashSet<Tuple<long, long>> presentsWaiting = new HashSet<Tuple<long, long>>();
+        private readonly Dictionary<long, long> nominations = new Dictionary<long, long>();
+        private readonly Dictionary<long, List<GetMailListWithPageResponse.MailInfo>> mailboxes = new Dictionary<long, List<GetMailListWithPageResponse.MailInfo>>();
+        private long lastMailKey;
+
+        private void AnswerFriends(object request, IToClientPacketBase response)
+        {
+            var user = request as IToServerPacketUser;
+            if (user == null)
+            {
+                return;
+            }
+            long me = user.UserKey;
+
+            var ask = request as RequestFriendRequest;
+            if (ask != null)
+            {
+                if (KeyList(this.friendRequests, ask.TargetUserKey).Contains(me))
+                {
+                    response.ResultNumber = (int)RequestFriendResponse.Results.ALREAY_INVITE_FRIEND;
+                }
+                else
+                {
+                    KeyList(this.friendRequests, ask.TargetUserKey).Add(me);
+                }
+            }
+            var requested = response as GetFriendRequstedListResponse;
+            if (requested != null)
+            {
+                requested.UserList = KeyList(this.friendRequests, me).FindAll(HasNick).ConvertAll(key => PublicData(key, new OpenUserPublicData()));
+                requested.TotalCount = requested.CountPerPage = requested.UserList.Count;
+                requested.CurrentPage = 1;
+            }
+            var confirm = request as ConfirmFriendRequest;
+            if (confirm != null && KeyList(this.friendRequests, me).Remove(confirm.TargetUserKey) && confirm.ConfirmAgree)
+            {
+                KeyList(this.friendRequests, confirm.TargetUserKey).Remove(me);
+                KeyList(this.friends, me).Add(confirm.TargetUserKey);
+                KeyList(this.friends, confirm.TargetUserKey).Add(me);
+            }
+            var remove = request as RemoveFriendRequest;
+            if (remove != null)
+            {
+                KeyList(this.friends, me).Remove(remove.TargetFriendUserKey);
+                KeyList(this.friends, remove.TargetFriendUserKey).Remove(me);
+            }
+            var friendList = response as GetFriendUserListResponse;
+            if (friendList != null)
+            {
+                friendList.UserList = KeyList(this.friends, me).FindAll(HasNick).ConvertAll(key =>
+                {
+                    var friend = PublicData(key, new FriendUserData());
+                    DateTime sent;
+                    friend.IsSendablePresent = !this.presentsSent.TryGetValue(Tuple.Create(me, key), out sent) || sent != DateTime.Today;
+                    friend.IsRecvablePresent = this.presentsWaiting.Contains(Tuple.Create(key, me));
+                    return friend;
+                });
+            }
+            var send = request as SendPresentToFriendRequest;
+            if (send != null)
+            {
+                this.presentsSent[Tuple.Create(me, send.TargetFriendUserKey)] = DateTime.Today;
+                this.presentsWaiting.Add(Tuple.Create(me, send.TargetFriendUserKey));
+            }
+            var take = request as RecvPresentFromFriendRequest;
+            if (take != null)
+            {
+                this.presentsWaiting.Remove(Tuple.Create(take.TargetFriendUserKey, me));
+                ((RecvPresentFromFriendResponse)response).ReweardInventoryItemCount = 1;   // one present: one of the item the client names
+            }
+            var found = response as GetSearchUserListResponse;
+            if (found != null)
+            {
+                string nick = ((GetSearchUserListRequest)request).FindUserNickName ?? "";
+                found.UserList = Others(me, key => this.accounts[key].Nick.IndexOf(nick, StringComparison.OrdinalIgnoreCase) >= 0);
+                found.TotalCount = found.CountPerPage = found.UserList.Count;
+                found.CurrentPage = 1;
+            }
+            var recommended = response as GetRecommandUserListResponse;
+            if (recommended != null)
+            {
+                List<OpenUserPublicData> others = Others(me, key => !KeyList(this.friends, me).Contains(key));
+                recommended.UserList = others.GetRange(0, Math.Min(others.Count, ((GetRecommandUserListRequest)request).SearchCount));
+            }
+
+            AnswerMail(request, response, me);
+        }
+
+        private void AnswerMail(object request, IToClientPacketBase response, long me)
+        {
+            var status = response as GetNominateStatusResponse;
+            if (status != null)
+            {
+                status.IsNominatable = !this.nominations.ContainsKey(me);
+                foreach (long nominated in this.nominations.Values)
+                {
+                    status.NominatedCount += nominated == me ? 1 : 0;
+                }
+            }
+            var nominate = request as ConfirmNominateRequest;
+            if (nominate != null && nominate.IsAgree)
+            {
+                List<OpenUserPublicData> named = Others(me, key => this.accounts[key].Nick == nominate.TargetNickName);
+                if (this.nominations.ContainsKey(me))
+                {
+                    response.ResultNumber = (int)ConfirmNominateResponse.Results.NOMINATE_ALREADY_NOMINATED;
+                }
+                else if (named.Count == 0)
+                {
+                    response.ResultNumber = (int)ConfirmNominateResponse.Results.NOMINATE_TARGET_NOT_EXISTS;
+                }
+                else
+                {
+                    this.nominations[me] = named[0].UserKey;
+                    Mail(me, named[0].NickName);
+                    Mail(named[0].UserKey, this.accounts[me].Nick);
+                }
+            }
+
+            List<GetMailListWithPageResponse.MailInfo> box = KeyList(this.mailboxes, me);
+            var mailStatus = response as GetMailStatusResponse;
+            if (mailStatus != null)
+            {
+                mailStatus.TotalCount = box.Count;
+                mailStatus.ItemNotRecvCount = box.FindAll(m => !m.IsItemRecv).Count;
+                mailStatus.MailPagePerCount = MailPageCount;
+            }
+            var page = request as GetMailListWithPageRequest;
+            if (page != null)
+            {
+                int first = Math.Min(box.Count, Math.Max(0, (page.PageIndex - 1) * MailPageCount));
+                ((GetMailListWithPageResponse)response).MailList = box.GetRange(first, Math.Min(MailPageCount, box.Count - first));
+            }
+            var recv = request as RecvMailRequest;
+            GetMailListWithPageResponse.MailInfo mail = recv == null ? null : box.Find(m => m.MailKey == recv.RecvMailKey);
+            if (mail != null)
+            {
+                mail.IsItemRecv = true;
+            }
+        }
+
+        /// <summary>A mail (no reward) to the account, naming the other account of the nomination.</summary>
+        private void Mail(long userKey, string otherNick)
+        {
+            KeyList(this.mailboxes, userKey).Insert(0, new GetMailListWithPageResponse.MailInfo
+            {
+                MailKey = ++this.lastMailKey, Message = otherNick, ItemType = GlobalConsts.ItemTypes.NONE,
+            });
+        }
+
+        /// <summary>The other accounts with a kept nickname that pass the test, as the client lists users.</summary>
+        private List<OpenUserPublicData> Others(long me, Predicate<long> test)
+        {
+            var list = new List<OpenUserPublicData>();
+            foreach (long key in this.accounts.Keys)
+            {
+                if (key != me && HasNick(key) && test(key))
+                {
+                    list.Add(PublicData(key, new OpenUserPublicData()));
+                }
+            }
+            return list;
+        }
+
+        private bool HasNick(long userKey)
+        {
+            Account account;
+            return this.accounts.TryGetValue(userKey, out account) && !string.IsNullOrEmpty(account.Nick);
+        }
+
+        private T PublicData<T>(long userKey, T data) where T : IOpenUserPublicData
+        {
+            data.UserKey = userKey;
+            data.NickName = this.accounts[userKey].Nick;
+            data.Comment = "";
+            data.Level = 1;
+            return data;
+        }
+
+        private static List<T> KeyList<T>(Dictionary<long, List<T>> lists, long userKey)
+        {
+            List<T> list;
+            if (!lists.TryGetValue(userKey, out list))
+            {
+                lists[userKey] = list = new List<T>();
+            }
+            return list;
+        }
+    }
+}
