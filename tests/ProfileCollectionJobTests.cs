@@ -378,11 +378,13 @@ namespace Tests
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].IsEnable(599));
             string[] steps = { "PlantSeedUseMeteor", "CompleteCollectQuest", "ReduceFlowerTimeFromInventoryItem", "HarvestAndPlant" };
             Assert.Equal(new[] { steps[0], steps[1], steps[2], steps[3], steps[1] }, server.Answered.Select(p => p.Replace(".aspx", "")).Where(steps.Contains));
+            int exp = Game.PlayerInfo[ClientConsts.PlayerInfo.Exp];
+            Assert.True(exp > 0, "no experience from the harvest");
             // Logged in again, the account's claimed quests (kept by the server) keep the tutorial done.
             ToGame(null, true);
             Assert.True(Game.TutorialComplete[0], "tutorial started again");
-            // It keeps what it got too: the harvested artist and the quests' and harvest's coins.
-            Assert.Equal(new[] { 30, 1 }, new[] { Coin, Game.DataList_SlotType[ClientConsts.GameData.Artist].GetItemCount(1) });
+            // It keeps what it got too: the harvested artist, the quests' and harvest's coins, the harvest's experience.
+            Assert.Equal(new[] { 30, 1, exp }, new[] { Coin, Game.DataList_SlotType[ClientConsts.GameData.Artist].GetItemCount(1), Game.PlayerInfo[ClientConsts.PlayerInfo.Exp] });
         }
 
         [Fact]

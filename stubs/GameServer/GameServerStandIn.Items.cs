@@ -1,9 +1,11 @@
-// Stand-in for the game server's record of what an account owns (part of GameServerStandIn): its
-// money and stars, inventory items, artists and costumes, kept as each successful reply leaves the
-// client's copy (the client draws the rewards and sends them, the stand-in answers them under the
-// reply's names, and the client adds up the reply) and answered at login (UserGameData,
-// GetCurrency, GetTalkCollectionList). The leader's dress is kept with the town avatars
-// (GameServerStandIn.Town.cs). No game rules: no balance is checked.
+// Stand-in for the game server's record of what an account owns and has done (part of
+// GameServerStandIn): its money and stars, level and experience, inventory items, artists and
+// illusts (counts), costumes, interiors and seeds (owned), the concerts it completed and the illusts
+// whose reward it took, kept as each successful reply leaves the client's copy (the client draws the
+// rewards and sends them, the stand-in answers them under the reply's names, and the client adds up
+// the reply) and answered at login (UserGameData, GetCurrency, GetCharacterStatus and the books).
+// The leader's dress is kept with the town avatars (GameServerStandIn.Town.cs). No game rules: no
+// balance is checked.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -20,9 +22,14 @@ namespace GameServer
         {
             public int Money;
             public int Star;
-            public readonly Dictionary<int, int> Items = new Dictionary<int, int>();
-            public readonly Dictionary<int, int> Artists = new Dictionary<int, int>();
-            public readonly List<int> Costumes = new List<int>();
+            public int Level = 1;
+            public int Exp;
+            // item type -> id -> count (INVENTORY, MANDRAKE_NORMAL, ILLUST)
+            public readonly Dictionary<GlobalConsts.ItemTypes, Dictionary<int, int>> Counts = new Dictionary<GlobalConsts.ItemTypes, Dictionary<int, int>>();
+            // item type -> the ids owned (TALK_COLLECTION, INTERIOR, SEED_INVENTORY_UNCONSUMABLE)
+            public readonly Dictionary<GlobalConsts.ItemTypes, List<int>> Owned = new Dictionary<GlobalConsts.ItemTypes, List<int>>();
+            public readonly List<int> Concerts = new List<int>();
+            public readonly List<int> IllustRewards = new List<int>();
         }
 
         // UserKey -> what it owns (requests are answered one at a time)
@@ -52,8 +59,11 @@ namespace GameServer
             {
                 data.Money = own.Money;
                 data.Star = own.Star;
-                data.InventoryList = Slots(own.Items);
-                data.MandrakeNormalList = Slots(own.Artists);
+                data.Level = own.Level;
+                data.Exp = own.Exp;
+                data.InventoryList = Slots(Counts(own, GlobalConsts.ItemTypes.INVENTORY));
+                data.MandrakeNormalList = Slots(Counts(own, GlobalConsts.ItemTypes.MANDRAKE_NORMAL));
+                data.IllustList = Slots(Counts(own, GlobalConsts.ItemTypes.ILLUST));
             }
             var currency = response as GetCurrencyResponse;
             if (currency != null)
@@ -61,12 +71,36 @@ namespace GameServer
                 currency.Money = own.Money;
                 currency.Star = own.Star;
             }
+            var status = response as GetCharacterStatusResponse;
+            if (status != null)
+            {
+                status.Level = own.Level;
+                status.Exp = own.Exp;
+            }
             var costumes = response as GetTalkCollectionListResponse;
             if (costumes != null)
             {
-                var chunks = new List<long>(new long[20]);   // ids 1-1200: 60 a chunk, bit id-1 of the chunk
-                own.Costumes.FindAll(id => id <= 1200).ForEach(id => chunks[(id - 1) / 60] |= 1L << ((id - 1) % 60));
-                costumes.TalkCollectionList.Add(new BitGroupListRow { GroupRowIndex = 1, RowList = chunks });
+                costumes.TalkCollectionList.Add(Bits(Owned(own, GlobalConsts.ItemTypes.TALK_COLLECTION)));
+            }
+            var interiors = response as GetInteriorInventoryListResponse;
+            if (interiors != null)
+            {
+                interiors.InteriorInventoryList.Add(Bits(Owned(own, GlobalConsts.ItemTypes.INTERIOR)));
+            }
+            var seeds = response as GetSeedBookResponse;
+            if (seeds != null)
+            {
+                seeds.SeedBook.Add(Bits(Owned(own, GlobalConsts.ItemTypes.SEED_INVENTORY_UNCONSUMABLE)));
+            }
+            var concerts = response as GetExploreCompleteListResponse;
+            if (concerts != null)
+            {
+                concerts.ExploreCompleteRowList.Add(Bits(own.Concerts));
+            }
+            var illustRewards = response as GetIllustRewardRecordListResponse;
+            if (illustRewards != null)
+            {
+                illustRewards.IllustRewardRecordList.Add(Bits(own.IllustRewards));
             }
 
             own.Money += Number(response, "AcquireMoney") - Number(response, "UseMoney");
@@ -100,6 +134,7 @@ namespace GameServer
             var harvest = response as HarvestAndPlantResponse;
             if (harvest != null)
             {
+                own.Exp += harvest.AcquireExp;
                 Give(own, GlobalConsts.ItemTypes.MANDRAKE_NORMAL, harvest.HarvestMandrakeId, 1);
                 Give(own, GlobalConsts.ItemTypes.TALK_COLLECTION, harvest.HarvestTalkCollectionId, 1);
             }
@@ -107,6 +142,38 @@ namespace GameServer
             if (draw != null && draw.IsEnabledTalkCollection)
             {
                 Give(own, GlobalConsts.ItemTypes.TALK_COLLECTION, draw.TalkCollectionId, 1);
+            }
+            var completed = response as CompleteExploreResponse;
+            if (completed != null)
+            {
+                own.Exp += completed.AcquireExp;
+                own.Concerts.Add(completed.ExploreId);
+            }
+            var levelUp = response as LevelUpResponse;
+            if (levelUp != null)
+            {
+                own.Level = levelUp.LevelResult;
+                own.Exp -= levelUp.DecreaseExp;
+            }
+            var illust = response as AcquireIllustByCurrencyResponse;
+            if (illust != null)
+            {
+                Give(own, GlobalConsts.ItemTypes.ILLUST, illust.IllustId, illust.IllustAcquireCount);
+            }
+            var illustReward = response as AcquireIllustRewardResponse;
+            if (illustReward != null)
+            {
+                own.IllustRewards.Add(illustReward.IllustId);
+            }
+            var interior = response as AcquireInteriorResponse;
+            if (interior != null)
+            {
+                Give(own, GlobalConsts.ItemTypes.INTERIOR, interior.InteriorId, 1);
+            }
+            var seed = response as BuySeedBookResponse;
+            if (seed != null)
+            {
+                Give(own, GlobalConsts.ItemTypes.SEED_INVENTORY_UNCONSUMABLE, seed.SeedId, 1);
             }
             var buy = request as BuyNormalProductRequest;
             if (buy != null)
@@ -131,18 +198,44 @@ namespace GameServer
                     if (id == (int)GlobalConsts.CurrencyTypes.COIN) own.Money += count;
                     if (id == (int)GlobalConsts.CurrencyTypes.CASH) own.Star += count;
                     break;
+                case GlobalConsts.ItemTypes.CHARACTER_EXP:
+                    own.Exp += count;
+                    break;
                 case GlobalConsts.ItemTypes.INVENTORY:
                 case GlobalConsts.ItemTypes.MANDRAKE_NORMAL:
-                    Dictionary<int, int> counts = type == GlobalConsts.ItemTypes.INVENTORY ? own.Items : own.Artists;
+                case GlobalConsts.ItemTypes.ILLUST:
+                    Dictionary<int, int> counts = Counts(own, type);
                     int had;
                     counts.TryGetValue(id, out had);
                     counts[id] = had + count;
                     break;
                 case GlobalConsts.ItemTypes.TALK_COLLECTION:
-                    own.Costumes.Remove(id);
-                    if (count > 0) own.Costumes.Add(id);
+                case GlobalConsts.ItemTypes.INTERIOR:
+                case GlobalConsts.ItemTypes.SEED_INVENTORY_UNCONSUMABLE:
+                    Owned(own, type).Remove(id);
+                    if (count > 0) Owned(own, type).Add(id);
                     break;
             }
+        }
+
+        private static Dictionary<int, int> Counts(Belongings own, GlobalConsts.ItemTypes type)
+        {
+            Dictionary<int, int> counts;
+            if (!own.Counts.TryGetValue(type, out counts))
+            {
+                own.Counts[type] = counts = new Dictionary<int, int>();
+            }
+            return counts;
+        }
+
+        private static List<int> Owned(Belongings own, GlobalConsts.ItemTypes type)
+        {
+            List<int> ids;
+            if (!own.Owned.TryGetValue(type, out ids))
+            {
+                own.Owned[type] = ids = new List<int>();
+            }
+            return ids;
         }
 
         /// <summary>Counts by id as the login's count lists carry them: ids 1-100, ten groups of ten.</summary>

@@ -6,8 +6,8 @@
 // UserKey/UUID for a new account or link login and the standing state every account has (empty
 // books, the achievement and limit lists), which the client cannot go on without; an account
 // keeps its nickname, claimed collect quests and links, its garden (GameServerStandIn.Garden.cs), its town and concert (GameServerStandIn.Town.cs),
-// its friends, presents, nomination and mails (GameServerStandIn.Friends.cs), and its money, stars, items,
-// artists and costumes (GameServerStandIn.Items.cs). No game rules.
+// its friends, presents, nomination and mails (GameServerStandIn.Friends.cs), and its money, stars, level,
+// items, artists, illusts, costumes, interiors, seeds and completed concerts (GameServerStandIn.Items.cs). No game rules.
 // A test may set a page's ResultNumber.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
 using System;
@@ -277,18 +277,20 @@ namespace GameServer
             var quests = response as GetCollectQuestCompleteStateListResponse;
             if (quests != null)
             {
-                // (ids 1-1200: 60 a chunk, bit id-1 of the chunk)
-                var chunks = new List<long>(new long[20]);
-                foreach (int id in account.Quests)
-                {
-                    chunks[(id - 1) / 60] |= 1L << ((id - 1) % 60);
-                }
-                quests.CollectQuestCompleteList.Add(new BitGroupListRow { GroupRowIndex = 1, RowList = chunks });
+                quests.CollectQuestCompleteList.Add(Bits(account.Quests));
             }
             if (request is DeleteAccountRequest)
             {
                 this.accounts.Remove(user.UserKey);
             }
+        }
+
+        /// <summary>A flag list of these ids, as the login's books carry them: ids 1-1200, 60 a chunk, bit id-1 of the chunk.</summary>
+        private static BitGroupListRow Bits(List<int> ids)
+        {
+            var chunks = new List<long>(new long[20]);
+            ids.FindAll(id => id >= 1 && id <= 1200).ForEach(id => chunks[(id - 1) / 60] |= 1L << ((id - 1) % 60));
+            return new BitGroupListRow { GroupRowIndex = 1, RowList = chunks };
         }
 
         /// <summary>
