@@ -1,7 +1,7 @@
 // The bag, store, friends and mail jobs (issue 9), each through the game's own classes: the player
 // (stubs/UnityPlayer) logs in with saved keys against the GameServer stand-in and reaches the garden;
 // the taps are the input lines a person's taps stand for. What this account's server lists (friends,
-// requests, found users, mails, products) the test gives through the stand-in's Answering hook.
+// requests, found users, mails) the test gives through the stand-in's Answering hook; the store sells the stand-in's products.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -64,10 +64,6 @@ namespace Tests
                 var status = reply as GetMailStatusResponse;
                 if (status != null) { status.TotalCount = 12; status.ItemNotRecvCount = mails.Count; }
                 (reply as GetMailListWithPageResponse)?.MailList.AddRange(mails);
-                (reply as GetNormalProductListResponse)?.NormalProductList.Add(new ShopNormalProductInfo { ShopProductId = 1, IsEnable = true, DisplayCategory = 1,
-                    DisplayTitle = "store_item_1", ShopCostType = GlobalConsts.CurrencyTypes.CASH, ShopCostAmount = 10, RewardItemType_1 = 1, RewardItemId_1 = 1, RewardItemCount_1 = 100 });
-                (reply as GetMarketProductListResponse)?.MarketProductList.Add(new ShopMarketProductInfo { ShopProductId = 2, IsEnable = true, MarketIapId = "iap_1",
-                    DisplayTitle = "store_item_1", ShopCostType = GlobalConsts.CurrencyTypes.REAL_MONEY, RewardItemType_1 = 1, RewardItemId_1 = 2, RewardItemCount_1 = 50 });
             }
         }
 

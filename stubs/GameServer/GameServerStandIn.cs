@@ -7,7 +7,8 @@
 // books, the achievement and limit lists), which the client cannot go on without; an account
 // keeps its nickname, claimed collect quests and links, its garden (GameServerStandIn.Garden.cs), its town and concert (GameServerStandIn.Town.cs),
 // its friends, presents, nomination and mails (GameServerStandIn.Friends.cs), and its money, stars, level,
-// items, artists, illusts, costumes, interiors, seeds and completed concerts (GameServerStandIn.Items.cs). No game rules.
+// items, artists, illusts, costumes, interiors, seeds and completed concerts (GameServerStandIn.Items.cs);
+// the shop's products come from ShopProducts.txt (GameServerStandIn.Shop.cs). No game rules.
 // A test may set a page's ResultNumber.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
 using System;
@@ -191,6 +192,7 @@ namespace GameServer
                 AnswerGarden(request, response);
                 AnswerTown(request, response);
                 AnswerFriends(request, response);
+                AnswerShop(response);
                 AnswerItems(request, response);   // (last: it reads what the others answer)
             }
             AddStandingState(response);

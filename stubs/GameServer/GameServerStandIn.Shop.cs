@@ -1,0 +1,53 @@
+// Stand-in for the game server's shop (part of GameServerStandIn): the products it sells, read from
+// ShopProducts.txt beside the program (tab-separated, a header of the product fields; MarketIapId "-"
+// for a product priced in the game's currencies, else an in-app purchase id), all enabled, answered
+// as the normal and the market product lists.
+using System;
+using System.ComponentModel;
+using System.IO;
+using SM_Share.ClientServerPacket.ToClient;
+
+namespace GameServer
+{
+    public partial class GameServerStandIn
+    {
+        private string[] shopProducts;
+
+        private void AnswerShop(IToClientPacketBase response)
+        {
+            if (this.shopProducts == null)
+            {
+                this.shopProducts = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ShopProducts.txt"));
+            }
+            var normal = response as GetNormalProductListResponse;
+            var market = response as GetMarketProductListResponse;
+            string[] header = this.shopProducts[0].Split('\t');
+            for (int row = 1; row < this.shopProducts.Length && (normal != null || market != null); row++)
+            {
+                string[] cells = this.shopProducts[row].Split('\t');
+                bool isMarket = cells[Array.IndexOf(header, "MarketIapId")] != "-";
+                if (isMarket ? market == null : normal == null)
+                {
+                    continue;
+                }
+                object product = isMarket ? (object)new ShopMarketProductInfo { IsEnable = true } : new ShopNormalProductInfo { IsEnable = true };
+                for (int i = 0; i < header.Length; i++)
+                {
+                    var field = product.GetType().GetProperty(header[i]);
+                    if (field != null)
+                    {
+                        field.SetValue(product, TypeDescriptor.GetConverter(field.PropertyType).ConvertFromInvariantString(cells[i]), null);
+                    }
+                }
+                if (isMarket)
+                {
+                    market.MarketProductList.Add((ShopMarketProductInfo)product);
+                }
+                else
+                {
+                    normal.NormalProductList.Add((ShopNormalProductInfo)product);
+                }
+            }
+        }
+    }
+}
