@@ -2,40 +2,19 @@
 // stand-in on a free loopback port, from the Logo to the title's first-login panel (J1, J2's recovery
 // code) or with saved keys into the Game scene and its Menu -> Account panel (J3, J4); then the taps.
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
-using GameServer;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityPlayer;
 using Xunit;
 
 namespace Tests
 {
     [Collection("Engine")]
-    public class AccountJobTests : IDisposable
+    public class AccountJobTests : GameTestBase
     {
-        readonly GameServerStandIn server = new GameServerStandIn();
-        readonly string url;
-        readonly string data = Path.Combine(Path.GetTempPath(), "AccountJobTests-" + Guid.NewGuid().ToString("N"));
-        readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
-
-        public AccountJobTests()
-        {
-            url = StartTests.StartServer(server);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            EngineLoop.Reset();
-            Application.PersistentDataPathOverride = null;
-            foreach (string dir in new[] { data, data + "-2" })
-                try { Directory.Delete(dir, true); } catch (IOException) { }
-        }
 
         static bool Active(string name) { return GameObject.Find(name) != null; }
         static string S(int id, object arg = null) { return string.Format(MainSystem.Instance.StringDB[id], arg); }

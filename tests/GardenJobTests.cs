@@ -2,41 +2,21 @@
 // logs in with saved keys against the GameServer stand-in and reaches the garden; the taps are the
 // input lines a person's taps stand for.
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using ClientConsts;
-using GameServer;
 using ShareUserGameDataFormat;
 using SM_Share.ClientServerPacket.ToClient;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityPlayer;
 using Xunit;
 
 namespace Tests
 {
     [Collection("Engine")]
-    public class GardenJobTests : IDisposable
+    public class GardenJobTests : GameTestBase
     {
-        readonly GameServerStandIn server = new GameServerStandIn();
-        readonly string url;
-        readonly string data = Path.Combine(Path.GetTempPath(), "GardenJobTests-" + Guid.NewGuid().ToString("N"));
-        readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
-
-        public GardenJobTests()
-        {
-            url = StartTests.StartServer(server);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            EngineLoop.Reset();
-            Application.PersistentDataPathOverride = null;
-            try { Directory.Delete(data, true); } catch (IOException) { }
-        }
 
         static MainSystem Game { get { return MainSystem.Instance; } }
 

@@ -3,44 +3,20 @@
 // keys against the GameServer stand-in; the taps are the input lines a person's taps stand for.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using GameServer;
 using SM_Share.ClientServerPacket.ShareFormat;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityPlayer;
 using Xunit;
 using Object = UnityEngine.Object;
 
 namespace Tests
 {
     [Collection("Engine")]
-    public class ProfileCollectionJobTests : IDisposable
+    public class ProfileCollectionJobTests : GameTestBase
     {
-        readonly GameServerStandIn server = new GameServerStandIn();
-        readonly string url;
-        readonly string data = Path.Combine(Path.GetTempPath(), "ProfileCollectionJobTests-" + Guid.NewGuid().ToString("N"));
-        readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
-        readonly TextWriter console = Console.Out;
-
-        public ProfileCollectionJobTests()
-        {
-            url = StartTests.StartServer(server);
-            Console.SetOut(TextWriter.Null);   // (the game's log)
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(console);
-            server.Stop();
-            EngineLoop.Reset();
-            Application.PersistentDataPathOverride = null;
-            try { Directory.Delete(data, true); } catch (IOException) { }
-        }
-
         static MainSystem Game { get { return MainSystem.Instance; } }
         static int Coin { get { return Game.PlayerInfo[ClientConsts.PlayerInfo.Coin]; } }
         static bool Active(string name) { return GameObject.Find(name) != null; }

@@ -4,29 +4,22 @@
 // requests, found users, mails) the test gives through the stand-in's Answering hook; the store sells the stand-in's products.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using GameServer;
 using SM_Share.ClientServerPacket.ShareFormat;
 using SM_Share.ClientServerPacket.ToClient;
 using SM_Share.ClientServerPacket.ToServer;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityPlayer;
 using Xunit;
 
 namespace Tests
 {
     [Collection("Engine")]
-    public class SocialStoreJobTests : IDisposable
+    public class SocialStoreJobTests : GameTestBase
     {
-        readonly GameServerStandIn server = new GameServerStandIn();
-        readonly string url;
-        readonly string data = Path.Combine(Path.GetTempPath(), "SocialStoreJobTests-" + Guid.NewGuid().ToString("N"));
-        readonly Player player = new Player { Speed = 10f };
         // The account's lists on its server (users: requests to it and found users alike), and the requests it got.
         readonly List<FriendUserData> friends = new List<FriendUserData>();
         readonly List<OpenUserPublicData> users = new List<OpenUserPublicData>();
@@ -36,15 +29,6 @@ namespace Tests
         public SocialStoreJobTests()
         {
             server.Answering = Answer;
-            url = StartTests.StartServer(server);
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            EngineLoop.Reset();
-            Application.PersistentDataPathOverride = null;
-            try { Directory.Delete(data, true); } catch (IOException) { }
         }
 
         void Answer(object request, IToClientPacketBase reply)

@@ -3,57 +3,15 @@
 // Title's first-login panel; and with saved account keys, through the login chain into the Game scene.
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using GameServer;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityPlayer;
 using Xunit;
 
 namespace Tests
 {
     [Collection("Engine")]
-    public class StartTests : IDisposable
+    public class StartTests : GameTestBase
     {
-        readonly GameServerStandIn server = new GameServerStandIn();
-        readonly string url;
-        readonly string data = Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"));
-        // Ten game seconds per real second: the game's stall timeouts (10 s of game time) still
-        // outlast a loopback download.
-        readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
-
-        public StartTests()
-        {
-            url = StartServer(server);
-        }
-
-        /// <summary>Starts the server stand-in on a free loopback port with the game's content; its URL.</summary>
-        internal static string StartServer(GameServerStandIn server)
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            server.Start(port, ContentFolder());
-            return "http://127.0.0.1:" + port;
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-            EngineLoop.Reset();
-            Application.PersistentDataPathOverride = null;
-            try { Directory.Delete(data, true); } catch (IOException) { }
-        }
-
-        static string ContentFolder()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "MiveVel.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            return Path.Combine(dir, "004_MiveVel", "Content");
-        }
-
         static bool Active(string name)
         {
             return GameObject.Find(name) != null;

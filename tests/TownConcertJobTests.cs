@@ -3,43 +3,19 @@
 // the taps are input lines, or the public method a button calls on the live object (the entries of
 // a list share one name).
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using GameServer;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityPlayer;
 using Xunit;
 using Object = UnityEngine.Object;
 
 namespace Tests
 {
     [Collection("Engine")]
-    public class TownConcertJobTests : IDisposable
+    public class TownConcertJobTests : GameTestBase
     {
-        readonly GameServerStandIn server = new GameServerStandIn();
-        readonly string url;
-        readonly string data = Path.Combine(Path.GetTempPath(), "TownConcertJobTests-" + Guid.NewGuid().ToString("N"));
-        readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
-        readonly TextWriter console = Console.Out;
-
-        public TownConcertJobTests()
-        {
-            url = StartTests.StartServer(server);
-            Console.SetOut(TextWriter.Null);
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(console);
-            server.Stop();
-            EngineLoop.Reset();
-            Application.PersistentDataPathOverride = null;
-            try { Directory.Delete(data, true); } catch (IOException) { }
-        }
-
         static MainSystem Game { get { return MainSystem.Instance; } }
         static T Live<T>() where T : Object { return Object.FindObjectOfType<T>(); }
         static bool Shown(string path) { return GameObject.Find(path) != null; }
