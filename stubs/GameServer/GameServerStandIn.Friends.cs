@@ -43,39 +43,39 @@ namespace GameServer
             var ask = request as RequestFriendRequest;
             if (ask != null)
             {
-                if (KeyList(this.friendRequests, ask.TargetUserKey).Contains(me))
+                if (Entry(this.friendRequests, ask.TargetUserKey).Contains(me))
                 {
                     response.ResultNumber = (int)RequestFriendResponse.Results.ALREAY_INVITE_FRIEND;
                 }
                 else
                 {
-                    KeyList(this.friendRequests, ask.TargetUserKey).Add(me);
+                    Entry(this.friendRequests, ask.TargetUserKey).Add(me);
                 }
             }
             var requested = response as GetFriendRequstedListResponse;
             if (requested != null)
             {
-                requested.UserList = KeyList(this.friendRequests, me).FindAll(HasNick).ConvertAll(key => PublicData(key, new OpenUserPublicData()));
+                requested.UserList = Entry(this.friendRequests, me).FindAll(HasNick).ConvertAll(key => PublicData(key, new OpenUserPublicData()));
                 requested.TotalCount = requested.CountPerPage = requested.UserList.Count;
                 requested.CurrentPage = 1;
             }
             var confirm = request as ConfirmFriendRequest;
-            if (confirm != null && KeyList(this.friendRequests, me).Remove(confirm.TargetUserKey) && confirm.ConfirmAgree)
+            if (confirm != null && Entry(this.friendRequests, me).Remove(confirm.TargetUserKey) && confirm.ConfirmAgree)
             {
-                KeyList(this.friendRequests, confirm.TargetUserKey).Remove(me);
-                KeyList(this.friends, me).Add(confirm.TargetUserKey);
-                KeyList(this.friends, confirm.TargetUserKey).Add(me);
+                Entry(this.friendRequests, confirm.TargetUserKey).Remove(me);
+                Entry(this.friends, me).Add(confirm.TargetUserKey);
+                Entry(this.friends, confirm.TargetUserKey).Add(me);
             }
             var remove = request as RemoveFriendRequest;
             if (remove != null)
             {
-                KeyList(this.friends, me).Remove(remove.TargetFriendUserKey);
-                KeyList(this.friends, remove.TargetFriendUserKey).Remove(me);
+                Entry(this.friends, me).Remove(remove.TargetFriendUserKey);
+                Entry(this.friends, remove.TargetFriendUserKey).Remove(me);
             }
             var friendList = response as GetFriendUserListResponse;
             if (friendList != null)
             {
-                friendList.UserList = KeyList(this.friends, me).FindAll(HasNick).ConvertAll(key =>
+                friendList.UserList = Entry(this.friends, me).FindAll(HasNick).ConvertAll(key =>
                 {
                     var friend = PublicData(key, new FriendUserData());
                     DateTime sent;
@@ -107,7 +107,7 @@ namespace GameServer
             var recommended = response as GetRecommandUserListResponse;
             if (recommended != null)
             {
-                List<OpenUserPublicData> others = Others(me, key => !KeyList(this.friends, me).Contains(key));
+                List<OpenUserPublicData> others = Others(me, key => !Entry(this.friends, me).Contains(key));
                 recommended.UserList = others.GetRange(0, Math.Min(others.Count, ((GetRecommandUserListRequest)request).SearchCount));
             }
 
@@ -145,7 +145,7 @@ namespace GameServer
                 }
             }
 
-            List<GetMailListWithPageResponse.MailInfo> box = KeyList(this.mailboxes, me);
+            List<GetMailListWithPageResponse.MailInfo> box = Entry(this.mailboxes, me);
             var mailStatus = response as GetMailStatusResponse;
             if (mailStatus != null)
             {
@@ -170,7 +170,7 @@ namespace GameServer
         /// <summary>A mail (no reward) to the account, naming the other account of the nomination.</summary>
         private void Mail(long userKey, string otherNick)
         {
-            KeyList(this.mailboxes, userKey).Insert(0, new GetMailListWithPageResponse.MailInfo
+            Entry(this.mailboxes, userKey).Insert(0, new GetMailListWithPageResponse.MailInfo
             {
                 MailKey = ++this.lastMailKey, Message = otherNick, ItemType = GlobalConsts.ItemTypes.NONE,
             });
@@ -203,16 +203,6 @@ namespace GameServer
             data.Comment = "";
             data.Level = 1;
             return data;
-        }
-
-        private static List<T> KeyList<T>(Dictionary<long, List<T>> lists, long userKey)
-        {
-            List<T> list;
-            if (!lists.TryGetValue(userKey, out list))
-            {
-                lists[userKey] = list = new List<T>();
-            }
-            return list;
         }
     }
 }

@@ -48,11 +48,7 @@ namespace GameServer
             {
                 return;
             }
-            Belongings own;
-            if (!this.belongings.TryGetValue(user.UserKey, out own))
-            {
-                this.belongings[user.UserKey] = own = new Belongings();
-            }
+            Belongings own = Entry(this.belongings, user.UserKey);
 
             var data = response as UserGameDataResponse;
             if (data != null)
@@ -61,9 +57,9 @@ namespace GameServer
                 data.Star = own.Star;
                 data.Level = own.Level;
                 data.Exp = own.Exp;
-                data.InventoryList = Slots(Counts(own, GlobalConsts.ItemTypes.INVENTORY));
-                data.MandrakeNormalList = Slots(Counts(own, GlobalConsts.ItemTypes.MANDRAKE_NORMAL));
-                data.IllustList = Slots(Counts(own, GlobalConsts.ItemTypes.ILLUST));
+                data.InventoryList = Slots(Entry(own.Counts, GlobalConsts.ItemTypes.INVENTORY));
+                data.MandrakeNormalList = Slots(Entry(own.Counts, GlobalConsts.ItemTypes.MANDRAKE_NORMAL));
+                data.IllustList = Slots(Entry(own.Counts, GlobalConsts.ItemTypes.ILLUST));
             }
             var currency = response as GetCurrencyResponse;
             if (currency != null)
@@ -80,17 +76,17 @@ namespace GameServer
             var costumes = response as GetTalkCollectionListResponse;
             if (costumes != null)
             {
-                costumes.TalkCollectionList.Add(Bits(Owned(own, GlobalConsts.ItemTypes.TALK_COLLECTION)));
+                costumes.TalkCollectionList.Add(Bits(Entry(own.Owned, GlobalConsts.ItemTypes.TALK_COLLECTION)));
             }
             var interiors = response as GetInteriorInventoryListResponse;
             if (interiors != null)
             {
-                interiors.InteriorInventoryList.Add(Bits(Owned(own, GlobalConsts.ItemTypes.INTERIOR)));
+                interiors.InteriorInventoryList.Add(Bits(Entry(own.Owned, GlobalConsts.ItemTypes.INTERIOR)));
             }
             var seeds = response as GetSeedBookResponse;
             if (seeds != null)
             {
-                seeds.SeedBook.Add(Bits(Owned(own, GlobalConsts.ItemTypes.SEED_INVENTORY_UNCONSUMABLE)));
+                seeds.SeedBook.Add(Bits(Entry(own.Owned, GlobalConsts.ItemTypes.SEED_INVENTORY_UNCONSUMABLE)));
             }
             var concerts = response as GetExploreCompleteListResponse;
             if (concerts != null)
@@ -204,7 +200,7 @@ namespace GameServer
                 case GlobalConsts.ItemTypes.INVENTORY:
                 case GlobalConsts.ItemTypes.MANDRAKE_NORMAL:
                 case GlobalConsts.ItemTypes.ILLUST:
-                    Dictionary<int, int> counts = Counts(own, type);
+                    Dictionary<int, int> counts = Entry(own.Counts, type);
                     int had;
                     counts.TryGetValue(id, out had);
                     counts[id] = had + count;
@@ -212,30 +208,10 @@ namespace GameServer
                 case GlobalConsts.ItemTypes.TALK_COLLECTION:
                 case GlobalConsts.ItemTypes.INTERIOR:
                 case GlobalConsts.ItemTypes.SEED_INVENTORY_UNCONSUMABLE:
-                    Owned(own, type).Remove(id);
-                    if (count > 0) Owned(own, type).Add(id);
+                    Entry(own.Owned, type).Remove(id);
+                    if (count > 0) Entry(own.Owned, type).Add(id);
                     break;
             }
-        }
-
-        private static Dictionary<int, int> Counts(Belongings own, GlobalConsts.ItemTypes type)
-        {
-            Dictionary<int, int> counts;
-            if (!own.Counts.TryGetValue(type, out counts))
-            {
-                own.Counts[type] = counts = new Dictionary<int, int>();
-            }
-            return counts;
-        }
-
-        private static List<int> Owned(Belongings own, GlobalConsts.ItemTypes type)
-        {
-            List<int> ids;
-            if (!own.Owned.TryGetValue(type, out ids))
-            {
-                own.Owned[type] = ids = new List<int>();
-            }
-            return ids;
         }
 
         /// <summary>Counts by id as the login's count lists carry them: ids 1-100, ten groups of ten.</summary>

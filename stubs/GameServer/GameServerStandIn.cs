@@ -287,6 +287,17 @@ namespace GameServer
             }
         }
 
+        /// <summary>The dictionary's entry for that key, made (empty) on first use.</summary>
+        private static TValue Entry<TKey, TValue>(Dictionary<TKey, TValue> entries, TKey key) where TValue : new()
+        {
+            TValue entry;
+            if (!entries.TryGetValue(key, out entry))
+            {
+                entries[key] = entry = new TValue();
+            }
+            return entry;
+        }
+
         /// <summary>A flag list of these ids, as the login's books carry them: ids 1-1200, 60 a chunk, bit id-1 of the chunk.</summary>
         private static BitGroupListRow Bits(List<int> ids)
         {
