@@ -15,14 +15,18 @@ namespace GameServer
 
         private void AnswerShop(IToClientPacketBase response)
         {
+            var normal = response as GetNormalProductListResponse;
+            var market = response as GetMarketProductListResponse;
+            if (normal == null && market == null)
+            {
+                return;
+            }
             if (this.shopProducts == null)
             {
                 this.shopProducts = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ShopProducts.txt"));
             }
-            var normal = response as GetNormalProductListResponse;
-            var market = response as GetMarketProductListResponse;
             string[] header = this.shopProducts[0].Split('\t');
-            for (int row = 1; row < this.shopProducts.Length && (normal != null || market != null); row++)
+            for (int row = 1; row < this.shopProducts.Length; row++)
             {
                 string[] cells = this.shopProducts[row].Split('\t');
                 bool isMarket = cells[Array.IndexOf(header, "MarketIapId")] != "-";
