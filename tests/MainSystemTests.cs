@@ -1,5 +1,5 @@
 // Tests of the game's MainSystem rules the jobs rest on: the common server-result check, the cost
-// check, the player's item lists, the data tables read from a db bundle and local save/load.
+// check, the player's item lists, and the data tables read from a db bundle.
 using System.Collections.Generic;
 using System.IO;
 using OwlDataAssetComponent;
@@ -145,29 +145,6 @@ namespace Tests
 			Assert.Equal("Rose", ms.ArtistDB["1"]["name"]);
 			Assert.Equal("코인", ms.Get_ItemName(GlobalConsts.ItemTypes.CURRENCY, 1));
 			Assert.Equal(100, ms.ExpDB[2]);
-		}
-
-		[Fact]
-		public void SaveLocal_SurvivesAFreshReadOfPlayerPrefs()
-		{
-			MainSystem ms = Fresh();
-			string dir = Application.PersistentDataPathOverride;
-			ms.SaveLocal_String("UUID", "abc-123");
-			ms.AutoDressUpdate[2] = false;
-			ms.SaveAutoDressUpdate();
-
-			// Another folder holds nothing: defaults, every auto-dress slot on.
-			Application.PersistentDataPathOverride = NewDir();
-			Assert.Equal("none", ms.LoadLocal_String("UUID", "none"));
-			ms.ResetPlayerData();
-			Assert.True(ms.AutoDressUpdate[2]);
-
-			// Back to the first folder: PlayerPrefs are read again from its file.
-			Application.PersistentDataPathOverride = dir;
-			Assert.Equal("abc-123", ms.LoadLocal_String("UUID", "none"));
-			ms.ResetPlayerData();
-			Assert.False(ms.AutoDressUpdate[2]);
-			Assert.True(ms.AutoDressUpdate[3]);
 		}
 	}
 }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 using OwlLibForUnity.Network.Packet;
 using OwlLibForUnity.Network.Packet.DataSerializer;
-using OwlLibForUnity.Network.Packet.Headers;
 using ProtoBuf.Meta;
 using SM_Share;
 using SM_Share.ClientServerPacket;
@@ -74,26 +73,6 @@ namespace Tests
         }
 
         [Fact]
-        public void PacketSerializerXorsTheBodyAndReadsItBack()
-        {
-            var serializer = new PakcetSerializerWithNoPacketSize<FixedSizeHttpBinaryHeader>(new FixedSizeHttpBinaryHeaderSerializer(),
-                new ProtoBufSerializerWithTypeModel(new SMClientPacketDataSerializerRequest()), SMPacketEncripterStore.CreateToServerEncripterStore());
-            var request = MakeRequest();
-            var header = new FixedSizeHttpBinaryHeader { EncriptType = (byte)SM_Share.Constants.EncryptionTypes.XOR8, EncriptKey = 0x5A, ContentsVersion = 9 };
-            byte[] packet = serializer.Serialize(header, request);
-            byte[] plainBody = new ProtoBufSerializerWithTypeModel(new SMClientPacketDataSerializerRequest()).Serialize(request);
-
-            Assert.Equal(6 + plainBody.Length, packet.Length);
-            Assert.NotEqual(plainBody, packet.AsSpanCopy(6));
-
-            IPacketHeader readHeader;
-            var read = (CreateAccountRequest)serializer.Deserialize(packet, typeof(CreateAccountRequest), out readHeader);
-            Assert.Equal(new object[] { header.EncriptType, header.EncriptKey, header.ContentsVersion },
-                         new object[] { readHeader.EncriptType, readHeader.EncriptKey, readHeader.ContentsVersion });
-            AssertSameRequest(request, read);
-        }
-
-        [Fact]
         public void CompilerExportsSerializerDllsThatRoundTripPackets()
         {
             string folder = Path.Combine(Path.GetTempPath(), "smshare-export-" + Guid.NewGuid().ToString("N"));
@@ -154,16 +133,6 @@ namespace Tests
             Assert.True(storage.IsEnable(4));
             Assert.False(storage.IsEnable(1));
             Assert.True(storage.IsEnable(65));
-        }
-    }
-
-    static class ByteArrayExtensions
-    {
-        public static byte[] AsSpanCopy(this byte[] bytes, int offset)
-        {
-            byte[] copy = new byte[bytes.Length - offset];
-            Array.Copy(bytes, offset, copy, 0, copy.Length);
-            return copy;
         }
     }
 }

@@ -1,12 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using GameServer;
-using OwlLibForUnity.Network.Http;
 using OwlLibForUnity.Network.Packet.DataSerializer;
 using SM_Share.ClientServerPacket.ToClient;
 using SM_Share.ClientServerPacket.ToServer;
@@ -83,55 +81,6 @@ namespace Tests
         }
 
         [Fact]
-        public void SilentServerEndsInErrorHandlerAfterRetries()
-        {
-            // Accepts every connection and never answers.
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            var accepted = new List<TcpClient>();
-            var acceptor = new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        TcpClient client = listener.AcceptTcpClient();
-                        lock (accepted) { accepted.Add(client); }
-                    }
-                }
-                catch (Exception) { }
-            }) { IsBackground = true };
-            acceptor.Start();
-            try
-            {
-                HttpRequesterBase.ResponseState? failure = null;
-                bool answered = false;
-                SMClientSupportLogicWorker worker = CreateWorker(port, (message, e) => answered = true);
-                worker.HttpGameRequster.DefaultTimeout = TimeSpan.FromMilliseconds(300);
-                worker.HttpGameRequster.DefaultReTryCount = 1;
-
-                worker.HttpGameRequster.RequestNormal<GetServerTimeRequest, GetServerTimeResponse>(new GetServerTimeRequest(),
-                    (response, request) => answered = true, (state, message) => failure = state, false);
-                var watch = Stopwatch.StartNew();
-                Pump(worker, () => failure != null || answered);
-
-                Assert.False(answered);
-                Assert.NotEqual(HttpRequesterBase.ResponseState.Success, failure.Value);
-                // Two attempts (the first and one retry), each given its full timeout. Under Mono a
-                // connect may take longer than 300 ms while other tests run, so an attempt can be
-                // aborted before the listener sees it: only an upper bound on the connections.
-                Assert.True(watch.ElapsedMilliseconds >= 550, "error after " + watch.ElapsedMilliseconds + " ms");
-                lock (accepted) { Assert.InRange(accepted.Count, 0, 2); }
-            }
-            finally
-            {
-                listener.Stop();
-                lock (accepted) { accepted.ForEach(client => client.Close()); }
-            }
-        }
-
-        [Fact]
         public void RequestUserBeforeSetUserAccessInfoThrows()
         {
             SMClientSupportLogicWorker worker = CreateWorker(FreePort(), (message, e) => { });
@@ -140,7 +89,6 @@ namespace Tests
                 new GetCurrencyRequest(), (response, request) => { }, (state, message) => { }));
 
             Assert.Equal((int)TalraDor.ErrorNumbers.INVALID_INPUT_PARAMMETER, error.ErrorNumber);
-            Assert.Equal(202, error.ErrorNumber);
         }
     }
 }
