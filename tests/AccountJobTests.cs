@@ -3,8 +3,6 @@
 // code) or with saved keys into the Game scene and its Menu -> Account panel (J3, J4); then the taps.
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -16,55 +14,12 @@ namespace Tests
     public class AccountJobTests : GameTestBase
     {
 
-        static bool Active(string name) { return GameObject.Find(name) != null; }
         static string S(int id, object arg = null) { return string.Format(MainSystem.Instance.StringDB[id], arg); }
-        int Sent(string page) { return server.Answered.Count(p => p == page + ".aspx"); }
-
-        /// <summary>Runs until the object is up and its opening animation is over, then taps.</summary>
-        void Tap(string waitFor, params string[] lines)
-        {
-            Assert.True(player.RunUntil(() => Active(waitFor), 30f), "not shown: " + waitFor);
-            player.RunFor(1f);
-            foreach (string line in lines) player.Handle(line);
-        }
-
-        /// <summary>Runs until a message box is up; closes it; its text.</summary>
-        string Message()
-        {
-            Tap("UI_MsgBox");
-            string text = UI_Public.m_MsgBox.lbl_text.text;
-            player.Handle("send UI_MsgBox OnClick_Close");
-            Assert.True(player.RunUntil(() => !Active("UI_MsgBox"), 5f));
-            return text;
-        }
-
-        void Type(string text)
-        {
-            Tap("UI_InputText", "type InputObj " + text, "send UI_InputText OnChange_Input " + text, "send UI_InputText OnClick_Confirm");
-        }
-
-        /// <summary>Logo, Update chain (download warning), Title: both terms and the notice.</summary>
-        void StartToTitle(string dataDir)
-        {
-            player.Start(url, dataDir);
-            Tap("UI_MsgBox", "send UI_MsgBox OnClick_Close");
-            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
-            player.RunFor(1f);
-            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
-            Tap("UI_Notice", "send UI_Notice OnClick_Close");
-        }
 
         /// <summary>Saved keys (account 7), the login chain, the Game scene, Menu -> Account.</summary>
         UI_Comp_AccountInfo ToAccountPanel()
         {
-            Application.PersistentDataPathOverride = data;
-            PlayerPrefs.SetString("UUID", "11111111-2222-3333-4444-555555555555");
-            PlayerPrefs.SetString("UserKey", "7");
-            PlayerPrefs.SetString("SVKey", "1");
-            StartToTitle(data);
-            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
-            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
-            for (int i = 0; i < MainSystem.Instance.TutorialComplete.Length; i++) MainSystem.Instance.TutorialComplete[i] = true;
+            ToGame();
             Tap("UI_Bottom", "send UI_Bottom OnClick_Button GardenMenu");
             Tap("Panel_Menu", "send Panel_Menu OnClick_Button Account");
             Assert.True(player.RunUntil(() => Sent("GetAccountLinkList") == 2 && !UI_Public.isLoading, 10f));
@@ -194,7 +149,7 @@ namespace Tests
             Assert.Equal(1, Sent("DeleteAccount"));
             Assert.Equal("", PlayerPrefs.GetString("UUID", "-"));
             Assert.Equal("", PlayerPrefs.GetString("UserKey", "-"));
-            Assert.False(PlayerPrefs.HasKey("TermsOfService"));
+            Assert.Equal("-", PlayerPrefs.GetString("TermsOfService", "-"));
         }
     }
 }

@@ -3,8 +3,6 @@
 // input lines a person's taps stand for.
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using ClientConsts;
 using ShareUserGameDataFormat;
 using SM_Share.ClientServerPacket.ToClient;
@@ -17,23 +15,6 @@ namespace Tests
     [Collection("Engine")]
     public class GardenJobTests : GameTestBase
     {
-
-        static MainSystem Game { get { return MainSystem.Instance; } }
-
-        static bool Active(string name) { return GameObject.Find(name) != null; }
-
-        int Answered(string page) { return server.Answered.Count(p => p == page + ".aspx"); }
-
-        static string MsgBox() { return UI_Public.m_MsgBox.gameObject.activeSelf ? UI_Public.m_MsgBox.lbl_text.text : null; }
-
-        /// <summary>Runs until the object is shown and its opening is over, then taps.</summary>
-        void Tap(string waitFor, params string[] lines)
-        {
-            Assert.True(player.RunUntil(() => Active(waitFor), 30f), "not shown: " + waitFor);
-            player.RunFor(1f);
-            foreach (string line in lines) player.Handle(line);
-        }
-
         /// <summary>A pot's object: the garden's four rows hold slots 15-11, 1-5, 20-16 and 6-10.</summary>
         static string Pot(int slot)
         {
@@ -54,35 +35,17 @@ namespace Tests
         /// <summary>
         /// Saved keys, the login chain, the garden. `account` gives the account the state its server
         /// would send (set on the client's copy as the Game scene loads); every account here has done
-        /// the tutorials (collection quests 593-600 claimed) and has artist 1, its leader.
+        /// the tutorials and has artist 1, its leader.
         /// </summary>
         void ToGarden(Action account = null)
         {
-            Application.PersistentDataPathOverride = data;
-            PlayerPrefs.SetString("UUID", "11111111-2222-3333-4444-555555555555");
-            PlayerPrefs.SetString("UserKey", "7");
-            PlayerPrefs.SetString("SVKey", "1");
-            player.Start(url, data);
-            Action<string> build = SceneManager.OnLoadRequested;
-            SceneManager.OnLoadRequested = scene =>
+            ToGame(() =>
             {
-                if (scene == "Game")
-                {
-                    for (int quest = 593; quest <= 600; quest++) Game.DataList_BoolType[GameData.CollectionReward].SetEnable(quest);
-                    Game.DataList_SlotType[GameData.Artist].Increase(1, 1);
-                    Game.PlayerData[PlayerData.LeaderID] = "1";
-                    if (account != null) account();
-                }
-                build(scene);
-            };
-            Tap("UI_MsgBox", "send UI_MsgBox OnClick_Close");
-            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
+                Game.DataList_SlotType[GameData.Artist].Increase(1, 1);
+                Game.PlayerData[PlayerData.LeaderID] = "1";
+                if (account != null) account();
+            });
             player.RunFor(1f);
-            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
-            Tap("UI_Notice", "send UI_Notice OnClick_Close");
-            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
-            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
-            player.RunFor(2f);
         }
 
         void PlantByMeteor(int slot)
@@ -108,7 +71,7 @@ namespace Tests
             player.Handle("send Scene_Game/Panel_Garden OnClick_SetAllRandomSeed");
             player.RunFor(1f);
             Assert.Equal(Game.StringDB[240], MsgBox());   // no empty pot left
-            Assert.Equal(2, Answered("PlantSeedUseMeteor"));
+            Assert.Equal(2, Sent("PlantSeedUseMeteor"));
         }
 
         [Fact]
@@ -140,7 +103,7 @@ namespace Tests
                 Assert.Equal(Game.StringDB[i == 0 ? 246 : 281], MsgBox());
                 player.Handle("send UI_MsgBox OnClick_Close");
             }
-            Assert.Equal(1, Answered("PlantSeedUseSeedBook"));
+            Assert.Equal(1, Sent("PlantSeedUseSeedBook"));
         }
 
         [Fact]
@@ -160,11 +123,11 @@ namespace Tests
             // Harvest all: pot 2, then pot 3 fails; its re-sync fails too and gives up after its retries.
             lock (server.ResultNumbers) server.ResultNumbers["GetFlowerpotValue.aspx"] = 512;
             player.Handle("send Scene_Game/Panel_Garden OnClick_HarvestAll");
-            Assert.True(player.RunUntil(() => Answered("HarvestAndPlant") == 2, 5f));
+            Assert.True(player.RunUntil(() => Sent("HarvestAndPlant") == 2, 5f));
             lock (server.ResultNumbers) server.ResultNumbers["HarvestAndPlant.aspx"] = 512;   // NEED_SNYC_FLOWERS
             Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Update", 20f), "no Update scene");
-            Assert.Equal(3, Answered("HarvestAndPlant"));
-            Assert.Equal(7, Answered("GetFlowerpotValue"));
+            Assert.Equal(3, Sent("HarvestAndPlant"));
+            Assert.Equal(7, Sent("GetFlowerpotValue"));
             Assert.Equal(20, Game.PlayerInfo[PlayerInfo.Coin]);
         }
 
@@ -179,7 +142,7 @@ namespace Tests
                 player.Handle("send " + Pot(slot) + " OnClick_Flower");
                 Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_CompleteNow");
                 player.RunFor(2f);
-                Assert.Equal(slot - 1, Answered("HarvestAndPlant"));
+                Assert.Equal(slot - 1, Sent("HarvestAndPlant"));
             }
             Assert.Equal(4, Game.PlayerInfo[PlayerInfo.Cash]);
             Assert.Equal(10, Game.PlayerInfo[PlayerInfo.Coin]);
@@ -195,7 +158,7 @@ namespace Tests
             Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_Remove");
             Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
             Assert.True(player.RunUntil(() => MsgBox() == Game.StringDB[278], 5f));
-            Assert.Equal(1, Answered("CancelFlowerSeed"));
+            Assert.Equal(1, Sent("CancelFlowerSeed"));
             Assert.True(Game.FlowerData[1].IsEmpty());
         }
 
@@ -225,7 +188,7 @@ namespace Tests
             player.Handle("type UI_FlowerInfo(Clone)/SliderItemCount 1");
             player.Handle("send UI_FlowerInfo(Clone) OnClick_UseReduceItem");
             Assert.True(player.RunUntil(() => !Active("UI_FlowerInfo(Clone)"), 10f));   // closes once ripe
-            Assert.Equal(1, Answered("ReduceFlowerTimeFromInventoryItem"));
+            Assert.Equal(1, Sent("ReduceFlowerTimeFromInventoryItem"));
             Assert.Equal(2, Game.DataList_SlotType[GameData.Items].GetItemCount((int)ItemProcName.WaterCan));
             Assert.Equal(TimeSpan.Zero, Game.FlowerData[1].GetLeftTime(DateTime.Now));
         }
@@ -238,10 +201,10 @@ namespace Tests
             player.Handle("send " + Pot(1) + " OnClick_Flower");
             Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_Dorong");
             player.RunFor(1f);
-            Assert.Equal(1, Answered("GetUnityAdsRewardState"));
+            Assert.Equal(1, Sent("GetUnityAdsRewardState"));
             Assert.False(Active("UI_FlowerInfo(Clone)/DorongObject"));   // no ad ready: no button, no confirm
             Assert.False(UI_Public.m_Confirm.gameObject.activeSelf);
-            Assert.Equal(0, Answered("AcquireUnityAdsReward"));
+            Assert.Equal(0, Sent("AcquireUnityAdsReward"));
         }
 
         [Fact]
@@ -264,7 +227,7 @@ namespace Tests
             Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
             player.RunFor(1f);
             Assert.True(UI_Public.m_Confirm.gameObject.activeSelf);   // the store is offered
-            Assert.Equal(1, Answered("UnlockFlower"));
+            Assert.Equal(1, Sent("UnlockFlower"));
             Assert.False(Game.FlowerData[11].IsUnlock);
         }
 
@@ -275,14 +238,14 @@ namespace Tests
             server.Answering = (request, response) =>
             {
                 var meteor = response as GetMeteorListResponse;
-                if (meteor != null && Answered("GetMeteorList") == 0) meteor.ResetLeftTimeSecond = 1;
+                if (meteor != null && Sent("GetMeteorList") == 0) meteor.ResetLeftTimeSecond = 1;
             };
             ToGarden(() => Game.PlayerInfo[PlayerInfo.Cash] = 15);
             Assert.Equal("1", Game.MeteorID);
             Assert.Equal(new[] { "1", "2" }, Game.MeteorItems.Select(row => row["seed_id"]));
 
             // The garden resets it for free when the time is up.
-            Assert.True(player.RunUntil(() => Answered("ResetMeteorSeed") == 1, 60f));
+            Assert.True(player.RunUntil(() => Sent("ResetMeteorSeed") == 1, 60f));
             player.RunFor(5f);
             Assert.Equal(15, Game.PlayerInfo[PlayerInfo.Cash]);
             Assert.True(Game.CoolTimeData[CoolTimeType.MeteorReset] > DateTime.Now.AddHours(23));
@@ -292,8 +255,8 @@ namespace Tests
             Tap("UI_Meteor(Clone)", "send UI_Meteor(Clone) OnClick_ResetMeteorList");
             Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
             Assert.True(player.RunUntil(() => MsgBox() == Game.StringDB[305], 10f));   // the new meteor
-            Assert.Equal(2, Answered("GetMeteorList"));
-            Assert.Equal(2, Answered("ResetMeteorSeed"));
+            Assert.Equal(2, Sent("GetMeteorList"));
+            Assert.Equal(2, Sent("ResetMeteorSeed"));
             Assert.Equal(5, Game.PlayerInfo[PlayerInfo.Cash]);
         }
 
@@ -305,8 +268,8 @@ namespace Tests
 
             // The garden asks for the level up; refused, it takes the server's level and exp again.
             Assert.True(player.RunUntil(() => MsgBox() == Game.StringDB[255], 10f));
-            Assert.Equal(1, Answered("LevelUp"));
-            Assert.Equal(2, Answered("GetCharacterStatus"));   // (the first at login)
+            Assert.Equal(1, Sent("LevelUp"));
+            Assert.Equal(2, Sent("GetCharacterStatus"));   // (the first at login)
             Assert.Equal(0, Game.PlayerInfo[PlayerInfo.Exp]);
 
             // Two harvests (50 exp each) reach level 1's 100.
@@ -315,7 +278,7 @@ namespace Tests
             player.Handle("send Scene_Game/Panel_Garden OnClick_HarvestAll");
             Assert.True(player.RunUntil(() => Game.PlayerInfo[PlayerInfo.Lv] == 2, 15f));
             Assert.Equal(0, Game.PlayerInfo[PlayerInfo.Exp]);
-            Assert.Equal(2, Answered("LevelUp"));
+            Assert.Equal(2, Sent("LevelUp"));
         }
     }
 }

@@ -4,8 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using SM_Share.ClientServerPacket.ShareFormat;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -17,28 +15,13 @@ namespace Tests
     [Collection("Engine")]
     public class ProfileCollectionJobTests : GameTestBase
     {
-        static MainSystem Game { get { return MainSystem.Instance; } }
         static int Coin { get { return Game.PlayerInfo[ClientConsts.PlayerInfo.Coin]; } }
-        static bool Active(string name) { return GameObject.Find(name) != null; }
-        static string MsgBox() { return Active("UI_MsgBox") ? UI_Public.m_MsgBox.lbl_text.text : null; }
-        int Sent(string page) { return server.Answered.Count(p => p.Replace(".aspx", "") == page); }
-
-        /// <summary>Runs until the object is shown and its opening tween is over, then taps.</summary>
-        void Tap(string waitFor, params string[] lines)
-        {
-            Assert.True(player.RunUntil(() => Active(waitFor), 20f), "not shown: " + waitFor);
-            player.RunFor(0.5f);
-            foreach (string line in lines) player.Handle(line);
-        }
-
-        /// <summary>Taps the shown object (a path) with the method its button calls.</summary>
-        void Press(string path, string method = "OnClick_Slot") { Tap(path, "send " + path + " " + method); }
 
         /// <summary>Opens an input box with the tap, types the text and confirms it.</summary>
         void Input(string open, string text)
         {
             player.Handle("send " + open);
-            Tap("UI_InputText", "type InputObj " + text, "send UI_InputText OnChange_Input " + text, "send UI_InputText OnClick_Confirm");
+            Type(text);
             player.RunFor(1f);
         }
 
@@ -55,40 +38,6 @@ namespace Tests
         {
             player.Handle("send UI_Bottom OnClick_Button " + button);
             Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == scene, 10f), "no scene " + scene);
-            player.RunFor(1f);
-        }
-
-        /// <summary>
-        /// Saved keys (terms, download warning and today's notice already seen), the login chain, the
-        /// Game scene. `account` gives the account's state as its server would (applied as the login
-        /// loads the Game scene); unless `tutorial`, the tutorials are done (quests 593-600 claimed).
-        /// </summary>
-        void ToGame(Action account = null, bool tutorial = false)
-        {
-            Application.PersistentDataPathOverride = data;
-            foreach (string[] pref in new[] { new[] { "UUID", "11111111-2222-3333-4444-555555555555" }, new[] { "UserKey", "7" }, new[] { "SVKey", "1" },
-                     new[] { "DownloadWarning", "1" }, new[] { "TermsOfService", "1" }, new[] { "TermsOfPrivacy", "1" }, new[] { "NoToday1", DateTime.Today.ToString() } })
-                PlayerPrefs.SetString(pref[0], pref[1]);
-            player.Start(url, data);
-            Action<string> build = SceneManager.OnLoadRequested;
-            bool loggedIn = false;
-            SceneManager.OnLoadRequested = scene =>
-            {
-                if (scene == "Game" && !loggedIn)
-                {
-                    loggedIn = true;
-                    for (int quest = 593; quest <= 600 && !tutorial; quest++)
-                        Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].SetEnable(quest);
-                    if (account != null) account();
-                }
-                build(scene);
-            };
-            Assert.True(player.RunUntil(() => Active("PanelAleadyLogin"), 60f), "no title");
-            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
-            // An account with a leader sees its cut-in first: a tap finishes its text, the next closes it.
-            for (int tap = 0; tap < 3 && !player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 20f); tap++)
-                if (Object.FindObjectOfType<UI_Comp_Cutin>() != null) Object.FindObjectOfType<UI_Comp_Cutin>().OnClick_Close();
-            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 20f), "no Game scene");
             player.RunFor(1f);
         }
 
@@ -232,7 +181,7 @@ namespace Tests
                 Assert.Equal(refused[1], MsgBox());
             }
             Press("UI_MsgBox", "OnClick_Close");
-            Tap("UI_InputText", "type InputObj Newbie", "send UI_InputText OnChange_Input Newbie", "send UI_InputText OnClick_Confirm");
+            Type("Newbie");
             Assert.True(player.RunUntil(() => Game.PlayerData[ClientConsts.PlayerData.Nick] == "Newbie", 5f), "nick not changed");
             Assert.Equal(5, Game.PlayerInfo[ClientConsts.PlayerInfo.Cash]);
             Press("UI_MsgBox", "OnClick_Close");
@@ -288,7 +237,7 @@ namespace Tests
             Press("UI_Help(Clone)/ListContent/1");
             Press("UI_HelpContent(Clone)", "OnClick_Close");
             Assert.Equal("help 2 (placeholder text)", Object.FindObjectOfType<UI_Comp_HelpContents>().lbl_text.text);
-            PlayerPrefs.DeleteKey("NoToday1");
+            PlayerPrefs.SetString("NoToday1", "");
             Menu("Notice");
             Assert.True(player.RunUntil(() => UI_Public.m_Notice.NoticeText.text == "Notice 1 (placeholder text).", 5f), "no notice");
             Press("UI_Notice", "OnClick_Close");

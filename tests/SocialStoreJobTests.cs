@@ -5,8 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using SM_Share.ClientServerPacket.ShareFormat;
 using SM_Share.ClientServerPacket.ToClient;
 using SM_Share.ClientServerPacket.ToServer;
@@ -52,7 +50,6 @@ namespace Tests
         }
 
         List<T> Sent<T>() { lock (requests) return requests.OfType<T>().ToList(); }
-        static bool Active(string name) => GameObject.Find(name) != null;
         static string Text(string name) => GameObject.Find(name).GetComponent<Text>().text;
         static string S(int id, params object[] args) => string.Format(MainSystem.Instance.StringDB[id], args);
         static int Owned(int item) => MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.INVENTORY, item);
@@ -63,51 +60,11 @@ namespace Tests
             new FriendUserData { UserKey = key, NickName = nick, Comment = "", Level = level, IsSendablePresent = true, IsRecvablePresent = true };
         void Code(string page, int result) { lock (server.ResultNumbers) server.ResultNumbers[page + ".aspx"] = result; }
 
-        /// <summary>Runs until the object is shown and its opening is over, then taps it (`method`) or taps `lines`.</summary>
-        void Tap(string waitFor, string method, params string[] lines)
-        {
-            Assert.True(player.RunUntil(() => Active(waitFor), 20f), "not shown: " + waitFor);
-            player.RunFor(0.5f);
-            if (method != null) player.Handle("send " + waitFor + " " + method);
-            foreach (string line in lines) player.Handle(line);
-        }
-
-        /// <summary>The message box's text once shown; closes it and waits for what it leads to.</summary>
-        string Message()
-        {
-            Assert.True(player.RunUntil(() => Active("UI_MsgBox"), 10f), "no message");
-            string text = GameObject.Find("UI_MsgBox").GetComponent<UI_Comp_MsgBox>().lbl_text.text;
-            Tap("UI_MsgBox", "OnClick_Close");
-            Served<object>(0);
-            return text;
-        }
-
         /// <summary>Runs until the server got `times` requests of type T and the loading screen is off.</summary>
         void Served<T>(int times = 1)
         {
             Assert.True(player.RunUntil(() => Sent<T>().Count >= times && !UI_Public.isLoading, 10f), "not served: " + typeof(T).Name);
             player.RunFor(0.5f);
-        }
-
-        /// <summary>Saved keys (terms, notice, download warning seen), the login chain, the garden, tutorials done.</summary>
-        void ToGame()
-        {
-            Application.PersistentDataPathOverride = data;
-            foreach (string[] pref in new[] { new[] { "UUID", "11111111-2222-3333-4444-555555555555" }, new[] { "UserKey", "7" }, new[] { "SVKey", "1" },
-                new[] { "DownloadWarning", "1" }, new[] { "TermsOfService", "1" }, new[] { "TermsOfPrivacy", "1" }, new[] { "NoToday1", DateTime.Today.ToString() } })
-                PlayerPrefs.SetString(pref[0], pref[1]);
-            player.Start(url, data);
-            Action<string> build = SceneManager.OnLoadRequested;
-            SceneManager.OnLoadRequested = scene =>
-            {
-                if (scene == "Game")   // the tutorials' collection quests 593-600 claimed
-                    for (int quest = 593; quest <= 600; quest++)
-                        MainSystem.Instance.DataList_BoolType[ClientConsts.GameData.CollectionReward].SetEnable(quest);
-                build(scene);
-            };
-            Tap("PanelAleadyLogin", "OnClick_Button PanelAleadyLogin");
-            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
-            player.RunFor(1f);
         }
 
         /// <summary>From the garden (once) or the bottom bar, a friend panel, its list of type T loaded.</summary>
@@ -144,7 +101,7 @@ namespace Tests
             Assert.Equal(5, Sent<GetRecommandUserListRequest>().Single().SearchCount);
             Assert.Equal("Amy", Text(Found0 + "/AvataName"));
 
-            Tap("FriendFindPanel(Clone)", "OnChange_Input Amy", "send FriendFindPanel(Clone) OnClick_FindFriend");
+            Tap("FriendFindPanel(Clone)", "send FriendFindPanel(Clone) OnChange_Input Amy", "send FriendFindPanel(Clone) OnClick_FindFriend");
             Served<GetSearchUserListRequest>();
             Assert.Equal("Amy", Sent<GetSearchUserListRequest>().Single().FindUserNickName);
             Assert.Equal("Amy", Text(Found0 + "/AvataName"));
@@ -157,22 +114,22 @@ namespace Tests
             friends.Add(Friend(21, "Bo"));
             Open<GetFriendUserListRequest>("GardenFriend");
             Open<GetRecommandUserListRequest>("FriendFind");
-            Tap(Found0, "OnClick_SendRequest");
+            Press(Found0, "OnClick_SendRequest");
             Assert.Equal(S(214), Message());
             Assert.Equal(31, Sent<RequestFriendRequest>().Single().TargetUserKey);
 
             Open<GetFriendUserListRequest>("Back");
             Open<GetFriendRequstedListRequest>("FriendRequest");
-            Tap(Requested0, "OnClick_RequestAccept");
+            Press(Requested0, "OnClick_RequestAccept");
             Assert.Equal(S(219), Message());
-            Tap(Requested0, "OnClick_RequestCancel");
+            Press(Requested0, "OnClick_RequestCancel");
             Assert.Equal(S(218), Message());
             Assert.Equal(new[] { true, false }, Sent<ConfirmFriendRequest>().Select(r => r.ConfirmAgree));
 
             Open<GetFriendUserListRequest>("Back");
             Open<GetFriendUserListRequest>("FriendDel");
-            Tap(Deleted0, "OnClick_SubMenu FriendDel");
-            Tap("UI_Confirm", "OnClick_Confirm");
+            Press(Deleted0, "OnClick_SubMenu FriendDel");
+            Press("UI_Confirm", "OnClick_Confirm");
             Assert.Equal(S(213), Message());
             Assert.Equal(21, Sent<RemoveFriendRequest>().Single().TargetFriendUserKey);
         }
@@ -182,15 +139,15 @@ namespace Tests
         {
             friends.AddRange(new[] { Friend(21, "Amy"), Friend(22, "Bo") });
             Open<GetFriendUserListRequest>("GardenFriend");
-            Tap(Friend0, "OnClick_SubMenu Send");
+            Press(Friend0, "OnClick_SubMenu Send");
             Assert.Equal(S(222, "Amy"), Message());
-            Tap(Friend0, "OnClick_SubMenu Take");
+            Press(Friend0, "OnClick_SubMenu Take");
             Assert.Equal(S(226, "Amy"), Message());
             Assert.Equal(1, Owned(1));
 
-            Tap(Friend0, null, "send UI_Bottom OnClick_Button FriendPresentSendAll");
+            Tap(Friend0, "send UI_Bottom OnClick_Button FriendPresentSendAll");
             Assert.StartsWith(S(222, "Amy, Bo"), Message());
-            Tap(Friend0, null, "send UI_Bottom OnClick_Button FriendPresentReciveAll");
+            Tap(Friend0, "send UI_Bottom OnClick_Button FriendPresentReciveAll");
             Assert.StartsWith(S(228, "Amy, Bo"), Message());
             Assert.Equal(3, Owned(1));
             Assert.Equal(new long[] { 21, 21, 22 }, Sent<SendPresentToFriendRequest>().Select(r => r.TargetFriendUserKey));
@@ -201,7 +158,7 @@ namespace Tests
         {
             friends.Add(Friend(21, "Amy"));
             Open<GetFriendUserListRequest>("GardenFriend");
-            Tap(Friend0, "OnClick_VisitFriend");
+            Press(Friend0, "OnClick_VisitFriend");
             Served<GetTownDataRequest>(2);
             Assert.Equal("Town", SceneManager.GetActiveScene().name);
             Assert.Equal(21, Sent<GetTownDataRequest>().Last().TargetUserKey);
@@ -224,15 +181,15 @@ namespace Tests
                 Assert.Equal(S(refusal.Item2), Message());
             }
             Open<GetRecommandUserListRequest>("FriendFind");
-            Tap("FriendFindPanel(Clone)", "OnClick_FindFriend");
+            Press("FriendFindPanel(Clone)", "OnClick_FindFriend");
             Assert.Equal(S(209), Message());
-            Tap("FriendFindPanel(Clone)", "OnChange_Input a badword", "send FriendFindPanel(Clone) OnClick_FindFriend");
+            Tap("FriendFindPanel(Clone)", "send FriendFindPanel(Clone) OnChange_Input a badword", "send FriendFindPanel(Clone) OnClick_FindFriend");
             Assert.Equal(S(163), Message());
             Assert.Empty(Sent<GetSearchUserListRequest>());
             foreach (int[] code in new[] { new[] { 533, 215 }, new[] { 534, 216 }, new[] { 541, 217 }, new[] { 540, 201 } })
             {
                 Code("RequestFriend", code[0]);
-                Tap(Found0, "OnClick_SendRequest");
+                Press(Found0, "OnClick_SendRequest");
                 Assert.Equal(S(code[1]), Message());
             }
             Assert.Single(Sent<GetRecommandUserListRequest>());   // a refused request is not followed by a new list
@@ -243,22 +200,22 @@ namespace Tests
             foreach (int[] code in new[] { new[] { 533, 220 }, new[] { 534, 221 } })
             {
                 Code("ConfirmFriend", code[0]);
-                Tap(Requested0, "OnClick_RequestAccept");
+                Press(Requested0, "OnClick_RequestAccept");
                 Assert.Equal(S(code[1]), Message());
             }
             Open<GetFriendUserListRequest>("Back");
             Own(1, 10);                         // friend_present_limit presents held
-            Tap(Friend0, "OnClick_SubMenu Take");
+            Press(Friend0, "OnClick_SubMenu Take");
             Assert.Equal(S(230, "friend present", 10), Message());
-            Tap(Friend0, "OnClick_VisitFriend");
+            Press(Friend0, "OnClick_VisitFriend");
             Assert.Equal(S(153, 1), Message());
             Assert.Equal("Friend", SceneManager.GetActiveScene().name);
             Assert.Empty(Sent<RecvPresentFromFriendRequest>());
 
             Open<GetFriendUserListRequest>("FriendDel");
             Code("RemoveFriend", 539);
-            Tap(Deleted0, "OnClick_SubMenu FriendDel");
-            Tap("UI_Confirm", "OnClick_Confirm");
+            Press(Deleted0, "OnClick_SubMenu FriendDel");
+            Press("UI_Confirm", "OnClick_Confirm");
             Assert.Equal(S(211), Message());
             Assert.Equal(4, Sent<GetFriendUserListRequest>().Count);   // nor is a refused removal
         }
@@ -269,14 +226,14 @@ namespace Tests
             ToGame();
             Own(1, 3);
             player.Handle("send UI_Top OnClick_Button TopBag");
-            Tap("UI_InvenItem(Clone)/ListContent/0", "OnClick_Slot");
-            Tap("UI_ItemCombine(Clone)", "OnClick_ItemCombine");   // the combine row of item 1: item 2
+            Press("UI_InvenItem(Clone)/ListContent/0", "OnClick_Slot");
+            Press("UI_ItemCombine(Clone)", "OnClick_ItemCombine");   // the combine row of item 1: item 2
             Assert.True(player.RunUntil(() => Active("UI_GetItem(Clone)"), 10f), "nothing got");
             Assert.Equal(new[] { 2, 1 }, new[] { Owned(1), Owned(2) });
 
             Own(22, 2);   // an interior item that sells for 2 points (item 3) each, as the town's interior list opens it
             UI_Game.OpenInteriorItemSell(MainSystem.Instance.InteriorItemDB["22"], null, null, null);
-            Tap("UI_InteriorItemSell(Clone)", "OnClick_ItemSell");
+            Press("UI_InteriorItemSell(Clone)", "OnClick_ItemSell");
             Served<AcquireInventoryItemForItemRequest>(2);
             Assert.Equal(new[] { 1, 2 }, new[] { Owned(22), Owned(3) });
         }
@@ -291,16 +248,16 @@ namespace Tests
             player.Handle("send UI_Top OnClick_OpenStore Cash");
             Served<GetMarketProductListRequest>();
             Assert.Equal("store item 1", Text(Product0 + "/StoreItemName"));
-            Tap(Product0, "OnClick_Slot");
-            Tap("UI_Confirm", "OnClick_Confirm");
+            Press(Product0, "OnClick_Slot");
+            Press("UI_Confirm", "OnClick_Confirm");
             Assert.Equal(S(234), Message());
             Assert.Equal(new[] { 20, 100 }, new[] { Cash, MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Coin] });
             Assert.Equal(30, Sent<BuyNormalProductRequest>().Single().CurrenctValueWithCostType);
 
             Own(3, 5);   // the point shop's row: item 2 for 5 points
-            Tap("UI_Store(Clone)", "OnClick_Category 3");
-            Tap(Point0, "OnClick_Slot");
-            Tap("UI_Confirm", "OnClick_Confirm");
+            Press("UI_Store(Clone)", "OnClick_Category 3");
+            Press(Point0, "OnClick_Slot");
+            Press("UI_Confirm", "OnClick_Confirm");
             Assert.True(player.RunUntil(() => Active("UI_GetItem(Clone)"), 10f), "nothing got");
             Assert.Equal(new[] { 0, 1 }, new[] { Owned(3), Owned(2) });
         }
@@ -313,22 +270,22 @@ namespace Tests
             Cash = 30;
             player.Handle("send UI_Top OnClick_OpenStore Cash");
             Served<GetMarketProductListRequest>();
-            Tap(Product0, "OnClick_Slot");
-            Tap("UI_Confirm", "OnClick_Close");
+            Press(Product0, "OnClick_Slot");
+            Press("UI_Confirm", "OnClick_Close");
             Served<object>(0);
             Cash = 5;
-            Tap(Product0, "OnClick_Slot");
+            Press(Product0, "OnClick_Slot");
             Assert.Equal(S(171), Message());
-            Tap("UI_Store(Clone)", "OnClick_Category 3");
-            Tap(Point0, "OnClick_Slot");
+            Press("UI_Store(Clone)", "OnClick_Category 3");
+            Press(Point0, "OnClick_Slot");
             Assert.Equal(S(171), Message());
             Own(3, 5);
-            Tap(Point0, "OnClick_Slot");
-            Tap("UI_Confirm", "OnClick_Close");
+            Press(Point0, "OnClick_Slot");
+            Press("UI_Confirm", "OnClick_Close");
             Served<object>(0);
 
-            Tap("UI_Store(Clone)", "OnClick_Category 0");   // the market product: billing answers unpaid
-            Tap(Product0, "OnClick_Slot");
+            Press("UI_Store(Clone)", "OnClick_Category 0");   // the market product: billing answers unpaid
+            Press(Product0, "OnClick_Slot");
             Served<object>(0);
             Assert.Equal(new[] { 5, 0 }, new[] { Cash, MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Coin] });
             Assert.Empty(Sent<BuyNormalProductRequest>().Concat<object>(Sent<BuyMarketProductRequest>()).Concat(Sent<AcquireInventoryItemForItemRequest>()));
@@ -348,15 +305,15 @@ namespace Tests
             Served<GetMailListWithPageRequest>();
             Assert.Equal(S(1160, 2), Text("UI_Mail(Clone)/TextNoRead"));
             Assert.Equal(S(1159, 1, 2), Text("UI_Mail(Clone)/TextPage"));   // 12 mails, mail_page_max 10
-            Tap("UI_Mail(Clone)", "OnClick_PageNext");
+            Press("UI_Mail(Clone)", "OnClick_PageNext");
             Served<GetMailListWithPageRequest>(2);
             Assert.Equal(2, Sent<GetMailListWithPageRequest>().Last().PageIndex);
 
-            Tap("UI_Mail(Clone)/ListContent/0", "OnClick_Slot");
+            Press("UI_Mail(Clone)/ListContent/0", "OnClick_Slot");
             Served<GetMailListWithPageRequest>(3);
             Assert.True(Active("UI_GetItem(Clone)"));
             Assert.Equal(3, Owned(2));
-            Tap("UI_Mail(Clone)/ListContent/1", "OnClick_Slot");
+            Press("UI_Mail(Clone)/ListContent/1", "OnClick_Slot");
             Assert.Equal(S(164), Message());
             Assert.Equal(new long[] { 1, 2 }, Sent<RecvMailRequest>().Select(r => r.RecvMailKey));
         }

@@ -12,37 +12,10 @@ namespace Tests
     [Collection("Engine")]
     public class StartTests : GameTestBase
     {
-        static bool Active(string name)
-        {
-            return GameObject.Find(name) != null;
-        }
-
-        /// <summary>
-        /// Runs until the object is active and its opening animation is over, then taps (the input
-        /// lines a person's taps stand for).
-        /// </summary>
-        void Tap(string waitFor, params string[] lines)
-        {
-            Assert.True(player.RunUntil(() => Active(waitFor), 30f), "not shown: " + waitFor);
-            player.RunFor(1f);
-            foreach (string line in lines) player.Handle(line);
-        }
-
-        /// <summary>Logo, Update chain (download warning), Title: both terms and the notice.</summary>
-        void StartToTitle()
-        {
-            player.Start(url, data);
-            Tap("UI_MsgBox", "send UI_MsgBox OnClick_Close");
-            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
-            player.RunFor(1f);   // the first terms close; the second opens
-            Tap("UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close");
-            Tap("UI_Notice", "send UI_Notice OnClick_Close");
-        }
-
         [Fact]
         public void LogoToFirstLoginPanel()
         {
-            StartToTitle();
+            StartToTitle(data);
 
             Assert.True(player.RunUntil(() => Active("PanelFirstLogin"), 10f));
             Assert.Equal("Title", SceneManager.GetActiveScene().name);
@@ -63,7 +36,7 @@ namespace Tests
             PlayerPrefs.SetString("UUID", "11111111-2222-3333-4444-555555555555");
             PlayerPrefs.SetString("UserKey", "7");
             PlayerPrefs.SetString("SVKey", "1");
-            StartToTitle();
+            StartToTitle(data);
 
             Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
             Assert.False(Active("PanelFirstLogin"));

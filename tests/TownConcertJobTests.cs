@@ -4,8 +4,9 @@
 // a list share one name).
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
+using SM_Share.ClientServerPacket.ShareFormat;
+using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -16,24 +17,13 @@ namespace Tests
     [Collection("Engine")]
     public class TownConcertJobTests : GameTestBase
     {
-        static MainSystem Game { get { return MainSystem.Instance; } }
         static T Live<T>() where T : Object { return Object.FindObjectOfType<T>(); }
-        static bool Shown(string path) { return GameObject.Find(path) != null; }
-        static string MsgBox() { return UI_Public.m_MsgBox.gameObject.activeSelf ? UI_Public.m_MsgBox.lbl_text.text : null; }
         static int Count(int item) { return Game.Get_ItemCount(GlobalConsts.ItemTypes.INVENTORY, item); }
-        int Answered(string page) { return server.Answered.Count(p => p == page + ".aspx"); }
 
         void Until(Func<bool> condition, string what)
         {
             Assert.True(player.RunUntil(condition, 20f), "not reached: " + what);
             player.RunFor(0.5f);
-        }
-
-        /// <summary>A tap once the dialog's opening animation is over.</summary>
-        void Tap(string line)
-        {
-            player.RunFor(0.5f);
-            player.Handle(line);
         }
 
         /// <summary>
@@ -43,36 +33,14 @@ namespace Tests
         /// </summary>
         void Enter(string button, string scene, Action account = null)
         {
-            Application.PersistentDataPathOverride = data;
-            PlayerPrefs.SetString("UUID", "11111111-2222-3333-4444-555555555555");
-            PlayerPrefs.SetString("UserKey", "7");
-            PlayerPrefs.SetString("SVKey", "1");
-            player.Start(url, data);
-            Action<string> build = SceneManager.OnLoadRequested;
-            bool given = false;
-            SceneManager.OnLoadRequested = name =>
+            ToGame(() =>
             {
-                if (name == "Game" && !given)
-                {
-                    given = true;
-                    for (int quest = 593; quest <= 600; quest++) Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].SetEnable(quest);
-                    Game.DataList_SlotType[ClientConsts.GameData.Artist].Increase(1, 1);
-                    Game.DataList_SlotType[ClientConsts.GameData.Items].Increase(4, 2);
-                    Game.PlayerData[ClientConsts.PlayerData.LeaderID] = "1";
-                    Game.PlayerInfo[ClientConsts.PlayerInfo.Coin] = Game.PlayerInfo[ClientConsts.PlayerInfo.Cash] = 100;
-                    if (account != null) account();
-                }
-                build(name);
-            };
-            foreach (string[] tap in new[] { new[] { "UI_MsgBox", "send UI_MsgBox OnClick_Close" },
-                new[] { "UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close" },
-                new[] { "UI_Terms(Clone)", "type CheckAgree on", "send UI_Terms(Clone) OnClick_Close" },
-                new[] { "UI_Notice", "send UI_Notice OnClick_Close" }, new[] { "PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin" } })
-            {
-                Until(() => Shown(tap[0]), tap[0]);
-                foreach (string line in tap.Skip(1)) player.Handle(line);
-            }
-            Until(() => SceneManager.GetActiveScene().name == "Game", "Game scene");
+                Game.DataList_SlotType[ClientConsts.GameData.Artist].Increase(1, 1);
+                Game.DataList_SlotType[ClientConsts.GameData.Items].Increase(4, 2);
+                Game.PlayerData[ClientConsts.PlayerData.LeaderID] = "1";
+                Game.PlayerInfo[ClientConsts.PlayerInfo.Coin] = Game.PlayerInfo[ClientConsts.PlayerInfo.Cash] = 100;
+                if (account != null) account();
+            });
             player.Handle("send UI_Bottom OnClick_Button " + button);
             Until(() => SceneManager.GetActiveScene().name == scene, scene + " scene");
             Until(() => !UI_Public.isLoading, scene + " loaded");
@@ -82,36 +50,36 @@ namespace Tests
         public void ConcertStartSpeedUpRewardsComplete()
         {
             Enter("GardenConcert", "Concert");
-            Until(() => Shown("ConcertWorldMap(Clone)/ListContent/0"), "world map");
+            Until(() => Active("ConcertWorldMap(Clone)/ListContent/0"), "world map");
             player.Handle("send ConcertWorldMap(Clone) OnClick_HallIcon 0");
-            Tap("send UI_ConcertList(Clone) OnClick_Slot 0");
-            Until(() => Shown("UI_ConcertInfo(Clone)/ConcertStartPanel"), "start panel");
+            Press("UI_ConcertList(Clone)", "OnClick_Slot 0");
+            Until(() => Active("UI_ConcertInfo(Clone)/ConcertStartPanel"), "start panel");
             player.Handle("send UI_ConcertInfo(Clone) OnClick_StartConcert");
-            Until(() => Shown("ConcertPlaying(Clone)/ArtistLayer/0"), "running concert");
+            Until(() => Active("ConcertPlaying(Clone)/ArtistLayer/0"), "running concert");
             Assert.Equal(1, Game.ConcertData.ExploreId);
             Assert.Equal(1, Game.ConcertData.ExploreAvataSlotList.Single().AvataId);
 
             // Speed up with a ticket: the concert is over at once; then too little time is left.
             player.Handle("send ConcertPlaying(Clone) ReduceTimeConcert");
-            Tap("send UI_UseItemConfirm OnClick_Confirm");
+            Press("UI_UseItemConfirm", "OnClick_Confirm");
             Until(() => MsgBox() == Game.StringDB[309], "sped up");
             Assert.Equal(1, Count(4));
             player.Handle("send UI_MsgBox OnClick_Close");
-            Until(() => Shown("ConcertPlaying(Clone)/PanelReward"), "reward panel");
+            Until(() => Active("ConcertPlaying(Clone)/PanelReward"), "reward panel");
             player.Handle("send ConcertPlaying(Clone) ReduceTimeConcert");
-            Tap("send UI_UseItemConfirm OnClick_Confirm");
+            Press("UI_UseItemConfirm", "OnClick_Confirm");
             Until(() => MsgBox() == Game.StringDB[308], "too little time left");
-            Assert.Equal(1, Answered("DecreaseExploreLeftTime"));
+            Assert.Equal(1, Sent("DecreaseExploreLeftTime"));
             player.Handle("send UI_MsgBox OnClick_Close");
 
             // Each artist's reward (the client draws it from concert_reward), then the completion.
             player.Handle("send ConcertPlaying(Clone) OnClick_GetRewardAll");
-            Until(() => Shown("TotalRewardPanel(Clone)/CloseButton"), "total reward");
+            Until(() => Active("TotalRewardPanel(Clone)/CloseButton"), "total reward");
             Assert.Equal(110, Game.PlayerInfo[ClientConsts.PlayerInfo.Coin]);
             player.Handle("send TotalRewardPanel(Clone) OnClick_Close");
-            Until(() => Shown("ConcertPlaying(Clone)/PanelFinish"), "finish panel");
+            Until(() => Active("ConcertPlaying(Clone)/PanelFinish"), "finish panel");
             player.Handle("send ConcertPlaying(Clone) OnClick_CompleteConcert");
-            Until(() => Shown("ConcertWorldMap(Clone)/ListContent/0"), "world map again");
+            Until(() => Active("ConcertWorldMap(Clone)/ListContent/0"), "world map again");
             Assert.Equal(10, Game.PlayerInfo[ClientConsts.PlayerInfo.Exp]);
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.Concert].IsEnable(1));
         }
@@ -120,29 +88,43 @@ namespace Tests
         public void ConcertRefusalsAndStaleConcerts()
         {
             Enter("GardenConcert", "Concert");
-            Until(() => Shown("ConcertWorldMap(Clone)/ListContent/0"), "world map");
+            Until(() => Active("ConcertWorldMap(Clone)/ListContent/0"), "world map");
             // Concerts 2-5: previous concert not done, level too low, artist 2 not owned, a full
             // party of artists 1 and 2 asked: no start panel, the reason shown.
             foreach (int[] refusal in new[] { new[] { 1, 310 }, new[] { 2, 311 }, new[] { 3, 274 }, new[] { 4, 322 } })
             {
                 player.Handle("send ConcertWorldMap(Clone) OnClick_HallIcon 0");
-                Tap("send UI_ConcertList(Clone) OnClick_Slot " + refusal[0]);
-                Until(() => Shown("UI_ConcertInfo(Clone)/TextConcertCondition"), "refusal " + refusal[1]);
+                Press("UI_ConcertList(Clone)", "OnClick_Slot " + refusal[0]);
+                Until(() => Active("UI_ConcertInfo(Clone)/TextConcertCondition"), "refusal " + refusal[1]);
                 Assert.Equal(Game.StringDB[refusal[1]], Live<UI_Concert_Info>().TextConcertCondition.text);
-                Assert.False(Shown("UI_ConcertInfo(Clone)/ConcertStartPanel"));
+                Assert.False(Active("UI_ConcertInfo(Clone)/ConcertStartPanel"));
                 Object.Destroy(Live<UI_Concert_Info>().gameObject);
             }
-            Assert.Equal(0, Answered("StartExplore"));
+            Assert.Equal(0, Sent("StartExplore"));
 
-            // A running concert the tables don't know: cancelled while time is left; once over,
-            // each artist's reward is taken and it is completed. Then the world map.
-            server.SetRunningConcert(7, 99, TimeSpan.FromMinutes(10), 1);
+            // A running concert the tables don't know, as its server lists it: cancelled while time is
+            // left; once over, each artist's reward is taken and it is completed. Then the world map.
+            TimeSpan? left = TimeSpan.FromMinutes(10);
+            bool rewarded = false;
+            server.Answering = (request, reply) =>
+            {
+                var running = reply as GetRunningExploreResponse;
+                if (running != null && left != null)
+                {
+                    running.ResultNumber = 0;
+                    running.ExploreId = 99;
+                    running.LeftCompleteInTime = left.Value;
+                    running.ExploreAvataSlotList.Add(new RunningExploreAvataSlotInfo { SlotNumber = 1, AvataId = 1, IsExistReward = !rewarded });
+                }
+                rewarded |= request is AcquireExploreRewardRequest;
+                if (request is CancelExploreRequest || request is CompleteExploreRequest) left = null;
+            };
             Live<Scene_Concert>().InitConcertScene();
-            Until(() => Answered("CancelExplore") == 1 && Shown("ConcertWorldMap(Clone)/ListContent/0"), "cancelled");
-            server.SetRunningConcert(7, 99, TimeSpan.Zero, 1);
+            Until(() => Sent("CancelExplore") == 1 && Active("ConcertWorldMap(Clone)/ListContent/0"), "cancelled");
+            left = TimeSpan.Zero;
             Live<Scene_Concert>().InitConcertScene();
-            Until(() => Answered("CompleteExplore") == 1 && Shown("ConcertWorldMap(Clone)/ListContent/0"), "completed");
-            Assert.Equal(1, Answered("AcquireExploreReward"));
+            Until(() => Sent("CompleteExplore") == 1 && Active("ConcertWorldMap(Clone)/ListContent/0"), "completed");
+            Assert.Equal(1, Sent("AcquireExploreReward"));
         }
 
         static UI_Comp_Interior_Slot Entry(string name)
@@ -155,7 +137,7 @@ namespace Tests
         {
             Enter("GardenTown", "Town");
             player.Handle("send UI_Bottom OnClick_Button TownInteriorInven");
-            Until(() => Shown("UI_Interior(Clone)/ListContent/ContentSlot(Clone)"), "interior list");
+            Until(() => Active("UI_Interior(Clone)/ListContent/ContentSlot(Clone)"), "interior list");
             UI_Comp_Interior interior = Live<UI_Comp_Interior>();
             interior.OnClick_Category("1500", ClientConsts.InteriorCategory.Normal);
             player.RunFor(0.5f);
@@ -168,10 +150,10 @@ namespace Tests
             Assert.Equal(string.Format(Game.StringDB[297], ConditionManager.Instance.StringCondition("lv", "99")), MsgBox());
             player.Handle("send UI_MsgBox OnClick_Close");
             Entry("shop background").OnClick_Slot();
-            Tap("send UI_UseItemConfirm OnClick_Confirm");
+            Press("UI_UseItemConfirm", "OnClick_Confirm");
             Until(() => UI_Public.m_Confirm.gameObject.activeSelf, "place it now?");
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.Interior].IsEnable(501));
-            Tap("send UI_Confirm OnClick_Confirm");
+            Press("UI_Confirm", "OnClick_Confirm");
             Until(() => Game.MyTownUserData.TownBackgroundId == 501 && !UI_Public.isLoading, "shop background placed");
             Assert.Equal("501", Live<UI_Comp_Town>().TownBackgroundFile);
             Assert.True(Entry("shop background").IconUse.activeSelf);
@@ -180,15 +162,15 @@ namespace Tests
             interior.OnClick_Category("1501", ClientConsts.InteriorCategory.SetItem);
             player.RunFor(0.5f);
             Entry("interior set 1").OnClick_Slot();
-            Until(() => Shown("UI_InteriorInfo(Clone)/BuyButtonPanel"), "set detail");
+            Until(() => Active("UI_InteriorInfo(Clone)/BuyButtonPanel"), "set detail");
             player.Handle("send UI_InteriorInfo(Clone) OnClick_BuySetItem");
-            Tap("send UI_UseItemConfirm OnClick_Confirm");
+            Press("UI_UseItemConfirm", "OnClick_Confirm");
             Until(() => UI_Public.m_Confirm.gameObject.activeSelf, "place the set now?");
-            Tap("send UI_Confirm OnClick_Confirm");
+            Press("UI_Confirm", "OnClick_Confirm");
             Until(() => Game.MyTownUserData.TownBackgroundId == 503 && !UI_Public.isLoading, "set placed");
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.Interior].IsEnable(601));
             Assert.Equal(20000, Game.MyTownUserData.TownForegroundId);
-            Assert.Equal(new[] { 2, 3 }, new[] { Answered("AcquireInterior"), Answered("ChangeTown") });
+            Assert.Equal(new[] { 2, 3 }, new[] { Sent("AcquireInterior"), Sent("ChangeTown") });
         }
 
         [Fact]
@@ -196,7 +178,7 @@ namespace Tests
         {
             Enter("GardenTown", "Town", () => Game.DataList_SlotType[ClientConsts.GameData.Items].Increase(5, 1));
             player.Handle("send UI_Bottom OnClick_Button TownInteriorShop");
-            Until(() => Shown("UI_InteriorShop(Clone)/ListContent/ContentSlot(Clone)"), "interior shop");
+            Until(() => Active("UI_InteriorShop(Clone)/ListContent/ContentSlot(Clone)"), "interior shop");
             UI_Comp_InteriorShop shop = Live<UI_Comp_InteriorShop>();
             // The free draw (one a day: the second refused), one for a coupon (item 5), one for 10
             // coins, three for 10 stars (the paid ones with a point each). The client draws stickers
@@ -213,7 +195,7 @@ namespace Tests
             shop.OnClick_Item(1, "3");
             Until(() => Count(20) + Count(21) == 6 && !UI_Public.isLoading, "draws for stars");
             Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { "AcquireRewardFromIntervalRegen", "AcquireInventoryItemForItem",
-                "AcquireInventoryItemForCurrency", "AcquireInventoryItemChainForCurrency" }.Select(Answered));
+                "AcquireInventoryItemForCurrency", "AcquireInventoryItemChainForCurrency" }.Select(Sent));
             Assert.Equal(new[] { 0, 90, 90, 5 }, new[] { Count(5), Game.PlayerInfo[ClientConsts.PlayerInfo.Coin], Game.PlayerInfo[ClientConsts.PlayerInfo.Cash], Count(3) });
         }
 
@@ -223,11 +205,11 @@ namespace Tests
             Enter("GardenTown", "Town", () => Game.DataList_SlotType[ClientConsts.GameData.Items].Increase(20, 2));
             // Install sticker 20 from the editor's own list (the town has 10 free sticker slots).
             player.Handle("send TownPanel(Clone) OnClick_OpenInteriorItemInven");
-            Until(() => Shown("UI_Interior(Clone)/ListContent/ContentSlot(Clone)"), "sticker list");
+            Until(() => Active("UI_Interior(Clone)/ListContent/ContentSlot(Clone)"), "sticker list");
             Entry("sticker 1").OnClick_Slot();
-            Until(() => Shown("20"), "new sticker");
+            Until(() => Active("20"), "new sticker");
             player.Handle("send TownPanel(Clone) OnClick_ConfirmEditMode");
-            Until(() => Answered("EquipTownObject") == 1 && !UI_Public.isLoading, "installed");
+            Until(() => Sent("EquipTownObject") == 1 && !UI_Public.isLoading, "installed");
             Transform sticker = GameObject.Find("20").transform;
             Assert.Equal(Live<UI_Comp_TownEditor>().ItemLayer[0], sticker.parent);
             Assert.Equal(1, Count(20));
@@ -236,13 +218,13 @@ namespace Tests
             player.RunFor(0.2f);
             player.Handle("send 20 OnRelease_Item");
             player.Handle("send TownPanel(Clone) OnClick_ConfirmEditMode");
-            Until(() => Answered("MoveTownObject") == 1 && !UI_Public.isLoading, "moved");
+            Until(() => Sent("MoveTownObject") == 1 && !UI_Public.isLoading, "moved");
             Assert.Equal(Vector2.zero, (Vector2)sticker.localPosition);
             player.Handle("send TownPanel(Clone) OnClick_StartEditMode");
             player.Handle("send 20 OnPress_Item");
             player.Handle("send TownPanel(Clone) OnClick_RemoveItem");
-            Until(() => !Shown("20") && !UI_Public.isLoading, "removed");
-            Assert.Equal(new[] { 2, 2 }, new[] { Answered("EquipTownObject"), Count(20) });
+            Until(() => !Active("20") && !UI_Public.isLoading, "removed");
+            Assert.Equal(new[] { 2, 2 }, new[] { Sent("EquipTownObject"), Count(20) });
         }
 
         static UI_Comp_TownArtistSetting_Slot Slot(int index)
@@ -253,11 +235,11 @@ namespace Tests
         /// <summary>Picks entry `entry` of the artist selection for the setting screen's slot.</summary>
         void Pick(int slot, int entry)
         {
-            int changes = Answered("ChangeTownAvata");
+            int changes = Sent("ChangeTownAvata");
             Slot(slot).OnClick_SetArtist();
-            Until(() => Shown("UI_SelectArtist(Clone)/ListContent/" + entry), "artist selection");
+            Until(() => Active("UI_SelectArtist(Clone)/ListContent/" + entry), "artist selection");
             Live<UI_Comp_SelectArtist>().OnClick_Slot(entry);
-            Until(() => Answered("ChangeTownAvata") > changes && !UI_Public.isLoading && Live<UI_Comp_TownArtistSetting>() != null, "artist set");
+            Until(() => Sent("ChangeTownAvata") > changes && !UI_Public.isLoading && Live<UI_Comp_TownArtistSetting>() != null, "artist set");
         }
 
         [Fact]
@@ -274,23 +256,23 @@ namespace Tests
             // Unlock slot 2 (its town_config price: free), set artist 2 there, then make artist 2
             // the leader (slot 1): slot 2 is emptied first.
             Slot(1).OnClick_UnLockPanel();
-            Tap("send UI_Confirm OnClick_Confirm");
+            Press("UI_Confirm", "OnClick_Confirm");
             Until(() => MsgBox() == Game.StringDB[144], "slot unlocked");
             Assert.True(Game.MyTownAvataList[1].IsUnlock);
-            Tap("send UI_MsgBox OnClick_Close");
+            Press("UI_MsgBox", "OnClick_Close");
             Pick(1, 1);
             Assert.Equal(2, Game.MyTownAvataList[1].TownAvataId);
             Pick(0, 1);
-            Assert.Equal(new[] { 2, 0, 3 }, new[] { Game.MyTownAvataList[0].TownAvataId, Game.MyTownAvataList[1].TownAvataId, Answered("ChangeTownAvata") });
+            Assert.Equal(new[] { 2, 0, 3 }, new[] { Game.MyTownAvataList[0].TownAvataId, Game.MyTownAvataList[1].TownAvataId, Sent("ChangeTownAvata") });
             Assert.Equal("2", Game.PlayerData[ClientConsts.PlayerData.LeaderID]);
             Assert.True(Game.MyTownAvataList[0].TownAvataDressState.IsEnable(GlobalConsts.AvataDressTypes.Hat));
             // The leader's dress: the owned hat taken off.
             Slot(0).OnClick_Detail();
-            Until(() => Shown("UI_TownArtistDetail(Clone)"), "dress window");
+            Until(() => Active("UI_TownArtistDetail(Clone)"), "dress window");
             UI_Comp_TownArtistChange dress = Live<UI_Comp_TownArtistChange>();
             dress.OnClick_ChangeStateCostume(dress.ListContent_Costume.Find("Hat").gameObject);
             dress.OnClick_ChangeCostume();
-            Until(() => Answered("ChangeTownAvata") == 4 && !Shown("UI_TownArtistDetail(Clone)"), "dress changed");
+            Until(() => Sent("ChangeTownAvata") == 4 && !Active("UI_TownArtistDetail(Clone)"), "dress changed");
             Assert.False(Game.MyTownAvataList[0].TownAvataDressState.IsEnable(GlobalConsts.AvataDressTypes.Hat));
         }
     }

@@ -28,23 +28,6 @@ namespace GameServer
         private readonly Dictionary<long, RunningConcert> concerts = new Dictionary<long, RunningConcert>();
         private readonly Dictionary<long, DateTime> freeDraws = new Dictionary<long, DateTime>();
 
-        /// <summary>
-        /// Stand-in setting: the account's running concert (e.g. one its client's tables no longer
-        /// know), with that much time left and these artists, each with a reward to take.
-        /// </summary>
-        public void SetRunningConcert(long userKey, int exploreId, TimeSpan left, params int[] artists)
-        {
-            var concert = new RunningConcert { Data = new GetRunningExploreResponse { ExploreId = exploreId }, End = DateTime.Now + left };
-            for (int i = 0; i < artists.Length; i++)
-            {
-                concert.Data.ExploreAvataSlotList.Add(new RunningExploreAvataSlotInfo { SlotNumber = i + 1, AvataId = artists[i], IsExistReward = true });
-            }
-            lock (this.concerts)
-            {
-                this.concerts[userKey] = concert;
-            }
-        }
-
         private void AnswerTown(object request, IToClientPacketBase response)
         {
             var town = response as GetTownDataResponse;
