@@ -1,4 +1,5 @@
 using System;
+using OwlLibForUnity.Network.Packet;
 using OwlLibForUnity.Network.Packet.DataSerializer;
 
 using ProtoBuf.Meta;

@@ -1,5 +1,8 @@
 using UnityEngine;
 using System.Collections;
+using OwlLibForUnity.Log;
+using OwlLibForUnity.Network.Packet;
+using OwlLibForUnity.Network.Packet.DataSerializer;
 
 using ProtoBuf.Meta;
 using SM_Share.ClientSupport;

@@ -1,8 +1,11 @@
 using UnityEngine;
 
+using HutongGames.PlayMaker;
 using SA.Common.Pattern;
 using UnityEngine.UI;
+using OwlCodeExtensions;
 using System;
+using LitJson;
 
 public class PushNotificationManager: MonoBehaviour
 {

@@ -1,8 +1,10 @@
 using UnityEngine;
 
+using HutongGames.PlayMaker;
 using SA.Common.Pattern;
 using UnityEngine.UI;
 using OwlCodeExtensions;
+using LitJson;
 
 
 public class ReviewManager : MonoBehaviour 

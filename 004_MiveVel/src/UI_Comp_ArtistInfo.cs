@@ -1,3 +1,4 @@
+using LitJson;
 using OwlCodeExtensions;
 using Spine.Unity;
 using System;

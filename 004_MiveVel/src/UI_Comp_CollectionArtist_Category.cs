@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using ClientConsts;
+using OwlCodeExtensions;
 
 
 /// <summary>

@@ -132,8 +132,8 @@ public class UI_Comp_DailyLogin : MonoBehaviour
     }
 
     /// <summary>
-    /// The reward values are stored before the result is checked, so the popup and error path both
-    /// use what the server returned.
+    /// The reward values are stored before the result is checked; only a success opens the reward
+    /// popup with them.
     /// </summary>
     void ResultRecvReward(bool result, GlobalConsts.ItemTypes resultItemType, int resultItemID, int resultItemCount)
     {

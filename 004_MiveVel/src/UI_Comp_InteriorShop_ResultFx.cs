@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using OwlDataAssetComponent;
 using OwlCodeExtensions;
 
 public class UI_Comp_InteriorShop_ResultFx : MonoBehaviour {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using HutongGames.PlayMaker;
 
 /// <summary>
 /// Short notice whose show and hide animation is run by the attached PlayMaker FSM.

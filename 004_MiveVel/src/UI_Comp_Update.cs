@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using OwlCodeExtensions;
+using OwlLibForUnity;
 using OwlDataAssetComponent;
 
 /// <summary>

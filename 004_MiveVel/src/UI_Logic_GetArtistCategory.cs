@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using OwlCodeExtensions;
+using OwlLibForUnity;
 using OwlDataAssetComponent;
 
 /// <summary>

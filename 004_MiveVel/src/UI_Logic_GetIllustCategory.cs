@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using OwlCodeExtensions;
+using OwlLibForUnity;
 using OwlDataAssetComponent;
 
 public class UI_Logic_GetIllustCategory {

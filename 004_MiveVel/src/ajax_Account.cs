@@ -1,5 +1,6 @@
 using UnityEngine;
 using OwlLibForUnity.Network.Http;
+using OwlLibForUnity;
 using SM_Share.ClientServerPacket.ToClient;
 using SM_Share.ClientServerPacket.ToServer;
 using SM_Share.ClientServerPacket.ShareFormat;

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
+using OwlLibForUnity.Network;
 using OwlLibForUnity.Network.Http;
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ShareFormat;

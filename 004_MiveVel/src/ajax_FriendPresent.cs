@@ -1,4 +1,5 @@
 using UnityEngine;
+using OwlLibForUnity.Network;
 using OwlLibForUnity.Network.Http;
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ShareFormat;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using SM_Share.ClientServerPacket;
 
+using OwlLibForUnity.Network;
 using OwlLibForUnity.Network.Http;
 
 /// <summary>

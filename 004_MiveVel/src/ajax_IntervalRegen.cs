@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
+using OwlCodeExtensions;
 
 using SM_Share.ClientServerPacket;
 using SM_Share.ClientServerPacket.ToServer;

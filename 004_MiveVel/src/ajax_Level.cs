@@ -1,4 +1,5 @@
 using UnityEngine;
+using OwlLibForUnity;
 using ToServer = SM_Share.ClientServerPacket.ToServer;
 using ToClient = SM_Share.ClientServerPacket.ToClient;
 using OwlLibForUnity.Network.Http;

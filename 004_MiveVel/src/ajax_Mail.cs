@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using OwlLibForUnity;
 using ToServer = SM_Share.ClientServerPacket.ToServer;
 using ToClient = SM_Share.ClientServerPacket.ToClient;
 using OwlLibForUnity.Network.Http;

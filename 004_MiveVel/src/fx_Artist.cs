@@ -6,6 +6,7 @@ using UnityEngine.UI;
 using Spine.Unity;
 using ClientConsts;
 using OwlCodeExtensions;
+using OwlDataAssetComponent;
 
 /// <summary>
 /// Plays harvest and seeding effects over pot slots, loading character skeleton and voice bundles

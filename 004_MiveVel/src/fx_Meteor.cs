@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Spine.Unity;
+using OwlDataAssetComponent;
 using ClientConsts;
 
 /// <summary>

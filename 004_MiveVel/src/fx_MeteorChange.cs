@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Spine.Unity;
+using OwlDataAssetComponent;
 using ClientConsts;
 
 /// <summary>

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
+using OwlDataAssetComponent;
 
 /// <summary>
 /// Flies an icon to a target while BlockPanel stops input, then calls the handler once.

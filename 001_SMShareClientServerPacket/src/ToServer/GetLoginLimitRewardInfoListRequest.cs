@@ -1,6 +1,7 @@
 using ProtoBuf;
 using SM_Share.ClientServerPacket.ToClient;
 using SM_Share.ClientServerPacket.ShareFormat;
+using SM_Share.Constants;
 using OwlLibForUnity.Types;
 
 namespace SM_Share.ClientServerPacket.ToServer
