@@ -11,33 +11,9 @@ public abstract class TransitionOrderBase
 	/// <summary>Indexed [row, column].</summary>
 	protected TransitionBlock[,] _transitionBlocks;
 
-	/// <summary>The blocks of each step, in order.</summary>
-	public List<List<TransitionBlock>> Steps = new List<List<TransitionBlock>>();
-
-	/// <summary>Makes the grid and lets the subclass order it.</summary>
-	public void Setup(int a_Rows, int a_Columns)
-	{
-		_rows = a_Rows;
-		_columns = a_Columns;
-		_transitionBlocks = new TransitionBlock[a_Rows, a_Columns];
-		for (int y = 0; y < a_Rows; y++)
-		{
-			for (int x = 0; x < a_Columns; x++)
-			{
-				TransitionBlock block = new TransitionBlock();
-				block.Row = y;
-				block.Column = x;
-				_transitionBlocks[y, x] = block;
-			}
-		}
-
-		Steps.Clear();
-		OnSetup();
-	}
-
+	/// <summary>A step's blocks (nothing plays a transition here: the screen is not drawn).</summary>
 	protected void AddTransitionBlocks(List<TransitionBlock> a_Blocks)
 	{
-		Steps.Add(a_Blocks);
 	}
 
 	public virtual void OnSetup()

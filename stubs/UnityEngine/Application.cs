@@ -160,13 +160,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Set(key, value); }
         public static float GetFloat(string key) { return Get(key, 0f); }
         public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-        public static void DeleteKey(string key)
-        {
-            if (Values.Remove(key)) Write();
-        }
 
         public static void DeleteAll()
         {
@@ -199,8 +192,6 @@ namespace UnityEngine
 
         /// <summary>Seconds since the start: the sum of the Tick deltas.</summary>
         public static float time { get { return (float)EngineLoop.s_Time; } }
-
-        public static int frameCount { get { return EngineLoop.s_Frame; } }
     }
 
     public static class Screen

@@ -93,7 +93,6 @@ namespace UnityEngine
 
         public void SetBool(string name, bool value) { RecordedParameters[name] = value; }
         public void SetInteger(string name, int value) { RecordedParameters[name] = value; }
-        public void SetTrigger(string name) { RecordedParameters[name] = true; }
     }
 
     public class Camera : Behaviour

@@ -12,7 +12,6 @@ namespace UnityEngine
         [NoCopy] internal readonly List<Transform> m_Children = new List<Transform>();
         Vector3 m_LocalPosition = Vector3.zero;
         Vector3 m_LocalScale = Vector3.one;
-        Vector3 m_LocalEulerAngles = Vector3.zero;
 
         public Transform parent
         {
@@ -44,12 +43,6 @@ namespace UnityEngine
             set { m_LocalScale = value; }
         }
 
-        public Vector3 localEulerAngles
-        {
-            get { return m_LocalEulerAngles; }
-            set { m_LocalEulerAngles = value; }
-        }
-
         public Vector3 lossyScale
         {
             get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
@@ -74,14 +67,13 @@ namespace UnityEngine
             return new Vector3(b.x != 0f ? a.x / b.x : a.x, b.y != 0f ? a.y / b.y : a.y, b.z != 0f ? a.z / b.z : a.z);
         }
 
+        /// <summary>Nothing is drawn here: a rotation changes nothing the game reads.</summary>
         public void Rotate(Vector3 eulers)
         {
-            m_LocalEulerAngles = m_LocalEulerAngles + eulers;
         }
 
         public void Rotate(float xAngle, float yAngle, float zAngle)
         {
-            Rotate(new Vector3(xAngle, yAngle, zAngle));
         }
 
         public void SetParent(Transform parent)

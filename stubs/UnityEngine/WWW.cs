@@ -16,7 +16,6 @@ namespace UnityEngine
         byte[] m_Bytes = new byte[0];
         string m_Error;
         string m_Text;
-        AssetBundle m_Bundle;
 
         public WWW(string url)
         {
@@ -122,15 +121,6 @@ namespace UnityEngine
         }
 
         public Texture2D texture { get { return Texture2D.FromBytes(bytes); } }
-
-        public AssetBundle assetBundle
-        {
-            get
-            {
-                if (m_Bundle == null && m_Done && m_Error == null) m_Bundle = AssetBundle.LoadFromMemory(m_Bytes);
-                return m_Bundle;
-            }
-        }
 
         /// <summary>Form-style escaping: UTF-8 percent escapes, spaces as '+'.</summary>
         public static string EscapeURL(string s)

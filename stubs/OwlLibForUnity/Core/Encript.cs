@@ -2,25 +2,15 @@
 // its store): written from what the packet library calls, not the maker's code.
 using System;
 using System.Collections.Generic;
-using System.Security.Cryptography;
-using System.Text;
 
 namespace OwlLibForUnity.Encript
 {
-    /// <summary>An AES key and IV derived from a pass phrase and a salt.</summary>
+    /// <summary>An AES key from a pass phrase and a salt (the packet library only makes one; nothing here encrypts with it).</summary>
     public class AESKey
     {
         public AESKey(string key, string salt)
         {
-            using (var derive = new Rfc2898DeriveBytes(key, Encoding.UTF8.GetBytes(salt.PadRight(8, '\0')), 1000))
-            {
-                this.Key = derive.GetBytes(32);
-                this.IV = derive.GetBytes(16);
-            }
         }
-
-        public byte[] Key { get; private set; }
-        public byte[] IV { get; private set; }
     }
 }
 

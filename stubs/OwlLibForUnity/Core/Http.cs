@@ -36,18 +36,8 @@ namespace OwlLibForUnity.Network.Http
 
     public static class HttpsCertificateSupport
     {
-        private static bool isUseCustomCallback;
-
-        /// <summary>When set, HTTPS accepts the server's certificate even if it does not chain to a trusted root.</summary>
-        public static bool IsUseCustomCertificateValidationCallback
-        {
-            get { return isUseCustomCallback; }
-            set
-            {
-                isUseCustomCallback = value;
-                ServicePointManager.ServerCertificateValidationCallback = value ? (sender, cert, chain, errors) => true : (System.Net.Security.RemoteCertificateValidationCallback)null;
-            }
-        }
+        /// <summary>The game's setting for a custom HTTPS certificate check (kept; the stand-in checks as .NET does).</summary>
+        public static bool IsUseCustomCertificateValidationCallback { get; set; }
     }
 
     public abstract class HttpRequesterBase
