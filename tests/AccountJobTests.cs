@@ -4,6 +4,8 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
+using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -67,7 +69,7 @@ namespace Tests
             Assert.Equal(0, Sent("CheckExistNick") + Sent("CheckAccountLinkWithBender"));
 
             // The server's "taken": its message, the input again.
-            server.ResultNumbers["CheckExistNick.aspx"] = 545;
+            Request<CreateAccountRequest, CreateAccountResponse>(new CreateAccountRequest { Nick = "Taken" });   // another account's
             Type("Taken");
             Assert.Equal(S(204, "Taken"), Message());
             Assert.True(Active("UI_InputText"));
@@ -98,14 +100,18 @@ namespace Tests
             Assert.Equal(S(155), Message());
             Assert.Equal(1, Sent("RegistAccountWithLinkBender"));
 
-            // Another device: the code (pasted) logs into account 7.
+            // Another device: a code no account holds is refused; the code (pasted) logs into the account.
+            string[] keys = { PlayerPrefs.GetString("UserKey"), PlayerPrefs.GetString("UUID") };
             StartToTitle(data + "-2");
-            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
-            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData OwlToken");
-            Type(GUIUtility.systemCopyBuffer);
+            foreach (string token in new[] { "NOSUCHCODE00", GUIUtility.systemCopyBuffer })
+            {
+                Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
+                Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData OwlToken");
+                Type(token);
+                if (token != code) Assert.Equal(S(288, (int)GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET), Message());
+            }
             Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
-            Assert.Equal("7", PlayerPrefs.GetString("UserKey"));
-            Assert.Equal("11111111-2222-3333-4444-555555555555", PlayerPrefs.GetString("UUID"));
+            Assert.Equal(keys, new[] { PlayerPrefs.GetString("UserKey"), PlayerPrefs.GetString("UUID") });
             Assert.Equal(0, Sent("CreateAccount"));
         }
 
@@ -132,6 +138,7 @@ namespace Tests
         public void J4_DeleteAccount()
         {
             ToAccountPanel();
+            string[] keys = { PlayerPrefs.GetString("UserKey"), PlayerPrefs.GetString("UUID") };
 
             player.Handle("send UI_AccountInfo(Clone) OnClick_DeleteAccount");
             Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
@@ -150,6 +157,14 @@ namespace Tests
             Assert.Equal("", PlayerPrefs.GetString("UUID", "-"));
             Assert.Equal("", PlayerPrefs.GetString("UserKey", "-"));
             Assert.Equal("-", PlayerPrefs.GetString("TermsOfService", "-"));
+
+            // Its keys, saved on another device, are refused: the title can't confirm the account.
+            Application.PersistentDataPathOverride = data + "-2";
+            PlayerPrefs.SetString("UserKey", keys[0]);
+            PlayerPrefs.SetString("UUID", keys[1]);
+            StartToTitle(data + "-2");
+            Assert.Equal(S(201), Message());
+            Assert.False(Active("PanelAleadyLogin"));
         }
     }
 }

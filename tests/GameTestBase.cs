@@ -4,11 +4,19 @@
 // download). The game's log is not printed. Dispose stops the server and resets the engine. The
 // helpers below are the taps and waits the job tests share.
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using GameServer;
+using OwlLibForUnity.Network.Packet.DataSerializer;
+using SM_Share.ClientServerPacket;
+using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
+using SM_Share.ClientSupport;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityPlayer;
@@ -25,6 +33,13 @@ namespace Tests
         protected readonly string data;
         protected readonly Player player = new Player { Step = 1f / 30f, Speed = 10f };
         readonly TextWriter console = Console.Out;
+        // the test's account on the server (see UserKey), and the quest ids its gifts are claimed under
+        long userKey;
+        string uuid;
+        int gift = 1100;
+        bool loggedIn;
+        // the pages of the test's own requests (Request), which Sent leaves out
+        readonly List<string> requested = new List<string>();
 
         protected GameTestBase()
         {
@@ -52,8 +67,61 @@ namespace Tests
         protected static bool Active(string name) { return GameObject.Find(name) != null; }
         /// <summary>The message box's text while it is shown, else null.</summary>
         protected static string MsgBox() { return Active("UI_MsgBox") ? UI_Public.m_MsgBox.lbl_text.text : null; }
-        /// <summary>How many times the server answered the page.</summary>
-        protected int Sent(string page) { return server.Answered.Count(p => p == page + ".aspx"); }
+        /// <summary>How many times the server answered the game's requests for the page.</summary>
+        protected int Sent(string page) { return server.Answered.Count(p => p == page + ".aspx") - requested.Count(p => p == page + ".aspx"); }
+
+        /// <summary>Sends the request through the packet library, as the game does, and waits for the server's answer.</summary>
+        protected TResponse Request<TRequest, TResponse>(TRequest request) where TRequest : IToServerPacketBase where TResponse : class, IToClientPacketBase
+        {
+            var worker = new SMClientSupportLogicWorker();
+            worker.CreateHttpRequester(url + "/", (message, e) => { }, new ProtoBufSerializerWithTypeModel(new SMClientPacketDataSerializerRequest()),
+                new ProtoBufSerializerWithTypeModel(new SMClientPacketDataSerializerResponse()));
+            TResponse answer = null;
+            requested.Add(request.PageName);
+            worker.HttpGameRequster.RequestNormal<TRequest, TResponse>(request, (response, sent) => answer = response, (state, message) => { }, false);
+            worker.ResetTimer();
+            for (var watch = Stopwatch.StartNew(); answer == null && watch.Elapsed < TimeSpan.FromSeconds(10); Thread.Sleep(5)) worker.Update();
+            Assert.NotNull(answer);
+            return answer;
+        }
+
+        /// <summary>
+        /// The test's account: made on the server the first time, as a new game makes it (CreateAccount,
+        /// nickname Tester), its keys saved in the data folder as the game saves them.
+        /// </summary>
+        protected long UserKey
+        {
+            get
+            {
+                if (userKey == 0)
+                {
+                    CreateAccountResponse made = Request<CreateAccountRequest, CreateAccountResponse>(new CreateAccountRequest { Nick = "Tester" });
+                    userKey = made.UserKey;
+                    uuid = made.UUID;
+                    Application.PersistentDataPathOverride = data;
+                    PlayerPrefs.SetString("UUID", uuid);
+                    PlayerPrefs.SetString("UserKey", userKey.ToString());
+                    PlayerPrefs.SetString("SVKey", made.ServiceSerial.ToString());
+                }
+                return userKey;
+            }
+        }
+
+        /// <summary>
+        /// Gives the account this much on its server, as a collect quest's reward (a quest id past the
+        /// content's); once logged in, the client's copy too, as a reward's reply does.
+        /// </summary>
+        protected void Give(GlobalConsts.ItemTypes type, int id, int count)
+        {
+            Claim(++gift, type, id, count);
+            if (loggedIn) Game.SetUpdateData(type, id, count);
+        }
+
+        void Claim(int quest, GlobalConsts.ItemTypes type = GlobalConsts.ItemTypes.NONE, int id = 0, int count = 0)
+        {
+            var claim = new CompleteCollectQuestRequest { UserKey = UserKey, UserUUID = uuid, CollectQuestID = quest, RewardItemType = type, RewardItemID = id, RewardItemCount = count };
+            Assert.Equal(0, Request<CompleteCollectQuestRequest, CompleteCollectQuestResponse>(claim).ResultNumber);
+        }
 
         /// <summary>Runs until the object is shown and its opening animation is over, then taps (the input lines).</summary>
         protected void Tap(string waitFor, params string[] lines)
@@ -95,26 +163,26 @@ namespace Tests
         }
 
         /// <summary>
-        /// Saved keys of account 7 (terms, download warning and today's notice already seen), the login
-        /// chain, the Game scene. `account` gives the account's state as its server would (applied as the
-        /// login loads the Game scene); unless `tutorial`, the tutorials are done (quests 593-600 claimed).
+        /// The account's saved keys (terms, download warning and today's notice already seen), the login
+        /// chain, the Game scene. `account` gives the client state the test needs beyond the server's
+        /// (applied as the login loads the Game scene); unless `tutorial`, the account has claimed the
+        /// tutorials' quests (593-600) on its server.
         /// </summary>
         protected void ToGame(Action account = null, bool tutorial = false)
         {
+            for (int quest = 593; quest <= 600 && !tutorial; quest++) Claim(quest);
+            Assert.NotEqual(0, UserKey);   // (its keys saved)
             Application.PersistentDataPathOverride = data;
-            foreach (string[] pref in new[] { new[] { "UUID", "11111111-2222-3333-4444-555555555555" }, new[] { "UserKey", "7" }, new[] { "SVKey", "1" },
-                     new[] { "DownloadWarning", "1" }, new[] { "TermsOfService", "1" }, new[] { "TermsOfPrivacy", "1" }, new[] { "NoToday1", DateTime.Today.ToString() } })
+            foreach (string[] pref in new[] { new[] { "DownloadWarning", "1" }, new[] { "TermsOfService", "1" }, new[] { "TermsOfPrivacy", "1" }, new[] { "NoToday1", DateTime.Today.ToString() } })
                 PlayerPrefs.SetString(pref[0], pref[1]);
             player.Start(url, data);
             Action<string> build = SceneManager.OnLoadRequested;
-            bool loggedIn = false;
+            loggedIn = false;
             SceneManager.OnLoadRequested = scene =>
             {
                 if (scene == "Game" && !loggedIn)
                 {
                     loggedIn = true;
-                    for (int quest = 593; quest <= 600 && !tutorial; quest++)
-                        Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].SetEnable(quest);
                     if (account != null) account();
                 }
                 build(scene);

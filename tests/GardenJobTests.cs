@@ -39,9 +39,9 @@ namespace Tests
         /// </summary>
         void ToGarden(Action account = null)
         {
+            Give(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, 1, 1);
             ToGame(() =>
             {
-                Game.DataList_SlotType[GameData.Artist].Increase(1, 1);
                 Game.PlayerData[PlayerData.LeaderID] = "1";
                 if (account != null) account();
             });
@@ -134,7 +134,8 @@ namespace Tests
         [Fact]
         public void FinishNowForStars()
         {
-            ToGarden(() => { Flower(1, 1, 7200); Flower(2, 1, 300); Game.PlayerInfo[PlayerInfo.Cash] = 5; });
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, 5);
+            ToGarden(() => { Flower(1, 1, 7200); Flower(2, 1, 300); });
 
             // 10 minutes a star: pot 1 needs 12 stars, pot 2 one.
             foreach (int slot in new[] { 1, 2 })
@@ -179,7 +180,7 @@ namespace Tests
             player.RunFor(1f);
 
             // Three cans (10 minutes each): none chosen, its message; one, the flower is ripe.
-            Game.DataList_SlotType[GameData.Items].Increase((int)ItemProcName.WaterCan, 3);
+            Give(GlobalConsts.ItemTypes.INVENTORY, (int)ItemProcName.WaterCan, 3);
             player.Handle("send " + Pot(1) + " OnClick_Flower");
             Tap("UI_FlowerInfo(Clone)", "type UI_FlowerInfo(Clone)/SliderItemCount 0", "send UI_FlowerInfo(Clone) OnClick_UseReduceItem");
             player.RunFor(1f);
@@ -210,7 +211,8 @@ namespace Tests
         [Fact]
         public void UnlockPot()
         {
-            ToGarden(() => { Game.FlowerData[10].IsUnlock = true; Game.PlayerInfo[PlayerInfo.Coin] = 150; });
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN, 150);
+            ToGarden(() => Game.FlowerData[10].IsUnlock = true);
 
             player.Handle("send " + Pot(2) + " OnClick_Flower");
             Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
@@ -218,17 +220,17 @@ namespace Tests
             Assert.Equal(50, Game.PlayerInfo[PlayerInfo.Coin]);
             player.RunFor(1f);
 
-            // Pot 3 (shown now) needs level 3; pot 11 costs more coins than are left.
+            // Pot 3 (shown now) needs level 3; pot 12 costs more coins than are left.
             player.Handle("send " + Pot(3) + " OnClick_Flower");
             player.RunFor(1f);
             Assert.Equal(string.Format(Game.StringDB[252], string.Format(Game.StringDB[1501], 3)), MsgBox());
             player.Handle("send UI_MsgBox OnClick_Close");
-            player.Handle("send " + Pot(11) + " OnClick_Flower");
+            player.Handle("send " + Pot(12) + " OnClick_Flower");
             Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
             player.RunFor(1f);
             Assert.True(UI_Public.m_Confirm.gameObject.activeSelf);   // the store is offered
             Assert.Equal(1, Sent("UnlockFlower"));
-            Assert.False(Game.FlowerData[11].IsUnlock);
+            Assert.False(Game.FlowerData[12].IsUnlock);
         }
 
         [Fact]
@@ -240,7 +242,8 @@ namespace Tests
                 var meteor = response as GetMeteorListResponse;
                 if (meteor != null && Sent("GetMeteorList") == 0) meteor.ResetLeftTimeSecond = 1;
             };
-            ToGarden(() => Game.PlayerInfo[PlayerInfo.Cash] = 15);
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, 15);
+            ToGarden();
             Assert.Equal("1", Game.MeteorID);
             Assert.Equal(new[] { "1", "2" }, Game.MeteorItems.Select(row => row["seed_id"]));
 

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SM_Share.ClientServerPacket.ShareFormat;
+using SM_Share.ClientServerPacket.ToClient;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -42,10 +43,10 @@ namespace Tests
         }
 
         /// <summary>An account owning artist 1 (not its costume) with 500 coins.</summary>
-        static void OwnsArtist1()
+        void OwnsArtist1()
         {
-            Game.DataList_SlotType[ClientConsts.GameData.Artist].Increase(1, 1);
-            Game.PlayerInfo[ClientConsts.PlayerInfo.Coin] = 500;
+            Give(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, 1, 1);
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN, 500);
         }
 
         /// <summary>Both login reward lists: day 1 gives 100 coins, due now.</summary>
@@ -87,7 +88,8 @@ namespace Tests
         [Fact]
         public void CollectionBooksListWhatIsCollected()
         {
-            ToGame(() => { OwnsArtist1(); Game.DataList_BoolType[ClientConsts.GameData.CollectionFurniture].SetEnable(20); });
+            OwnsArtist1();
+            ToGame(() => Game.DataList_BoolType[ClientConsts.GameData.CollectionFurniture].SetEnable(20));
             Go("GardenArtistCollection", "Collection");
             Press("UI_CollectionBook_Artist(Clone)/ListContent/GenContentGroup(Clone)/1");   // (not owned)
             Assert.Equal("string 267", MsgBox());
@@ -142,7 +144,8 @@ namespace Tests
         [Fact]
         public void ArtistInfoShowsCostumeConditionAndBuysSeed()
         {
-            ToGame(OwnsArtist1);
+            OwnsArtist1();
+            ToGame();
             Go("GardenArtistCollection", "Collection");
             Press("UI_CollectionBook_Artist(Clone)/ListContent/GenContentGroup(Clone)/0");
             Tap("UI_ArtistInfo(Clone)/ButtonClose", "send UI_ArtistInfo(Clone) OnClick_BuyCostume Hat");
@@ -162,13 +165,13 @@ namespace Tests
         [Fact]
         public void MyInfoChangesNicknameCommentLeaderAndAvatarIllust()
         {
-            ToGame(() =>   // artists 1 (the leader) and 2, 15 stars
+            OwnsArtist1();   // and artist 2, 15 stars; artist 1 the leader
+            Give(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, 2, 1);
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, 15);
+            ToGame(() =>
             {
-                OwnsArtist1();
-                Game.DataList_SlotType[ClientConsts.GameData.Artist].Increase(2, 1);
                 Game.MyTownAvataList[0].TownAvataId = 1;
                 Game.PlayerData[ClientConsts.PlayerData.LeaderID] = "1";
-                Game.PlayerInfo[ClientConsts.PlayerInfo.Cash] = 15;
             });
             player.Handle("send UI_Top OnClick_OpenMyInfo");
             Tap("UI_MyInfo(Clone)", "send UI_MyInfo(Clone) OnClick_OpenIllustSelectWindow");
@@ -204,6 +207,9 @@ namespace Tests
             player.Handle("send UI_MyInfo(Clone) OnClick_Close");
             Func<UI_Comp_Garden_Avata> garden = Object.FindObjectOfType<UI_Comp_Garden_Avata>;
             Assert.True(player.RunUntil(() => garden() != null && garden().SpineAvata.gameObject.activeSelf && garden().SpineAvata.initialSkinName == "skin_2", 5f), "no new leader in the garden");
+            // Logged in again, the server keeps them.
+            ToGame();
+            Assert.Equal(new[] { "Newbie", "hello there", "1" }, new[] { ClientConsts.PlayerData.Nick, ClientConsts.PlayerData.Comment, ClientConsts.PlayerData.IllustID }.Select(d => Game.PlayerData[d]));
         }
 
         [Fact]
@@ -220,7 +226,7 @@ namespace Tests
             Press("UI_MsgBox", "OnClick_Close");
             player.Handle("send UI_Option(Clone) OnClick_OptionMenu Contact");
             player.Handle("send UI_Option(Clone) OnClick_OptionMenu Serialkey");
-            Assert.StartsWith("https://contact.invalid/?key=1&os=", Application.OpenedURLs[0]);
+            Assert.StartsWith("https://contact.invalid/?key=" + UserKey + "&os=", Application.OpenedURLs[0]);
             Assert.Equal("https://serial.invalid/?nick=Tester", Application.OpenedURLs[1]);
             player.Handle("send UI_Option(Clone) OnClick_OptionMenu Terms1");
             Press("UI_Terms(Clone)", "OnClick_Close");
@@ -379,16 +385,19 @@ namespace Tests
         }
 
         [Fact]
-        public void RegenCooldownFetchesItsStateAgainAndLimitsLoadAtLogin()
+        public void RegenCooldownFetchesItsStateAgainAndAnExpiredLimitIsResetAtLogin()
         {
             const GlobalConsts.IntervalRegenTypes draw = GlobalConsts.IntervalRegenTypes.RANDOM_INTERIOR_ITEM;
+            const GlobalConsts.LimitSystemTypes limit = GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY;
+            // The server lists the account's limit as expired.
+            server.Answering = (request, reply) => (reply as GetLimitSystemDataListResponse)?.LimitSystemDataList.ForEach(l => l.LeftExpireTime = TimeSpan.Zero);
             ToGame(() =>   // the interior shop's free draw: none left, the next one due in a second
             {
                 Game.IntervalState[draw].CurrentCount = 0;
                 Game.CoolTimeData[ClientConsts.CoolTimeType.InteriorItem] = DateTime.Now.AddSeconds(1);
             });
-            Assert.Equal(1, Game.LimitSystemData[GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY].MaxCount);
-            Assert.Equal(0, Sent("UpdateLimitSystemData"));   // (not expired)
+            Assert.Equal(1, Sent("UpdateLimitSystemData"));   // reset once, and a day left from the reset
+            Assert.InRange(Game.LimitSystemData[limit].LeftExpireSecond, 86000, 86400);
             const string alert = "UI_Main/UI_Top/ButtonInteriorShop/TargetAlert";
             Assert.False(Active(alert));
             Assert.True(player.RunUntil(() => Active(alert), 30f), "no alert when the cooldown ends");

@@ -53,7 +53,7 @@ namespace Tests
         static string Text(string name) => GameObject.Find(name).GetComponent<Text>().text;
         static string S(int id, params object[] args) => string.Format(MainSystem.Instance.StringDB[id], args);
         static int Owned(int item) => MainSystem.Instance.Get_ItemCount(GlobalConsts.ItemTypes.INVENTORY, item);
-        static void Own(int item, int count) => MainSystem.Instance.SetUpdateData(GlobalConsts.ItemTypes.INVENTORY, item, count);
+        void Own(int item, int count) => Give(GlobalConsts.ItemTypes.INVENTORY, item, count);
         static int Cash { get => MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Cash]; set => MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Cash] = value; }
         static OpenUserPublicData User(long key, string nick) => new OpenUserPublicData { UserKey = key, NickName = nick, Comment = "", Level = 5 };
         static FriendUserData Friend(long key, string nick, int level = 5) =>
@@ -224,12 +224,15 @@ namespace Tests
         public void BagCombineAndInteriorItemSell()
         {
             ToGame();
-            Own(1, 3);
+            Own(1, 1);
             player.Handle("send UI_Top OnClick_Button TopBag");
             Press("UI_InvenItem(Clone)/ListContent/0", "OnClick_Slot");
             Press("UI_ItemCombine(Clone)", "OnClick_ItemCombine");   // the combine row of item 1: item 2
-            Assert.True(player.RunUntil(() => Active("UI_GetItem(Clone)"), 10f), "nothing got");
-            Assert.Equal(new[] { 2, 1 }, new[] { Owned(1), Owned(2) });
+            Press("UI_GetItem(Clone)", "OnClick_Close");
+            Assert.Equal(new[] { 0, 1 }, new[] { Owned(1), Owned(2) });
+            Press("UI_ItemCombine(Clone)", "OnClick_ItemCombine");   // none left: the server refuses
+            Assert.Equal(S(201), Message());
+            Assert.Equal(new[] { 0, 1 }, new[] { Owned(1), Owned(2) });
 
             Own(22, 2);   // an interior item that sells for 2 points (item 3) each, as the town's interior list opens it
             UI_Game.OpenInteriorItemSell(MainSystem.Instance.InteriorItemDB["22"], null, null, null);
@@ -244,7 +247,7 @@ namespace Tests
         public void StoreListStarAndPointPurchase()
         {
             ToGame();
-            Cash = 30;
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, 30);
             player.Handle("send UI_Top OnClick_OpenStore Cash");
             Served<GetMarketProductListRequest>();
             Assert.Equal("store item 1", Text(Product0 + "/StoreItemName"));
@@ -267,7 +270,7 @@ namespace Tests
         public void StoreRefusals()
         {
             ToGame();
-            Cash = 30;
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, 30);
             player.Handle("send UI_Top OnClick_OpenStore Cash");
             Served<GetMarketProductListRequest>();
             Press(Product0, "OnClick_Slot");

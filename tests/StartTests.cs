@@ -32,10 +32,7 @@ namespace Tests
         [Fact]
         public void SavedKeysLoginToGameScene()
         {
-            Application.PersistentDataPathOverride = data;
-            PlayerPrefs.SetString("UUID", "11111111-2222-3333-4444-555555555555");
-            PlayerPrefs.SetString("UserKey", "7");
-            PlayerPrefs.SetString("SVKey", "1");
+            long key = UserKey;   // (its keys saved)
             StartToTitle(data);
 
             Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
@@ -46,7 +43,7 @@ namespace Tests
             Assert.True(Active("Scene_Game"));
             Assert.Equal(1, MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Lv]);
             Assert.Equal(20, MainSystem.Instance.FlowerData.Count);
-            Assert.Equal("7", MainSystem.Instance.PlayerData[ClientConsts.PlayerData.UserKey]);
+            Assert.Equal(key.ToString(), MainSystem.Instance.PlayerData[ClientConsts.PlayerData.UserKey]);
             Assert.True(MainSystem.Instance.isIllustShow);
         }
     }

@@ -33,12 +33,13 @@ namespace Tests
         /// </summary>
         void Enter(string button, string scene, Action account = null)
         {
+            Give(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, 1, 1);
+            Give(GlobalConsts.ItemTypes.INVENTORY, 4, 2);
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN, 100);
+            Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, 100);
             ToGame(() =>
             {
-                Game.DataList_SlotType[ClientConsts.GameData.Artist].Increase(1, 1);
-                Game.DataList_SlotType[ClientConsts.GameData.Items].Increase(4, 2);
                 Game.PlayerData[ClientConsts.PlayerData.LeaderID] = "1";
-                Game.PlayerInfo[ClientConsts.PlayerInfo.Coin] = Game.PlayerInfo[ClientConsts.PlayerInfo.Cash] = 100;
                 if (account != null) account();
             });
             player.Handle("send UI_Bottom OnClick_Button " + button);
@@ -171,12 +172,16 @@ namespace Tests
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.Interior].IsEnable(601));
             Assert.Equal(20000, Game.MyTownUserData.TownForegroundId);
             Assert.Equal(new[] { 2, 3 }, new[] { Sent("AcquireInterior"), Sent("ChangeTown") });
+            // Logged in again, the server keeps the town's look.
+            Enter("GardenTown", "Town");
+            Assert.Equal(new[] { 503, 20000 }, new[] { Game.MyTownUserData.TownBackgroundId, Game.MyTownUserData.TownForegroundId });
         }
 
         [Fact]
         public void InteriorShopDraws()
         {
-            Enter("GardenTown", "Town", () => Game.DataList_SlotType[ClientConsts.GameData.Items].Increase(5, 1));
+            Give(GlobalConsts.ItemTypes.INVENTORY, 5, 1);
+            Enter("GardenTown", "Town");
             player.Handle("send UI_Bottom OnClick_Button TownInteriorShop");
             Until(() => Active("UI_InteriorShop(Clone)/ListContent/ContentSlot(Clone)"), "interior shop");
             UI_Comp_InteriorShop shop = Live<UI_Comp_InteriorShop>();
@@ -202,7 +207,8 @@ namespace Tests
         [Fact]
         public void TownEditorInstallMoveRemove()
         {
-            Enter("GardenTown", "Town", () => Game.DataList_SlotType[ClientConsts.GameData.Items].Increase(20, 2));
+            Give(GlobalConsts.ItemTypes.INVENTORY, 20, 2);
+            Enter("GardenTown", "Town");
             // Install sticker 20 from the editor's own list (the town has 10 free sticker slots).
             player.Handle("send TownPanel(Clone) OnClick_OpenInteriorItemInven");
             Until(() => Active("UI_Interior(Clone)/ListContent/ContentSlot(Clone)"), "sticker list");

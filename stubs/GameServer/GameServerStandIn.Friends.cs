@@ -3,7 +3,7 @@
 // 541), friends (both sides), each friend's present (sent today, waiting to be taken), each
 // account's nomination of another account (by nickname; none such: 612, a second one: 613) and the
 // mailbox the nomination's rewards arrive in (the nomination status names no reward, so its mails
-// carry none). Lists hold the other accounts that have a kept nickname, at level 1; requests and
+// carry none; each expires a week after it is sent). Lists hold the other accounts that have a kept nickname, at level 1; requests and
 // found users come on one page. A request about an account or a mail not kept here is answered as
 // it is (the tests give such state through Answering). No limits, no game rules.
 using System;
@@ -17,8 +17,9 @@ namespace GameServer
 {
     public partial class GameServerStandIn
     {
-        // The client's mail pages hold the content's mail_page_max (10) mails.
+        // The client's mail pages hold the content's mail_page_max (10) mails; a mail expires a week after it is sent.
         private const int MailPageCount = 10;
+        private static readonly TimeSpan MailLifetime = TimeSpan.FromDays(7);
 
         // UserKey -> the accounts that asked it to be friends / its friends, in order; (sender, friend) ->
         // the day the sender last sent a present / the presents not yet taken; nominator -> nominated;
@@ -29,6 +30,8 @@ namespace GameServer
         private readonly HashSet<Tuple<long, long>> presentsWaiting = new HashSet<Tuple<long, long>>();
         private readonly Dictionary<long, long> nominations = new Dictionary<long, long>();
         private readonly Dictionary<long, List<GetMailListWithPageResponse.MailInfo>> mailboxes = new Dictionary<long, List<GetMailListWithPageResponse.MailInfo>>();
+        // MailKey -> when it was sent
+        private readonly Dictionary<long, DateTime> mailSent = new Dictionary<long, DateTime>();
         private long lastMailKey;
 
         private void AnswerFriends(object request, IToClientPacketBase response)
@@ -93,8 +96,8 @@ namespace GameServer
             var take = request as RecvPresentFromFriendRequest;
             if (take != null)
             {
-                this.presentsWaiting.Remove(Tuple.Create(take.TargetFriendUserKey, me));
-                ((RecvPresentFromFriendResponse)response).ReweardInventoryItemCount = 1;   // one present: one of the item the client names
+                // one present: one of the item the client names; none waiting: nothing
+                ((RecvPresentFromFriendResponse)response).ReweardInventoryItemCount = this.presentsWaiting.Remove(Tuple.Create(take.TargetFriendUserKey, me)) ? 1 : 0;
             }
             var found = response as GetSearchUserListResponse;
             if (found != null)
@@ -158,6 +161,11 @@ namespace GameServer
             {
                 int first = Math.Min(box.Count, Math.Max(0, (page.PageIndex - 1) * MailPageCount));
                 ((GetMailListWithPageResponse)response).MailList = box.GetRange(first, Math.Min(MailPageCount, box.Count - first));
+                foreach (GetMailListWithPageResponse.MailInfo listed in box)
+                {
+                    listed.IntervalFromRecvMailTime = DateTime.Now - this.mailSent[listed.MailKey];
+                    listed.ExpireLeftTime = MailLifetime > listed.IntervalFromRecvMailTime ? MailLifetime - listed.IntervalFromRecvMailTime : TimeSpan.Zero;
+                }
             }
             var recv = request as RecvMailRequest;
             GetMailListWithPageResponse.MailInfo mail = recv == null ? null : box.Find(m => m.MailKey == recv.RecvMailKey);
@@ -174,6 +182,7 @@ namespace GameServer
             {
                 MailKey = ++this.lastMailKey, Message = otherNick, ItemType = GlobalConsts.ItemTypes.NONE,
             });
+            this.mailSent[this.lastMailKey] = DateTime.Now;
         }
 
         /// <summary>The other accounts with a kept nickname that pass the test, as the client lists users.</summary>

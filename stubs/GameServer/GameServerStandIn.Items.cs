@@ -4,8 +4,8 @@
 // whose reward it took, kept as each successful reply leaves the client's copy (the client draws the
 // rewards and sends them, the stand-in answers them under the reply's names, and the client adds up
 // the reply) and answered at login (UserGameData, GetCurrency, GetCharacterStatus and the books).
-// The leader's dress is kept with the town avatars (GameServerStandIn.Town.cs). No game rules: no
-// balance is checked.
+// The leader's dress is kept with the town avatars (GameServerStandIn.Town.cs). Its one rule: a
+// request that would spend more coins, stars or items than the account holds is refused.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -181,6 +181,37 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// NEED_SYNC_CURRENCY when the request would spend more coins or stars than the account holds,
+        /// NEED_SYNC_INVENTORY when more of an item; else 0.
+        /// </summary>
+        private int SpendRefusal(object request, long userKey)
+        {
+            Belongings own = Entry(this.belongings, userKey);
+            var buy = request as BuyNormalProductRequest;
+            int cost = buy == null ? 0 : buy.CostAmount;
+            int money = Number(request, "UseMoney") + (buy != null && buy.CostType == GlobalConsts.CurrencyTypes.COIN ? cost : 0);
+            int star = Number(request, "UseStar") + Number(request, "HarvestUseStar") + (buy != null && buy.CostType == GlobalConsts.CurrencyTypes.CASH ? cost : 0);
+            if (money > own.Money || star > own.Star)
+            {
+                return (int)TalraDor.ErrorNumbers.NEED_SYNC_CURRENCY;
+            }
+            object useType = Member(request, "UseItemType");
+            if (Number(request, "UseItemCount") > Held(own, useType == null ? GlobalConsts.ItemTypes.INVENTORY : (GlobalConsts.ItemTypes)useType, Number(request, "UseItemId"))
+                || Number(request, "UseInventoryItemCount") > Held(own, GlobalConsts.ItemTypes.INVENTORY, Number(request, "UseInventoryItemId")))
+            {
+                return (int)TalraDor.ErrorNumbers.NEED_SYNC_INVENTORY;
+            }
+            return 0;
+        }
+
+        private static int Held(Belongings own, GlobalConsts.ItemTypes type, int id)
+        {
+            int count;
+            Entry(own.Counts, type).TryGetValue(id, out count);
+            return count;
+        }
+
         /// <summary>Adds (or with a negative count takes) what the client's MainSystem.SetUpdateData would; the rest is not kept.</summary>
         private static void Give(Belongings own, GlobalConsts.ItemTypes type, int id, int count)
         {
@@ -200,10 +231,7 @@ namespace GameServer
                 case GlobalConsts.ItemTypes.INVENTORY:
                 case GlobalConsts.ItemTypes.MANDRAKE_NORMAL:
                 case GlobalConsts.ItemTypes.ILLUST:
-                    Dictionary<int, int> counts = Entry(own.Counts, type);
-                    int had;
-                    counts.TryGetValue(id, out had);
-                    counts[id] = had + count;
+                    Entry(own.Counts, type)[id] = Held(own, type, id) + count;
                     break;
                 case GlobalConsts.ItemTypes.TALK_COLLECTION:
                 case GlobalConsts.ItemTypes.INTERIOR:

@@ -1,5 +1,6 @@
 // Stand-in for the game server's town and concerts (part of GameServerStandIn): a new account's five
-// town avatar slots (the first, the leader's, unlocked) and ten empty sticker slots; the avatar slots
+// town avatar slots (the first, the leader's, unlocked) and ten empty sticker slots; its background,
+// foreground and tile as last changed; the avatar slots
 // as the account's changes and unlocks leave them; the stickers as the account's requests place, move
 // and remove them; a changed avatar answered as sent; and the
 // account's running concert, as started, until it is completed or cancelled ("none running": 548);
@@ -22,9 +23,10 @@ namespace GameServer
             public DateTime End;
         }
 
-        // UserKey -> avatar slots / sticker slots / running concert (requests are answered one at a time)
+        // UserKey -> avatar slots / sticker slots / town look / running concert (requests are answered one at a time)
         private readonly Dictionary<long, List<TownAvataData>> townAvatas = new Dictionary<long, List<TownAvataData>>();
         private readonly Dictionary<long, List<TownObjectSlot>> stickers = new Dictionary<long, List<TownObjectSlot>>();
+        private readonly Dictionary<long, TownData> towns = new Dictionary<long, TownData>();
         private readonly Dictionary<long, RunningConcert> concerts = new Dictionary<long, RunningConcert>();
         private readonly Dictionary<long, DateTime> freeDraws = new Dictionary<long, DateTime>();
 
@@ -35,6 +37,16 @@ namespace GameServer
             if (town != null && townRequest != null && town.TownAvataList.Count == 0)
             {
                 town.TownAvataList = TownAvatas(townRequest.TargetUserKey).ConvertAll(Copy);
+            }
+            TownData look;
+            if (town != null && townRequest != null && this.towns.TryGetValue(townRequest.TargetUserKey, out look))
+            {
+                town.TownUserData = look;
+            }
+            var change = request as ChangeTownRequest;
+            if (change != null)
+            {
+                this.towns[change.UserKey] = new TownData { TownBackgroundId = change.TownBackgoundId, TownForegroundId = change.TownForegoundId, TownTileId = change.TownTileId };
             }
             var avata = request as ChangeTownAvataRequest;
             if (avata != null)

@@ -2,19 +2,22 @@
 // A POST to one of the request pages (each ToServer request's NEW_PAGE_NAME, the pages that
 // SMHttpGameRequesterCreator binds) is decoded with the packet library's own request serializer and
 // answered with the matching ToClient XxxResponse through its own response serializer: ResultNumber 0,
-// the public fields/properties that share a name and type with the request's copied over, and a fresh
-// UserKey/UUID for a new account or link login and the standing state every account has (empty
-// books, the achievement and limit lists), which the client cannot go on without; an account
-// keeps its nickname, claimed collect quests and links, its garden (GameServerStandIn.Garden.cs), its town and concert (GameServerStandIn.Town.cs),
+// the public fields/properties that share a name and type with the request's copied over, a fresh
+// UserKey/UUID for a new account, and the standing state every account has (empty
+// books, the achievement list), which the client cannot go on without; an account
+// keeps its nickname, comment, avatar, claimed collect quests, links and limit, its garden (GameServerStandIn.Garden.cs), its town and concert (GameServerStandIn.Town.cs),
 // its friends, presents, nomination and mails (GameServerStandIn.Friends.cs), and its money, stars, level,
 // items, artists, illusts, costumes, interiors, seeds and completed concerts (GameServerStandIn.Items.cs);
-// the shop's products come from ShopProducts.txt (GameServerStandIn.Shop.cs). No game rules.
+// the shop's products come from ShopProducts.txt (GameServerStandIn.Shop.cs). Where that state refuses
+// (unknown keys, a taken nickname, an unknown link, too little to spend) it answers the refusal (Refusal).
 // A test may set a page's ResultNumber.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
 using System;
 using System.Collections.Concurrent;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
@@ -42,6 +45,8 @@ namespace GameServer
         private long lastUserKey;
         // What the server keeps of the accounts, by UserKey (see KeepAccount).
         private readonly Dictionary<long, Account> accounts = new Dictionary<long, Account>();
+        // UserKey -> when its limit expires (see Limit)
+        private readonly Dictionary<long, DateTime> limits = new Dictionary<long, DateTime>();
 
         /// <summary>Stand-in setting: the ResultNumber a page (e.g. "CheckExistNick.aspx") is answered with; 0 for the others.</summary>
         public readonly Dictionary<string, int> ResultNumbers = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
@@ -59,7 +64,13 @@ namespace GameServer
         {
             public string UUID;
             public string Nick;
+            public string Comment;
+            public int AvataId;
+            public int AvataIllustId;
             public readonly List<AccountLinkInfo> Links = new List<AccountLinkInfo>();
+            // the recovery code's (the login ticket link's) expiry
+            public DateTime TicketExpiry;
+
             public readonly List<int> Quests = new List<int>();
         }
 
@@ -178,14 +189,13 @@ namespace GameServer
             {
                 created.UserKey = Interlocked.Increment(ref this.lastUserKey);
                 created.UUID = Guid.NewGuid().ToString();
-            }
-            var login = response as LoginAccountWithLinkBenderResponse;
-            if (login != null)
-            {
-                login.UserKey = Interlocked.Increment(ref this.lastUserKey);
-                login.UUID = Guid.NewGuid().ToString();
+                created.ServiceSerial = (ulong)created.UserKey;
             }
 
+            if (resultNumber == 0)
+            {
+                resultNumber = response.ResultNumber = Refusal(request);
+            }
             if (resultNumber == 0)
             {
                 KeepAccount(request, response);
@@ -210,49 +220,101 @@ namespace GameServer
         }
 
         /// <summary>
-        /// An account (made here, or first seen in a request) keeps its nickname (answered at login), the
-        /// collect quests it claimed (listed) and its registered links (listed; the recovery code is a link of the login-ticket type, made
-        /// here, expiring in a day) until it is deleted; a link login with one of its links logs into it.
+        /// What the server refuses before it answers: the keys of an account it does not keep (502), a
+        /// nickname another account holds (545), a link login that no kept link matches (301), and
+        /// spending more than the account holds (SpendRefusal).
+        /// </summary>
+        private int Refusal(object request)
+        {
+            var user = request as IToServerPacketUser;
+            Account account;
+            if (user != null && (!this.accounts.TryGetValue(user.UserKey, out account) || account.UUID != user.UserUUID))
+            {
+                return (int)TalraDor.ErrorNumbers.NotExistAccountFromUUID;
+            }
+            var check = request as CheckExistNickRequest;
+            var create = request as CreateAccountRequest;
+            string nick = check != null ? check.Nick : create != null ? create.Nick : null;
+            if (nick != null && this.accounts.Values.Any(a => a.Nick == nick))
+            {
+                return (int)CheckExistNickResponse.Results.DUPLICATED_NICK_NAME;
+            }
+            var linkLogin = request as LoginAccountWithLinkBenderRequest;
+            if (linkLogin != null && LinkedAccount(linkLogin.BenderType, linkLogin.BenderId) == 0)
+            {
+                return (int)LoginAccountWithLinkBenderResponse.Results.NOT_EXIST_ACCOUNT_LINK;
+            }
+            return user == null ? 0 : SpendRefusal(request, user.UserKey);
+        }
+
+        /// <summary>The account holding that link (a recovery code only until it expires); 0 for none.</summary>
+        private long LinkedAccount(GlobalConsts.AcccountLinkBenderType type, string id)
+        {
+            foreach (KeyValuePair<long, Account> pair in this.accounts)
+            {
+                if (pair.Value.Links.Exists(l => l.LinkBenderType == type && l.LinkBenderId == id && (!l.IsExpirable || pair.Value.TicketExpiry > DateTime.Now)))
+                {
+                    return pair.Key;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// An account made here keeps its nickname, comment and avatar (answered at login), the collect
+        /// quests it claimed (listed) and its registered links (listed; the recovery code is a link of the
+        /// login-ticket type, made here, expiring in a day) until it is deleted, which drops all it keeps;
+        /// a link login with one of its links logs into it.
         /// </summary>
         private void KeepAccount(object request, IToClientPacketBase response)
         {
             var created = response as CreateAccountResponse;
             if (created != null)
             {
-                this.accounts[created.UserKey] = new Account { UUID = created.UUID, Nick = ((CreateAccountRequest)request).Nick };
+                var create = (CreateAccountRequest)request;
+                this.accounts[created.UserKey] = new Account
+                {
+                    UUID = created.UUID, Nick = create.Nick, Comment = create.Comment, AvataId = create.AvataId, AvataIllustId = create.AvataIllustId,
+                };
             }
             var linkLogin = request as LoginAccountWithLinkBenderRequest;
             if (linkLogin != null)
             {
-                foreach (KeyValuePair<long, Account> pair in this.accounts)
-                {
-                    if (pair.Value.Links.Exists(l => l.LinkBenderType == linkLogin.BenderType && l.LinkBenderId == linkLogin.BenderId))
-                    {
-                        ((LoginAccountWithLinkBenderResponse)response).UserKey = pair.Key;
-                        ((LoginAccountWithLinkBenderResponse)response).UUID = pair.Value.UUID;
-                    }
-                }
+                var login = (LoginAccountWithLinkBenderResponse)response;
+                login.UserKey = LinkedAccount(linkLogin.BenderType, linkLogin.BenderId);
+                login.UUID = this.accounts[login.UserKey].UUID;
+                login.ServiceSerial = (ulong)login.UserKey;
             }
 
             var user = request as IToServerPacketUser;
-            Account account;
             if (user == null)
             {
                 return;
             }
-            if (!this.accounts.TryGetValue(user.UserKey, out account))
+            Account account = this.accounts[user.UserKey];
+            var loggedIn = response as LoginResponse;
+            if (loggedIn != null)
             {
-                this.accounts[user.UserKey] = account = new Account { UUID = user.UserUUID };
-            }
-            var login = response as LoginResponse;
-            if (login != null)
-            {
-                login.Nick = account.Nick;
+                loggedIn.Nick = account.Nick;
+                loggedIn.Comment = account.Comment;
+                loggedIn.AvataId = account.AvataId;
+                loggedIn.AvataIllustId = account.AvataIllustId;
             }
             var nick = request as ChangeNickRequest;
             if (nick != null)
             {
                 account.Nick = nick.Nick;
+            }
+            var comment = request as ChangeCommentRequest;
+            if (comment != null)
+            {
+                account.Comment = comment.CommentMessage;
+            }
+            var avata = request as ChangeAvataRequest;
+            if (avata != null)
+            {
+                account.AvataId = avata.AvataId;
+                account.AvataIllustId = avata.AvataIllustId;
             }
             var regist = request as RegistAccountWithLinkBenderRequest;
             if (regist != null)
@@ -263,13 +325,28 @@ namespace GameServer
                 {
                     LinkBenderType = regist.BenderType, IsExpirable = ticket,
                     LinkBenderId = ticket ? Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant() : regist.BenderId,
-                    ExpireLeftTime = ticket ? TimeSpan.FromDays(1) : TimeSpan.Zero,
                 });
+                if (ticket)
+                {
+                    account.TicketExpiry = DateTime.Now.AddDays(1);
+                }
             }
             var list = response as GetAccountLinkListResponse;
             if (list != null)
             {
+                TimeSpan left = account.TicketExpiry - DateTime.Now;
+                account.Links.ForEach(l => l.ExpireLeftTime = l.IsExpirable && left > TimeSpan.Zero ? left : TimeSpan.Zero);
                 list.LinkInfoList = new List<AccountLinkInfo>(account.Links);
+            }
+            var limits = response as GetLimitSystemDataListResponse;
+            if (limits != null)
+            {
+                limits.LimitSystemDataList.Add(Limit(user.UserKey, false));
+            }
+            var reset = response as UpdateLimitSystemDataResponse;
+            if (reset != null)
+            {
+                reset.LimitSystemData = Limit(user.UserKey, true);
             }
             var quest = request as CompleteCollectQuestRequest;
             if (quest != null && !account.Quests.Contains(quest.CollectQuestID))
@@ -283,8 +360,27 @@ namespace GameServer
             }
             if (request is DeleteAccountRequest)
             {
-                this.accounts.Remove(user.UserKey);
+                foreach (IDictionary kept in new IDictionary[] { this.accounts, this.belongings, this.gardens, this.townAvatas, this.stickers, this.towns,
+                         this.concerts, this.freeDraws, this.limits, this.friendRequests, this.friends, this.nominations, this.mailboxes })
+                {
+                    kept.Remove(user.UserKey);
+                }
             }
+        }
+
+        /// <summary>The account's one limit, a day from when it was first asked for or last reset, with its time left.</summary>
+        private LimitSystemData Limit(long userKey, bool reset)
+        {
+            DateTime now = DateTime.Now;
+            DateTime expiry;
+            if (reset || !this.limits.TryGetValue(userKey, out expiry))
+            {
+                this.limits[userKey] = expiry = now.AddDays(1);
+            }
+            return new LimitSystemData
+            {
+                LimitType = GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY, MaxCount = 1, LeftExpireTime = expiry > now ? expiry - now : TimeSpan.Zero,
+            };
         }
 
         /// <summary>The dictionary's entry for that key, made (empty) on first use.</summary>
@@ -311,7 +407,7 @@ namespace GameServer
         /// books (flag lists sized for ids 1-1200, count lists for ids 1-100, all empty; the shop's
         /// buy record too: products 1-1200, none bought), level 1
         /// (its garden: AnswerGarden), one achievement status per achievement
-        /// type and one limit per limit type, each expiring in a day.
+        /// type, expiring in a day; and the server's time.
         /// </summary>
         private static void AddStandingState(IToClientPacketBase response)
         {
@@ -335,6 +431,11 @@ namespace GameServer
                     }
                 }
             }
+            var status = response as GetCharacterStatusResponse;
+            if (status != null && status.Level == 0)
+            {
+                status.Level = 1;
+            }
             var achievements = response as GetAchievementListResponse;
             if (achievements != null)
             {
@@ -343,18 +444,10 @@ namespace GameServer
                     achievements.AchievementList.Add(new AchievementStatus { AchievementTypeNumber = type, LeftDailyExpireSecond = 86400 });
                 }
             }
-            var status = response as GetCharacterStatusResponse;
-            if (status != null && status.Level == 0)
+            var time = response as GetServerTimeResponse;
+            if (time != null)
             {
-                status.Level = 1;
-            }
-            var limits = response as GetLimitSystemDataListResponse;
-            if (limits != null)
-            {
-                limits.LimitSystemDataList.Add(new LimitSystemData
-                {
-                    LimitType = GlobalConsts.LimitSystemTypes.MANDRAKE_INCREASE_WITH_CURRENCY, MaxCount = 1, LeftExpireSecond = 86400,
-                });
+                time.ServerDatetime = DateTime.Now;
             }
             var bought = response as GetShopProductBuyRecordListResponse;
             if (bought != null && bought.ShopProductBuyRecordGroupList.Count == 0)
@@ -393,16 +486,20 @@ namespace GameServer
                     {
                         continue;
                     }
-                    object value = source is FieldInfo ? ((FieldInfo)source).GetValue(request) : ((PropertyInfo)source).GetValue(request, null);
-                    if (target is FieldInfo)
-                    {
-                        ((FieldInfo)target).SetValue(response, value);
-                    }
-                    else
-                    {
-                        ((PropertyInfo)target).SetValue(response, value, null);
-                    }
+                    SetMember(target, response, source is FieldInfo ? ((FieldInfo)source).GetValue(request) : ((PropertyInfo)source).GetValue(request, null));
                 }
+            }
+        }
+
+        private static void SetMember(MemberInfo member, object target, object value)
+        {
+            if (member is FieldInfo)
+            {
+                ((FieldInfo)member).SetValue(target, value);
+            }
+            else
+            {
+                ((PropertyInfo)member).SetValue(target, value, null);
             }
         }
 
