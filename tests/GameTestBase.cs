@@ -166,9 +166,10 @@ namespace Tests
         /// The account's saved keys (terms, download warning and today's notice already seen), the login
         /// chain, the Game scene. `account` gives the client state the test needs beyond the server's
         /// (applied as the login loads the Game scene); unless `tutorial`, the account has claimed the
-        /// tutorials' quests (593-600) on its server.
+        /// tutorials' quests (593-600) on its server; unless `dailyLogin`, the client takes today's login
+        /// reward as taken (its window would cover the garden).
         /// </summary>
-        protected void ToGame(Action account = null, bool tutorial = false)
+        protected void ToGame(Action account = null, bool tutorial = false, bool dailyLogin = false)
         {
             for (int quest = 593; quest <= 600 && !tutorial; quest++) Claim(quest);
             Assert.NotEqual(0, UserKey);   // (its keys saved)
@@ -183,6 +184,7 @@ namespace Tests
                 if (scene == "Game" && !loggedIn)
                 {
                     loggedIn = true;
+                    if (!dailyLogin) Game.CoolTimeData[ClientConsts.CoolTimeType.DailyLogin] = DateTime.Now.AddDays(1);
                     if (account != null) account();
                 }
                 build(scene);
@@ -194,6 +196,16 @@ namespace Tests
                 if (Object.FindObjectOfType<UI_Comp_Cutin>() != null) Object.FindObjectOfType<UI_Comp_Cutin>().OnClick_Close();
             Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 20f), "no Game scene");
             player.RunFor(1f);
+        }
+
+        /// <summary>A meteor flower of artist (and seed) 1 or 2 in the client's pot, ripe in that many seconds.</summary>
+        protected static void Flower(int slot, int artist, int seconds = 0)
+        {
+            Game.FlowerData[slot] = new ShareUserGameDataFormat.UserFlowerpotData
+            {
+                SlotId = (short)slot, PlantType = GlobalConsts.PlantTypes.Meteor, SeedId = artist, MandrakeId = artist, IsUnlock = true,
+                CompleteTime = DateTime.Now.AddSeconds(seconds), HarvestInterval = TimeSpan.FromSeconds(Math.Max(seconds, 30)),
+            };
         }
 
         static string ContentFolder()

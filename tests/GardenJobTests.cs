@@ -22,16 +22,6 @@ namespace Tests
             return "Scene_Game/Panel_Garden/Pots" + row + "/Child" + (row % 2 == 1 ? (slot - 1) % 5 : 4 - (slot - 1) % 5);
         }
 
-        /// <summary>A meteor flower of artist (and seed) 1 or 2, ripe in that many seconds.</summary>
-        static void Flower(int slot, int artist, int seconds = 0)
-        {
-            Game.FlowerData[slot] = new UserFlowerpotData
-            {
-                SlotId = (short)slot, PlantType = GlobalConsts.PlantTypes.Meteor, SeedId = artist, MandrakeId = artist, IsUnlock = true,
-                CompleteTime = DateTime.Now.AddSeconds(seconds), HarvestInterval = TimeSpan.FromSeconds(Math.Max(seconds, 30)),
-            };
-        }
-
         /// <summary>
         /// Saved keys, the login chain, the garden. `account` gives the account the state its server
         /// would send (set on the client's copy as the Game scene loads); every account here has done

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using SM_Share.ClientServerPacket.ShareFormat;
 using SM_Share.ClientServerPacket.ToClient;
 using UnityEngine;
@@ -49,28 +50,31 @@ namespace Tests
             Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN, 500);
         }
 
-        /// <summary>Both login reward lists: day 1 gives 100 coins, due now.</summary>
-        static void LoginRewardsDue()
-        {
-            Game.DailyLoginEventList = Game.DailyLoginLimitEventList = new List<LoginRewardInfo> {
-                new LoginRewardInfo { LoginDay = 1, ItemType = GlobalConsts.ItemTypes.CURRENCY, ItemID = 1, ItemCount = 100 } };
-            Game.DailyRewardDay = Game.DailyLimitRewardDay = 1;
-            Game.CoolTimeData[ClientConsts.CoolTimeType.DailyLogin] = Game.CoolTimeData[ClientConsts.CoolTimeType.DailyLimitLogin] = DateTime.Now;
-        }
-
         [Fact]
         public void CollectionRewardsAchievementAndQuestsAreClaimed()
         {
-            ToGame(() => Game.DataList_BoolType[ClientConsts.GameData.Costume].SetEnable(1));
-            player.Handle("send UI_Bottom OnClick_Button GardenReward");
-            Tap("UI_CollectionReward(Clone)/ListContent/Tip");
-            // An account that harvested once today: its first harvest reward (100 coins) is due.
-            Game.AchievementData[GlobalConsts.AcheivementTypes.HARVEST_COUNT].DailyCount = 1;
+            Give(GlobalConsts.ItemTypes.MANDRAKE_NORMAL, 1, 1);   // the leader, its flower ripe
+            ToGame(() => { Game.DataList_BoolType[ClientConsts.GameData.Costume].SetEnable(1); Game.PlayerData[ClientConsts.PlayerData.LeaderID] = "1"; Flower(1, 1); });
+            // No harvest yet today: the server refuses the first harvest reward's (hidden) claim (the window closes).
             const string list = "UI_CollectionReward(Clone)/ListContent/0";
-            player.Handle("send UI_CollectionReward(Clone) OnClick_Category 0");
+            Action open = () =>
+            {
+                player.Handle("send UI_Bottom OnClick_Button GardenReward");
+                Tap("UI_CollectionReward(Clone)/ListContent/Tip", "send UI_CollectionReward(Clone) OnClick_Category 0");
+            };
+            open();
+            Press(list);
+            Assert.Equal("string 312", Message());
+            // One harvest (10 coins), counted by the server: the reward (100 coins) is given, once.
+            player.Handle("send Scene_Game/Panel_Garden OnClick_HarvestAll");
+            Assert.True(player.RunUntil(() => Game.AchievementData[GlobalConsts.AcheivementTypes.HARVEST_COUNT].DailyCount == 1, 10f), "harvest not counted");
+            open();
             Press(list);
             Press("UI_GetItem(Clone)", "OnClick_Close");
-            Assert.Equal(100, Coin);
+            Press(list);
+            Assert.Equal("string 312", Message());
+            Assert.Equal(110, Coin);
+            open();
             // Quests: 601 (50 coins); 602's costume is owned, so 20 coins instead; 603 waits for level 99.
             player.Handle("send UI_CollectionReward(Clone) OnClick_Category 430");
             for (int quest = 601; quest <= 602; quest++)
@@ -78,10 +82,10 @@ namespace Tests
                 Press(list);
                 Press("UI_GetItem(Clone)", "OnClick_Close");
             }
-            Assert.Equal(170, Coin);
+            Assert.Equal(180, Coin);
             Press(list);   // (603 lists first now)
             Assert.Equal("string 280", MsgBox());
-            Assert.Equal(1, Sent("AcquireAchievementDailyReward"));
+            Assert.Equal(3, Sent("AcquireAchievementDailyReward"));
             Assert.Equal(2, Sent("CompleteCollectQuest"));
         }
 
@@ -127,18 +131,22 @@ namespace Tests
         [Fact]
         public void DailyAndLimitedLoginRewardsAreClaimed()
         {
-            ToGame(LoginRewardsDue);
+            // The first start: day 1 of the daily reward (100 coins, LoginRewards.txt) is due and shown.
+            ToGame(dailyLogin: true);
             Press("UI_DailyLogin(Clone)", "OnClick_Close");
             Press("UI_GetItem(Clone)", "OnClick_Close");
             Assert.Equal(100, Coin);
             Assert.True(player.RunUntil(() => !Active("UI_DailyLogin(Clone)"), 5f));
-            Game.DailyLimitRewardDay = 1;   // (the stand-in's status echoes no day)
+            // The limited login's day 1 (50 coins), from the top bar's event button.
             player.Handle("send UI_Top OnClick_Button ButtonEvent");
             Press("UI_DailyLimitLogin(Clone)", "OnClick_Close");
             Press("UI_GetItem(Clone)", "OnClick_Close");
-            Assert.Equal(200, Coin);
-            Assert.Equal(1, Sent("AcquireLoginReward"));
-            Assert.Equal(1, Sent("AcquireLoginLimitReward"));
+            Assert.Equal(150, Coin);
+            // Logged in again the same day: not offered again.
+            ToGame(dailyLogin: true);
+            player.RunFor(2f);
+            Assert.False(Active("UI_DailyLogin(Clone)"));
+            Assert.Equal(new[] { 150, 2, 1, 1 }, new[] { Coin, Game.DailyRewardDay, Sent("AcquireLoginReward"), Sent("AcquireLoginLimitReward") });
         }
 
         [Fact]
@@ -248,7 +256,7 @@ namespace Tests
             Assert.True(player.RunUntil(() => UI_Public.m_Notice.NoticeText.text == "Notice 1 (placeholder text).", 5f), "no notice");
             Press("UI_Notice", "OnClick_Close");
             // The event list opens the daily login window; a failed claim shows no reward.
-            LoginRewardsDue();
+            Game.CoolTimeData[ClientConsts.CoolTimeType.DailyLogin] = DateTime.Now;   // (due, as its server says)
             lock (server.ResultNumbers) server.ResultNumbers["AcquireLoginReward.aspx"] = 500;
             Menu("Event");
             Press("UI_EventList(Clone)/ListContent/0");
@@ -346,22 +354,24 @@ namespace Tests
         [Fact]
         public void ReviewPromptKeepsItsGatesAndSendsTheAnswer()
         {
-            // Level 1 is under the limit (2); at level 2 an hour since the last prompt is too soon (a day).
-            ToGame(() => Game.ReviewLaterTime = 86400);
-            Assert.False(TownAsksForReview(), "asked under the level");
-            Go("Back", "Game");
-            Game.PlayerInfo[ClientConsts.PlayerInfo.Lv] = 2;
-            Game.ReviewLaterTime = 3600;
+            // The server counts the seconds since the account was made, then since the last answer;
+            // review_cooltime_sec is 10, review_limit_level 2.
+            Action level2 = () => Game.PlayerInfo[ClientConsts.PlayerInfo.Lv] = 2;
+            ToGame(level2);
             Assert.False(TownAsksForReview(), "asked too soon");
-            Go("Back", "Game");
-            Game.ReviewLaterTime = 86400;
+            Thread.Sleep(10000);
+            ToGame();
+            Assert.False(TownAsksForReview(), "asked under the level");
+            ToGame(level2);
             Assert.True(TownAsksForReview());
             player.Handle("send UI_Select OnClick_Select 0");   // later
-            Assert.True(player.RunUntil(() => Game.ReviewLaterTime == 0 && !Active("UI_Select"), 5f), "answer not taken");
+            Assert.True(player.RunUntil(() => Sent("UpdateReviewState") == 1 && !Active("UI_Select") && !UI_Public.isLoading, 5f), "answer not taken");
             Go("Back", "Game");
             Assert.False(TownAsksForReview(), "asked again at once");
-            Go("Back", "Game");
-            Game.ReviewLaterTime = 86400;
+            ToGame(level2);
+            Assert.False(TownAsksForReview(), "asked again after a new login");
+            Thread.Sleep(10000);
+            ToGame(level2);
             Assert.True(TownAsksForReview());
             player.Handle("send UI_Select OnClick_Select 2");   // review
             Assert.True(player.RunUntil(() => Application.OpenedURLs.Contains("https://store.invalid/play"), 5f), "no store page");

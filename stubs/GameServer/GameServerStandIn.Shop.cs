@@ -5,6 +5,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Reflection;
 using SM_Share.ClientServerPacket.ToClient;
 
 namespace GameServer
@@ -34,15 +35,7 @@ namespace GameServer
                 {
                     continue;
                 }
-                object product = isMarket ? (object)new ShopMarketProductInfo { IsEnable = true } : new ShopNormalProductInfo { IsEnable = true };
-                for (int i = 0; i < header.Length; i++)
-                {
-                    var field = product.GetType().GetProperty(header[i]);
-                    if (field != null)
-                    {
-                        field.SetValue(product, TypeDescriptor.GetConverter(field.PropertyType).ConvertFromInvariantString(cells[i]), null);
-                    }
-                }
+                object product = Fill(isMarket ? (object)new ShopMarketProductInfo { IsEnable = true } : new ShopNormalProductInfo { IsEnable = true }, header, cells);
                 if (isMarket)
                 {
                     market.MarketProductList.Add((ShopMarketProductInfo)product);
@@ -52,6 +45,19 @@ namespace GameServer
                     normal.NormalProductList.Add((ShopNormalProductInfo)product);
                 }
             }
+        }
+
+        /// <summary>Sets the target's fields and properties that the names name to the values, converted from the text of a data file.</summary>
+        private static object Fill(object target, string[] names, string[] values)
+        {
+            for (int i = 0; i < names.Length; i++)
+            {
+                foreach (MemberInfo member in target.GetType().GetMember(names[i], PublicInstance))
+                {
+                    SetMember(member, target, TypeDescriptor.GetConverter(DataType(member)).ConvertFromInvariantString(values[i]));
+                }
+            }
+            return target;
         }
     }
 }

@@ -4,11 +4,12 @@
 // answered with the matching ToClient XxxResponse through its own response serializer: ResultNumber 0,
 // the public fields/properties that share a name and type with the request's copied over, a fresh
 // UserKey/UUID for a new account, and the standing state every account has (empty
-// books, the achievement list), which the client cannot go on without; an account
+// books), which the client cannot go on without; an account
 // keeps its nickname, comment, avatar, claimed collect quests, links and limit, its garden (GameServerStandIn.Garden.cs), its town and concert (GameServerStandIn.Town.cs),
 // its friends, presents, nomination and mails (GameServerStandIn.Friends.cs), and its money, stars, level,
 // items, artists, illusts, costumes, interiors, seeds and completed concerts (GameServerStandIn.Items.cs);
-// the shop's products come from ShopProducts.txt (GameServerStandIn.Shop.cs). Where that state refuses
+// the shop's products come from ShopProducts.txt (GameServerStandIn.Shop.cs), its login rewards and
+// achievements are GameServerStandIn.Rewards.cs. Where that state refuses
 // (unknown keys, a taken nickname, an unknown link, too little to spend) it answers the refusal (Refusal).
 // A test may set a page's ResultNumber.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
@@ -70,7 +71,10 @@ namespace GameServer
             public readonly List<AccountLinkInfo> Links = new List<AccountLinkInfo>();
             // the recovery code's (the login ticket link's) expiry
             public DateTime TicketExpiry;
-
+            // the review prompt's answers, and when it was last answered (else when the account was made)
+            public bool ReviewAgree;
+            public bool ReviewDoNotAsk;
+            public DateTime ReviewTime = DateTime.Now;
             public readonly List<int> Quests = new List<int>();
         }
 
@@ -203,6 +207,7 @@ namespace GameServer
                 AnswerTown(request, response);
                 AnswerFriends(request, response);
                 AnswerShop(response);
+                AnswerRewards(request, response);
                 AnswerItems(request, response);   // (last: it reads what the others answer)
             }
             AddStandingState(response);
@@ -261,7 +266,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// An account made here keeps its nickname, comment and avatar (answered at login), the collect
+        /// An account made here keeps its nickname, comment and avatar (answered at login), its review
+        /// prompt's answers and time (answered in its state), the collect
         /// quests it claimed (listed) and its registered links (listed; the recovery code is a link of the
         /// login-ticket type, made here, expiring in a day) until it is deleted, which drops all it keeps;
         /// a link login with one of its links logs into it.
@@ -316,6 +322,20 @@ namespace GameServer
                 account.AvataId = avata.AvataId;
                 account.AvataIllustId = avata.AvataIllustId;
             }
+            var review = request as UpdateReviewStateRequest;
+            if (review != null)
+            {
+                account.ReviewAgree = review.IsReviewAgree;
+                account.ReviewDoNotAsk = review.IsReviewDoNotAsk;
+                account.ReviewTime = DateTime.Now;
+            }
+            var misc = response as GetMiscStateResponse;
+            if (misc != null)
+            {
+                misc.IsReviewAgree = account.ReviewAgree;
+                misc.IsReviewDoNotAsk = account.ReviewDoNotAsk;
+                misc.LastReviewTimeLaterTime = DateTime.Now - account.ReviewTime;
+            }
             var regist = request as RegistAccountWithLinkBenderRequest;
             if (regist != null)
             {
@@ -361,7 +381,7 @@ namespace GameServer
             if (request is DeleteAccountRequest)
             {
                 foreach (IDictionary kept in new IDictionary[] { this.accounts, this.belongings, this.gardens, this.townAvatas, this.stickers, this.towns,
-                         this.concerts, this.freeDraws, this.limits, this.friendRequests, this.friends, this.nominations, this.mailboxes })
+                         this.concerts, this.freeDraws, this.limits, this.friendRequests, this.friends, this.nominations, this.mailboxes, this.loginClaims, this.achievements })
                 {
                     kept.Remove(user.UserKey);
                 }
@@ -406,8 +426,7 @@ namespace GameServer
         /// The state every account has, which the client's login reads without checking for it: its
         /// books (flag lists sized for ids 1-1200, count lists for ids 1-100, all empty; the shop's
         /// buy record too: products 1-1200, none bought), level 1
-        /// (its garden: AnswerGarden), one achievement status per achievement
-        /// type, expiring in a day; and the server's time.
+        /// (its garden: AnswerGarden); and the server's time.
         /// </summary>
         private static void AddStandingState(IToClientPacketBase response)
         {
@@ -435,14 +454,6 @@ namespace GameServer
             if (status != null && status.Level == 0)
             {
                 status.Level = 1;
-            }
-            var achievements = response as GetAchievementListResponse;
-            if (achievements != null)
-            {
-                for (int type = 1; type < (int)GlobalConsts.AcheivementTypes.CNT; type++)
-                {
-                    achievements.AchievementList.Add(new AchievementStatus { AchievementTypeNumber = type, LeftDailyExpireSecond = 86400 });
-                }
             }
             var time = response as GetServerTimeResponse;
             if (time != null)
