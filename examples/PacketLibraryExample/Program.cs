@@ -1,5 +1,6 @@
-// The packet library's example: exports the two serializer DLLs, then sends one normal and one user
-// request to the server at the given URL and prints both responses.
+// The packet library's example: exports the two serializer DLLs, then sends normal requests (the
+// server's time, a new account) and, with that account's keys, a user request to the server at the
+// given URL and prints the responses.
 // Usage: mono PacketLibraryExample.exe http://127.0.0.1:8080/
 using System;
 using System.IO;
@@ -41,10 +42,15 @@ namespace PacketLibraryExample
                 (response, request) => { Console.WriteLine("GetServerTimeResponse: ResultNumber {0}, ServerDatetime {1}, TimezoneAdjustInMins {2}", response.ResultNumber, response.ServerDatetime, response.TimezoneAdjustInMins); answered++; },
                 onError, false);
 
-            worker.HttpGameRequster.SetUserAccessInfo(1, Guid.NewGuid().ToString());
-            worker.HttpGameRequster.RequestUser<GetCurrencyRequest, GetCurrencyResponse>(new GetCurrencyRequest(),
-                (response, request) => { Console.WriteLine("GetCurrencyResponse: ResultNumber {0}, Money {1}, Star {2}, Heart {3} (user {4})", response.ResultNumber, response.Money, response.Star, response.Heart, request.UserKey); answered++; },
-                onError, false);
+            worker.HttpGameRequster.RequestNormal<CreateAccountRequest, CreateAccountResponse>(new CreateAccountRequest { Nick = "Ex" + Guid.NewGuid().ToString("N").Substring(0, 8) },
+                (made, sent) =>
+                {
+                    Console.WriteLine("CreateAccountResponse: ResultNumber {0}, UserKey {1}, nickname {2}", made.ResultNumber, made.UserKey, sent.Nick);
+                    worker.HttpGameRequster.SetUserAccessInfo(made.UserKey, made.UUID);
+                    worker.HttpGameRequster.RequestUser<GetCurrencyRequest, GetCurrencyResponse>(new GetCurrencyRequest(),
+                        (response, request) => { Console.WriteLine("GetCurrencyResponse: ResultNumber {0}, Money {1}, Star {2}, Heart {3} (user {4})", response.ResultNumber, response.Money, response.Star, response.Heart, request.UserKey); answered++; },
+                        onError, false);
+                }, onError, false);
 
             worker.ResetTimer();
             while (answered < 2 && !failed)
