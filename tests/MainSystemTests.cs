@@ -84,7 +84,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Check_Cost_PassesWithEnough_RefusesWithTooLittleAndSaysSoWhenAsked()
+		public void Check_Cost_PassesWithEnough_RefusesWithTooLittleAndSaysSoUnlessToldNot()
 		{
 			MainSystem ms = Fresh();
 			UI_Comp_MsgBox box = NewMsgBox();
@@ -93,10 +93,10 @@ namespace Tests
 			ms.PlayerInfo[ClientConsts.PlayerInfo.Cash] = 5;
 
 			Assert.True(ms.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN, 100));
-			Assert.False(ms.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN, 101));
+			Assert.False(ms.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN, 101, false));
 			Assert.False(box.gameObject.activeSelf);
 
-			Assert.False(ms.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, 6, true));
+			Assert.False(ms.Check_Cost(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.CASH, 6));
 			Assert.True(box.gameObject.activeSelf);
 			Assert.EndsWith("부족합니다", box.lbl_text.text);
 		}

@@ -338,7 +338,7 @@ public partial class MainSystem {
 	/// so; if a dialog (a_Target) asked, offers the store and, on confirm, calls a_Method on that
 	/// dialog to close it before the store opens.
 	/// </summary>
-	public bool Check_Cost(GlobalConsts.ItemTypes a_Type, int a_ID, int a_Count, bool a_ShowMsg = false, GameObject a_Target = null, string a_Method = null) {
+	public bool Check_Cost(GlobalConsts.ItemTypes a_Type, int a_ID, int a_Count, bool a_ShowMsg = true, GameObject a_Target = null, string a_Method = null) {
 		if(Get_ItemCount(a_Type, a_ID) >= a_Count) {
 			return true;
 		}
