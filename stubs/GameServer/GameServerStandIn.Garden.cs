@@ -30,7 +30,8 @@ namespace GameServer
         /// The meteor every account has (meteor 1 offering seeds 1 and 2, the next reset a day away;
         /// a reset keeps the meteor the client sends back), the level up the client asks for, and
         /// the pots: a new account's 20 are empty, the first unlocked, and for an account made here (a
-        /// new game) the first seed pot (11) too, which the seed tutorial plants in.
+        /// new game) pot 2 and the first seed pot (11) too, which the tutorial's "plant all" and seed
+        /// tutorial plant in.
         /// </summary>
         private void AnswerGarden(object request, IToClientPacketBase response)
         {
@@ -139,13 +140,13 @@ namespace GameServer
             }
         }
 
-        /// <summary>20 empty pots, the first unlocked, and the first seed pot (11) too for an account made here.</summary>
+        /// <summary>20 empty pots, the first unlocked, and pot 2 and the first seed pot (11) too for an account made here.</summary>
         private static Dictionary<short, Pot> NewGarden(bool made)
         {
             var garden = new Dictionary<short, Pot>();
             for (short id = 1; id <= 20; id++)
             {
-                garden[id] = new Pot { Data = new FlowerpotData { SlotId = id, IsUnlock = id == 1 || (made && id == 11) } };
+                garden[id] = new Pot { Data = new FlowerpotData { SlotId = id, IsUnlock = id == 1 || (made && (id == 2 || id == 11)) } };
             }
             return garden;
         }
