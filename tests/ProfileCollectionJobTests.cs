@@ -264,8 +264,9 @@ namespace Tests
             Menu("Option");
             // A push toggle the server refuses turns back.
             lock (server.ResultNumbers) server.ResultNumbers["UpdateDeviceInfo.aspx"] = 500;
-            Tap("UI_Option(Clone)", "send UI_Option(Clone) OnChange_VolumeBGM 0.25", "send CheckPush Touch");
+            Tap("UI_Option(Clone)", "send UI_Option(Clone) OnChange_VolumeBGM 0.25", "send UI_Option(Clone) OnChange_VolumeSE 0.3", "send CheckPush Touch");
             Assert.True(player.RunUntil(() => MsgBox() == "string 232", 5f), "no failure message");
+            Assert.Equal(0.3f, SoundManager.GetSingleton().GetChannel(ClientConsts.SoundChanel.PublicSE).Volume);   // (its alert)
             Assert.False(Game.Info_NoUsePush);
             Assert.True(GameObject.Find("CheckPush").GetComponent<CheckBox>().isOn);
             Press("UI_MsgBox", "OnClick_Close");

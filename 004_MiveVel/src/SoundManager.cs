@@ -16,6 +16,8 @@ public class SoundManager : MonoBehaviour
 		public bool Loop;
 		public int Track;
 		public bool IsPlaying;
+		/// <summary>The option screen's volume (0 to 1) for the channel's kind when it started.</summary>
+		public float Volume;
 		/// <summary>Set on the main BGM while a sub BGM plays over it.</summary>
 		public bool IsMuted;
 	}

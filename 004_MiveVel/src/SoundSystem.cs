@@ -5,7 +5,8 @@ using System.Collections.Generic;
 /// Static sound API. Clips are looked up by name, lower-cased, in SET_BGM_LIST and SET_SE_LIST,
 /// which are filled from the downloaded bundles "sound_bgm.unity3d" and "sound_se.unity3d" (all
 /// their AudioClips) the first time a list is needed after the bundles are on disk. Each Play
-/// call records on its channel of the SoundManager singleton what plays; nothing is heard.
+/// call records on its channel of the SoundManager singleton what plays, at the option screen's
+/// volume for its kind (MainSystem.SoundVolume_SE, _VOICE, _BGM); nothing is heard.
 /// Channels: PublicSE (PlaySE), SubSE (PlayHarvest), Voice, MainBGM and SubBGM. A sub BGM mutes
 /// the main BGM until it stops.
 /// </summary>
@@ -87,6 +88,9 @@ public static class SoundSystem
 		channel.Loop = a_Loop;
 		channel.Track = a_Track;
 		channel.IsPlaying = true;
+		channel.Volume = a_Channel == ClientConsts.SoundChanel.Voice ? MainSystem.Instance.SoundVolume_VOICE
+			: a_Channel == ClientConsts.SoundChanel.MainBGM || a_Channel == ClientConsts.SoundChanel.SubBGM ? MainSystem.Instance.SoundVolume_BGM
+			: MainSystem.Instance.SoundVolume_SE;
 	}
 
 	private static void SetMainMuted( bool a_Muted )
