@@ -377,6 +377,11 @@ namespace Tests
             Tap("UI_InputText", "type InputObj Friend1", "send UI_InputText OnChange_Input Friend1", "send UI_InputText OnClick_Close");
             player.RunFor(1f);
             Assert.Equal(0, Sent("ConfirmNominate"));   // (cancelled)
+            // Opened again, the box is empty: a confirm without typing does not send the cancelled text.
+            player.Handle("send UI_RecommendUser(Clone) OnClick_InputNickname");
+            Tap("UI_InputText", "send UI_InputText OnClick_Confirm", "send UI_InputText OnClick_Close");
+            Assert.Equal("string 264", MsgBox());
+            Press("UI_MsgBox", "OnClick_Close");
             Input("UI_RecommendUser(Clone) OnClick_InputNickname", "Friend1");
             Assert.True(player.RunUntil(() => Sent("GetNominateStatus") == 3, 5f), "state not fetched again");
             Assert.Equal(1, Sent("ConfirmNominate"));

@@ -100,12 +100,18 @@ namespace UnityEngine.UI
         public bool isOn = true;
     }
 
-    /// <summary>text is cut to characterLimit when that is above 0, as in Unity.</summary>
+    /// <summary>
+    /// text is cut to characterLimit when that is above 0, and a change of it (typed or set from
+    /// code) calls onValueChanged with the new text, as in Unity.
+    /// </summary>
     public class InputField : MonoBehaviour
     {
         string m_Text = "";
 
         public int characterLimit { get; set; }
+
+        /// <summary>The handler the scene wires to the field's value-changed event.</summary>
+        public System.Action<string> onValueChanged;
 
         public string text
         {
@@ -114,7 +120,9 @@ namespace UnityEngine.UI
             {
                 string v = value ?? "";
                 if (characterLimit > 0 && v.Length > characterLimit) v = v.Substring(0, characterLimit);
+                if (v == m_Text) return;
                 m_Text = v;
+                if (onValueChanged != null) onValueChanged(v);
             }
         }
     }

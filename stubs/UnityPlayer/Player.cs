@@ -350,7 +350,13 @@ namespace UnityPlayer
                     SetSettings(system.GetComponent<SystemConfig>());
                     new GameObject("PushNotificationManager").transform.SetParent(system.transform, false);
                     system.transform.Find("PushNotificationManager").gameObject.AddComponent<PushNotificationManager>();
-                    Root(roots, "UI_Public", typeof(UI_Public));
+                    UI_Public ui = Root(roots, "UI_Public", typeof(UI_Public)).GetComponent<UI_Public>();
+                    // The text dialogs' fields report each change of their text to the dialog.
+                    foreach (GameObject dialog in new[] { ui.UI_InputText, ui.UI_InputTextMulti })
+                    {
+                        UI_Comp_Input input = dialog.GetComponent<UI_Comp_Input>();
+                        input.InputObj.onValueChanged = input.OnChange_Input;
+                    }
                     GamePanels(Root(roots, "UI_Game", typeof(UI_Game)).GetComponent<UI_Game>());
                     Root(roots, "Fx_Manager", typeof(Fx_Manager));
                     m_LogoAnimator = Root(roots, "Scene_Logo", typeof(Scene_Logo), typeof(Animator)).GetComponent<Animator>();
