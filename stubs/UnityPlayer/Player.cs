@@ -357,6 +357,10 @@ namespace UnityPlayer
                         UI_Comp_Input input = dialog.GetComponent<UI_Comp_Input>();
                         input.InputObj.onValueChanged = input.OnChange_Input;
                     }
+                    // The buttons-only choice (an interior item's sell/place): six buttons (B), text-only rows (T) and lines (L).
+                    Transform choices = ui.UI_SelectButtonOnly.GetComponent<UI_Comp_Select>().ButtonGroup.transform;
+                    foreach (string kind in new[] { "B", "T", "L" })
+                        for (int i = 0; i < 6; i++) new GameObject(kind + i) { placeholder = true }.transform.SetParent(choices, false);
                     GamePanels(Root(roots, "UI_Game", typeof(UI_Game)).GetComponent<UI_Game>());
                     Root(roots, "Fx_Manager", typeof(Fx_Manager));
                     m_LogoAnimator = Root(roots, "Scene_Logo", typeof(Scene_Logo), typeof(Animator)).GetComponent<Animator>();
