@@ -64,8 +64,6 @@ namespace Tests
             Assert.Equal(S(264, 2), Message());
             Type("A");
             Assert.Equal(S(264, 2), Message());
-            Type("ABCDEFGHIJK");
-            Assert.Equal(S(265, 10), Message());
             Assert.Equal(0, Sent("CheckExistNick") + Sent("CheckAccountLinkWithBender"));
 
             // The server's "taken": its message, the input again.

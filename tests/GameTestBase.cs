@@ -148,7 +148,7 @@ namespace Tests
         /// <summary>Types the text into the shown input box and confirms it.</summary>
         protected void Type(string text)
         {
-            Tap("UI_InputText", "type InputObj " + text, "send UI_InputText OnChange_Input " + text, "send UI_InputText OnClick_Confirm");
+            Tap("UI_InputText", "type InputObj " + text, "send UI_InputText OnClick_Confirm");
         }
 
         /// <summary>Logo, Update chain (download warning), Title: both terms and the notice.</summary>

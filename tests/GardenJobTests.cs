@@ -202,25 +202,26 @@ namespace Tests
         public void UnlockPot()
         {
             Give(GlobalConsts.ItemTypes.CURRENCY, (int)GlobalConsts.CurrencyTypes.COIN, 150);
-            ToGarden(() => Game.FlowerData[10].IsUnlock = true);
+            ToGarden();
 
-            player.Handle("send " + Pot(2) + " OnClick_Flower");
+            // A new game's pots 1, 2 and 11 are open: pot 12 is unlocked for 100 coins.
+            player.Handle("send " + Pot(12) + " OnClick_Flower");
             Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
-            Assert.True(player.RunUntil(() => Game.FlowerData[2].IsUnlock, 5f));
+            Assert.True(player.RunUntil(() => Game.FlowerData[12].IsUnlock, 5f));
             Assert.Equal(50, Game.PlayerInfo[PlayerInfo.Coin]);
             player.RunFor(1f);
 
-            // Pot 3 (shown now) needs level 3; pot 12 costs more coins than are left.
+            // Pot 3 needs level 3; pot 13 (shown now) costs more coins than are left.
             player.Handle("send " + Pot(3) + " OnClick_Flower");
             player.RunFor(1f);
             Assert.Equal(string.Format(Game.StringDB[252], string.Format(Game.StringDB[1501], 3)), MsgBox());
             player.Handle("send UI_MsgBox OnClick_Close");
-            player.Handle("send " + Pot(12) + " OnClick_Flower");
+            player.Handle("send " + Pot(13) + " OnClick_Flower");
             Tap("UI_UseItemConfirm", "send UI_UseItemConfirm OnClick_Confirm");
             player.RunFor(1f);
             Assert.True(UI_Public.m_Confirm.gameObject.activeSelf);   // the store is offered
             Assert.Equal(1, Sent("UnlockFlower"));
-            Assert.False(Game.FlowerData[12].IsUnlock);
+            Assert.False(Game.FlowerData[13].IsUnlock);
         }
 
         [Fact]
@@ -272,6 +273,12 @@ namespace Tests
             Assert.True(player.RunUntil(() => Game.PlayerInfo[PlayerInfo.Lv] == 2, 15f));
             Assert.Equal(0, Game.PlayerInfo[PlayerInfo.Exp]);
             Assert.Equal(2, Sent("LevelUp"));
+
+            // Past level 3 too: the level table goes up to level_limit (30).
+            Game.PlayerInfo[PlayerInfo.Lv] = 3;
+            Game.PlayerInfo[PlayerInfo.Exp] = 300;
+            UnityEngine.Object.FindObjectOfType<LevelUpManager>().LevelUp();
+            Assert.True(player.RunUntil(() => UI_Main.m_Top.lbl_Exp.text == "0/400", 5f), "level 4 not shown");
         }
     }
 }

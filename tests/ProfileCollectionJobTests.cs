@@ -227,8 +227,9 @@ namespace Tests
             Menu("Option");
             // A push toggle the server refuses turns back.
             lock (server.ResultNumbers) server.ResultNumbers["UpdateDeviceInfo.aspx"] = 500;
-            Tap("UI_Option(Clone)", "send UI_Option(Clone) OnChange_VolumeBGM 0.25", "send CheckPush Touch");
+            Tap("UI_Option(Clone)", "send UI_Option(Clone) OnChange_VolumeBGM 0.25", "send UI_Option(Clone) OnChange_VolumeSE 0.3", "send CheckPush Touch");
             Assert.True(player.RunUntil(() => MsgBox() == "string 232", 5f), "no failure message");
+            Assert.Equal(0.3f, SoundManager.GetSingleton().GetChannel(ClientConsts.SoundChanel.PublicSE).Volume);   // (its alert)
             Assert.False(Game.Info_NoUsePush);
             Assert.True(GameObject.Find("CheckPush").GetComponent<CheckBox>().isOn);
             Press("UI_MsgBox", "OnClick_Close");
@@ -316,7 +317,7 @@ namespace Tests
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].IsEnable(600));
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].IsEnable(599));
             string[] steps = { "PlantSeedUseMeteor", "CompleteCollectQuest", "ReduceFlowerTimeFromInventoryItem", "HarvestAndPlant" };
-            Assert.Equal(new[] { steps[0], steps[1], steps[2], steps[3], steps[1] }, server.Answered.Select(p => p.Replace(".aspx", "")).Where(steps.Contains));
+            Assert.Equal(new[] { steps[0], steps[1], steps[2], steps[3], steps[0], steps[1] }, server.Answered.Select(p => p.Replace(".aspx", "")).Where(steps.Contains));
             int exp = Game.PlayerInfo[ClientConsts.PlayerInfo.Exp];
             Assert.True(exp > 0, "no experience from the harvest");
             // Logged in again, the account's claimed quests (kept by the server) keep the tutorial done.
@@ -336,9 +337,14 @@ namespace Tests
             Assert.Equal("string 163", MsgBox());
             Press("UI_MsgBox", "OnClick_Close");
             player.Handle("send UI_RecommendUser(Clone) OnClick_InputNickname");
-            Tap("UI_InputText", "type InputObj Friend1", "send UI_InputText OnChange_Input Friend1", "send UI_InputText OnClick_Close");
+            Tap("UI_InputText", "type InputObj Friend1", "send UI_InputText OnClick_Close");
             player.RunFor(1f);
             Assert.Equal(0, Sent("ConfirmNominate"));   // (cancelled)
+            // Opened again, the box is empty: a confirm without typing does not send the cancelled text.
+            player.Handle("send UI_RecommendUser(Clone) OnClick_InputNickname");
+            Tap("UI_InputText", "send UI_InputText OnClick_Confirm", "send UI_InputText OnClick_Close");
+            Assert.Equal("string 264", MsgBox());
+            Press("UI_MsgBox", "OnClick_Close");
             Input("UI_RecommendUser(Clone) OnClick_InputNickname", "Friend1");
             Assert.True(player.RunUntil(() => Sent("GetNominateStatus") == 3, 5f), "state not fetched again");
             Assert.Equal(1, Sent("ConfirmNominate"));
