@@ -12,11 +12,12 @@ using System.Collections.Generic;
 /// </summary>
 public static class SoundSystem
 {
-	/// <summary>Mixer tracks an effect can be sent to (PlaySE's third argument).</summary>
+	/// <summary>Mixer tracks an effect can be sent to (PlaySE's third argument); BGM plays on the track the option screen's slider sets.</summary>
 	public enum AudioMixerTracks
 	{
 		Default = 0,
 		VoiceFX = 1,
+		BGM = 15,
 	}
 
 	private const string BGM_BUNDLE = "sound_bgm.unity3d";
@@ -129,13 +130,13 @@ public static class SoundSystem
 	// ---------------- Main BGM ----------------
 	public static void PlayBGM_Main( string a_Name, bool a_Loop )
 	{
-		Play( ClientConsts.SoundChanel.MainBGM, a_Name, FindClip( SET_BGM_LIST, a_Name ), a_Loop, (int)AudioMixerTracks.Default );
+		Play( ClientConsts.SoundChanel.MainBGM, a_Name, FindClip( SET_BGM_LIST, a_Name ), a_Loop, (int)AudioMixerTracks.BGM );
 	}
 
 	/// <summary>Plays once unless a_Loop; the title screen repeats its clip itself.</summary>
 	public static void PlayBGM_Main( AudioClip a_Clip, bool a_Loop = false )
 	{
-		Play( ClientConsts.SoundChanel.MainBGM, a_Clip.name, a_Clip, a_Loop, (int)AudioMixerTracks.Default );
+		Play( ClientConsts.SoundChanel.MainBGM, a_Clip.name, a_Clip, a_Loop, (int)AudioMixerTracks.BGM );
 	}
 
 	/// <summary>Stops at once; a_FadeTime is the fade length, which only matters when heard.</summary>
@@ -154,13 +155,13 @@ public static class SoundSystem
 	public static void PlayBGM_Sub( string a_Name, bool a_Loop = true )
 	{
 		SetMainMuted( true );
-		Play( ClientConsts.SoundChanel.SubBGM, a_Name, FindClip( SET_BGM_LIST, a_Name ), a_Loop, (int)AudioMixerTracks.Default );
+		Play( ClientConsts.SoundChanel.SubBGM, a_Name, FindClip( SET_BGM_LIST, a_Name ), a_Loop, (int)AudioMixerTracks.BGM );
 	}
 
 	public static void PlayBGM_Sub( AudioClip a_Clip, bool a_Loop = true )
 	{
 		SetMainMuted( true );
-		Play( ClientConsts.SoundChanel.SubBGM, a_Clip.name, a_Clip, a_Loop, (int)AudioMixerTracks.Default );
+		Play( ClientConsts.SoundChanel.SubBGM, a_Clip.name, a_Clip, a_Loop, (int)AudioMixerTracks.BGM );
 	}
 
 	/// <summary>Switches the sub BGM to another clip (the concert after it is sped up).</summary>
@@ -186,7 +187,7 @@ public static class SoundSystem
 	}
 
 	/// <summary>
-	/// Sets the volume (0 to 1) of mixer track a_Track. The option screen sets track 15 from the
+	/// Sets the volume (0 to 1) of mixer track a_Track. The option screen sets track 15 (BGM) from the
 	/// BGM slider. a_FadeTime is the time to reach it, which only matters when heard.
 	/// </summary>
 	public static void SetVolume( int a_Track, float a_Volume, float a_FadeTime )
