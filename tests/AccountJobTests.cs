@@ -91,17 +91,12 @@ namespace Tests
         }
 
         [Fact]
-        public void J1_RefusedSignInAndNicknames()
+        public void J1_UnlinkedFacebookUserAndRefusedNicknames()
         {
             StartToTitle(data);
-            // Facebook's sign-in answers "not signed in": its message, no overlay, no link check.
+            // Facebook's user has no account linked: the server's link check finds none, so a new account is made.
             Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
             Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Facebook");
-            Assert.Equal(S(286), Message());
-            Assert.False(UI_Public.m_Loading.activeSelf);
-
-            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
-            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Guest");
             Tap("UI_Novel(Clone)", "send UI_Novel(Clone) OnClick_Close");
             Tap("UI_InputText", "send UI_InputText OnClick_Confirm");
             Assert.Equal(S(264, 2), Message());
@@ -109,7 +104,8 @@ namespace Tests
             Assert.Equal(S(264, 2), Message());
             Type("ABCDEFGHIJK");
             Assert.Equal(S(265, 10), Message());
-            Assert.Equal(0, Sent("CheckExistNick") + Sent("CheckAccountLinkWithBender"));
+            Assert.Equal(0, Sent("CheckExistNick"));
+            Assert.Equal(1, Sent("CheckAccountLinkWithBender"));
 
             // The server's "taken": its message, the input again.
             server.ResultNumbers["CheckExistNick.aspx"] = 545;
@@ -155,22 +151,46 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_LinkingFailsWithoutSignIn()
+        public void J3_LinkAndUnlink_J2_LinkedLoginOnANewDevice()
         {
-            ToAccountPanel();
+            UI_Comp_AccountInfo info = ToAccountPanel();
 
+            // Facebook signs in this machine's user; the server keeps the link, and the toggle shows it.
             player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook true");
-            Assert.Equal(S(286), Message());
-            Assert.False(UI_Public.m_Loading.activeSelf);
-            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountApple true");
-            Assert.Equal(S(286), Message());
-            Assert.False(UI_Public.m_Loading.activeSelf);
-            // Google Play first asks for the accounts permission, which the device refuses.
+            Assert.Equal(S(272), Message());
+            Assert.True(player.RunUntil(() => info.ConnectButton_FB_State.text == S(166), 10f), "not linked");
+            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook false");
+            Assert.Equal(S(285), Message());
+            Assert.True(player.RunUntil(() => info.ConnectButton_FB_State.text == S(167), 10f), "still linked");
+            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook true");
+            Assert.Equal(S(272), Message());
+            // Google Play first asks for the accounts permission, which the device grants.
             player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountGoogle true");
             Assert.Equal(S(172), Message());
-            player.RunFor(1f);
-            Assert.False(UI_Public.m_Loading.activeSelf);
-            Assert.Equal(0, Sent("RegistAccountWithLinkBender"));
+            Assert.Equal(S(272), Message());
+
+            // Another device: Facebook finds the link and logs into account 7.
+            StartToTitle(data + "-2");
+            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
+            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Facebook");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            Assert.Equal("7", PlayerPrefs.GetString("UserKey"));
+            Assert.Equal("11111111-2222-3333-4444-555555555555", PlayerPrefs.GetString("UUID"));
+            Assert.Equal(0, Sent("CreateAccount"));
+
+            // Another account (8) linking the same user: the server's refusal, its message.
+            Application.PersistentDataPathOverride = data + "-3";
+            PlayerPrefs.SetString("UUID", "88888888-2222-3333-4444-555555555555");
+            PlayerPrefs.SetString("UserKey", "8");
+            PlayerPrefs.SetString("SVKey", "1");
+            StartToTitle(data + "-3");
+            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            for (int i = 0; i < MainSystem.Instance.TutorialComplete.Length; i++) MainSystem.Instance.TutorialComplete[i] = true;
+            Tap("UI_Bottom", "send UI_Bottom OnClick_Button GardenMenu");
+            Tap("Panel_Menu", "send Panel_Menu OnClick_Button Account");
+            Tap("UI_AccountInfo(Clone)", "send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook true");
+            Assert.Equal(S(290), Message());
         }
 
         [Fact]

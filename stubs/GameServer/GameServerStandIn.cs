@@ -211,15 +211,32 @@ namespace GameServer
 
         /// <summary>
         /// An account (made here, or first seen in a request) keeps its nickname (answered at login), the
-        /// collect quests it claimed (listed) and its registered links (listed; the recovery code is a link of the login-ticket type, made
-        /// here, expiring in a day) until it is deleted; a link login with one of its links logs into it.
+        /// collect quests it claimed (listed) and its links, the one it was made with and those registered (listed; the recovery code is a link of the login-ticket type, made
+        /// here, expiring in a day; a link another account holds is refused) until it is deleted or unregistered; a link check finds
+        /// the account holding the link, and a link login with one of its links logs into it. A link sent with a token and no id
+        /// is the token's: the services can't be asked whom a token names, and the sign-in stand-ins' token is their user's id.
         /// </summary>
         private void KeepAccount(object request, IToClientPacketBase response)
         {
+            FieldInfo benderId = request.GetType().GetField("BenderId");
+            if (benderId != null && benderId.GetValue(request) == null)
+            {
+                benderId.SetValue(request, request.GetType().GetField("BenderToken").GetValue(request));
+            }
             var created = response as CreateAccountResponse;
             if (created != null)
             {
-                this.accounts[created.UserKey] = new Account { UUID = created.UUID, Nick = ((CreateAccountRequest)request).Nick };
+                var create = (CreateAccountRequest)request;
+                this.accounts[created.UserKey] = new Account { UUID = created.UUID, Nick = create.Nick };
+                if (create.BenderType != GlobalConsts.AcccountLinkBenderType.NONE)
+                {
+                    this.accounts[created.UserKey].Links.Add(new AccountLinkInfo { LinkBenderType = create.BenderType, LinkBenderId = create.BenderId });
+                }
+            }
+            var check = request as CheckAccountLinkWithBenderRequest;
+            if (check != null && Holder(check.BenderType, check.BenderId) == null)
+            {
+                response.ResultNumber = (int)CheckAccountLinkWithBenderResponse.Results.NOT_EXIST_ACCOUNT_LINK;
             }
             var linkLogin = request as LoginAccountWithLinkBenderRequest;
             if (linkLogin != null)
@@ -255,7 +272,12 @@ namespace GameServer
                 account.Nick = nick.Nick;
             }
             var regist = request as RegistAccountWithLinkBenderRequest;
-            if (regist != null)
+            Account holder = regist != null ? Holder(regist.BenderType, regist.BenderId) : null;
+            if (holder != null && holder != account)
+            {
+                response.ResultNumber = (int)RegistAccountWithLinkBenderResponse.Results.ALREADY_EXIST_ACCOUNT_LINK;
+            }
+            else if (regist != null)
             {
                 bool ticket = regist.BenderType == GlobalConsts.AcccountLinkBenderType.SYDEREX_LOGIN_TICKET;
                 account.Links.RemoveAll(l => l.LinkBenderType == regist.BenderType);
@@ -265,6 +287,11 @@ namespace GameServer
                     LinkBenderId = ticket ? Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant() : regist.BenderId,
                     ExpireLeftTime = ticket ? TimeSpan.FromDays(1) : TimeSpan.Zero,
                 });
+            }
+            var unregist = request as UnregistAccountWithLinkBenderRequest;
+            if (unregist != null && account.Links.RemoveAll(l => l.LinkBenderType == unregist.BenderType) == 0)
+            {
+                response.ResultNumber = (int)UnregistAccountWithLinkBenderResponse.Results.NOT_REGISTED_ACCOUNT_LINK_BENDER;
             }
             var list = response as GetAccountLinkListResponse;
             if (list != null)
@@ -285,6 +312,19 @@ namespace GameServer
             {
                 this.accounts.Remove(user.UserKey);
             }
+        }
+
+        /// <summary>The account holding a link of that type and id; null if none does.</summary>
+        private Account Holder(GlobalConsts.AcccountLinkBenderType type, string id)
+        {
+            foreach (Account each in this.accounts.Values)
+            {
+                if (each.Links.Exists(l => l.LinkBenderType == type && l.LinkBenderId == id))
+                {
+                    return each;
+                }
+            }
+            return null;
         }
 
         /// <summary>The dictionary's entry for that key, made (empty) on first use.</summary>

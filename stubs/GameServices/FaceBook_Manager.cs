@@ -1,5 +1,7 @@
 // Stand-in for the game's FaceBook_Manager, its wrapper around the Facebook SDK sign-in. The
-// wrapper is not rebuilt: there is no Facebook here, so every login answers "not signed in".
+// wrapper is not rebuilt: there is no Facebook here, so every login signs in one local user, this
+// machine's user, the same in every data folder: its token is "user@machine".
+using System;
 using System.Collections.Generic;
 
 public static class FaceBook_Manager
@@ -13,12 +15,14 @@ public static class FaceBook_Manager
 	{
 	}
 
-	/// <summary>Answers LoginFail with no data, at once.</summary>
+	/// <summary>Answers LoginSuccess with the local user's token, at once.</summary>
 	public static void Login()
 	{
 		if (m_eventhandler_Result != null)
 		{
-			m_eventhandler_Result(ClientConsts.FacebookResult.LoginFail, new Dictionary<ClientConsts.FacebookData, string>());
+			var data = new Dictionary<ClientConsts.FacebookData, string>();
+			data[ClientConsts.FacebookData.Token] = Environment.UserName + "@" + Environment.MachineName;
+			m_eventhandler_Result(ClientConsts.FacebookResult.LoginSuccess, data);
 		}
 	}
 

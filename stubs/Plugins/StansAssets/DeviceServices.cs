@@ -1,6 +1,7 @@
 // Stand-ins for Stan's Assets' device services (Ultimate Mobile notifications, Google Play utilities,
-// iOS device info, Android permissions). No device here: every service answers "not available", at
-// once and through the same events the plugin uses, so the waiting callers go on.
+// iOS device info, Android permissions). No device here: the services answer "not available", and
+// the permissions asked for are granted and kept (while the program runs), at once and through the
+// same events the plugin uses, so the waiting callers go on.
 using System;
 using System.Collections.Generic;
 using SA.Common.Pattern;
@@ -92,17 +93,22 @@ public class PermissionsManager : Singleton<PermissionsManager>
 {
 	public static event Action<AN_GrantPermissionsResult> ActionPermissionsRequestCompleted;
 
+	static readonly HashSet<AN_Permission> s_Granted = new HashSet<AN_Permission>();
+
 	public static bool IsPermissionGranted(AN_Permission permission)
 	{
-		return false;
+		return s_Granted.Contains(permission);
 	}
 
-	/// <summary>Answers at once through ActionPermissionsRequestCompleted: every permission denied.</summary>
+	/// <summary>Answers at once through ActionPermissionsRequestCompleted: every permission granted.</summary>
 	public void RequestPermissions(params AN_Permission[] permissions)
 	{
 		AN_GrantPermissionsResult result = new AN_GrantPermissionsResult();
 		foreach (AN_Permission p in permissions)
-			result.RequestedPermissionsState[p] = AN_PermissionState.PERMISSION_DENIED;
+		{
+			s_Granted.Add(p);
+			result.RequestedPermissionsState[p] = AN_PermissionState.PERMISSION_GRANTED;
+		}
 		if (ActionPermissionsRequestCompleted != null)
 			ActionPermissionsRequestCompleted(result);
 	}
