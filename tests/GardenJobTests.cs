@@ -231,17 +231,20 @@ namespace Tests
         }
 
         [Fact]
-        public void AdRewardNeverClaimed()
+        public void AdRewardShortensFlower()
         {
-            ToGarden(() => Flower(1, 1, 600));
+            ToGarden();
+            PlantByMeteor(1);
+            // Ten minutes left on the client (a meteor flower here grows under the minute an ad needs).
+            Game.FlowerData[1].CompleteTime = DateTime.Now.AddMinutes(10);
 
             player.Handle("send " + Pot(1) + " OnClick_Flower");
-            Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_Dorong");
-            player.RunFor(1f);
-            Assert.Equal(1, Answered("GetUnityAdsRewardState"));
-            Assert.False(Active("UI_FlowerInfo(Clone)/DorongObject"));   // no ad ready: no button, no confirm
-            Assert.False(UI_Public.m_Confirm.gameObject.activeSelf);
-            Assert.Equal(0, Answered("AcquireUnityAdsReward"));
+            Tap("UI_FlowerInfo(Clone)/DorongObject", "send UI_FlowerInfo(Clone) OnClick_Dorong");
+            Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
+            Assert.True(player.RunUntil(() => Answered("GetUnityAdsRewardState") == 2, 10f), "no claim");
+            Assert.Equal(1, Answered("AcquireUnityAdsReward"));
+            Assert.Equal(TimeSpan.Zero, Game.FlowerData[1].GetLeftTime(DateTime.Now));   // the server's time, ten minutes less
+            Assert.Equal(1, Game.CountData[CountType.UnityAds]);
         }
 
         [Fact]

@@ -1,9 +1,10 @@
 // Stand-in for the game server's garden (part of GameServerStandIn): each account's 20 flowerpots,
-// kept as the account's requests leave them, its meteor, and the level up. The client draws every
+// kept as the account's requests leave them, its meteor, its rewarded ads, and the level up. The client draws every
 // planting (seed, artist, costume, grow time) and every harvest's rewards and sends them; the server
 // keeps the pot as sent and hands the rewards back under the reply's names. Its only reckoning: a
-// flower's time, less what the client sends per item used (the tutorial's -1 ripens it), and the
-// level up's next level (the client sends its level and the exp it uses up).
+// flower's time, less what the client sends per item used (the tutorial's -1 ripens it) or per ad,
+// the ads played and their cooldown (as long as the client sends; a claim before it is over is
+// refused), and the level up's next level (the client sends its level and the exp it uses up).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -23,8 +24,16 @@ namespace GameServer
             public DateTime Ripe;
         }
 
+        /// <summary>An account's rewarded ads: how many it played, and when the last one's cooldown is over.</summary>
+        private class Ads
+        {
+            public int Played;
+            public DateTime Cooldown;
+        }
+
         // UserKey -> slot -> pot (requests are answered one at a time, on the listener's thread)
         private readonly Dictionary<long, Dictionary<short, Pot>> gardens = new Dictionary<long, Dictionary<short, Pot>>();
+        private readonly Dictionary<long, Ads> ads = new Dictionary<long, Ads>();
 
         /// <summary>
         /// The meteor every account has (meteor 1 offering seeds 1 and 2, the next reset a day away;
@@ -70,6 +79,13 @@ namespace GameServer
                 this.gardens[user.UserKey] = garden = NewGarden(false);
             }
             DateTime now = DateTime.Now;
+            Ads played = Entry(this.ads, user.UserKey);
+            var adState = response as GetUnityAdsRewardStateResponse;
+            if (adState != null)
+            {
+                adState.PlayCount = adState.TotalPlayCount = played.Played;
+                adState.CooldownExpireLeftTime = played.Cooldown > now ? played.Cooldown - now : TimeSpan.Zero;
+            }
             var list = response as GetFlowerpotListResponse;
             if (list != null)
             {
@@ -120,6 +136,20 @@ namespace GameServer
             if (request is UnlockFlowerRequest)
             {
                 pot.Data.IsUnlock = true;
+            }
+            var ad = request as AcquireUnityAdsRewardRequest;
+            if (ad != null && played.Cooldown > now)
+            {
+                response.ResultNumber = (int)AcquireUnityAdsRewardResponse.Results.UNITY_ADS_NOT_EXPIRE_COOLDOWN;
+                return;
+            }
+            if (ad != null)
+            {
+                var reward = (AcquireUnityAdsRewardResponse)response;
+                reward.PlayCount = reward.TotalPlayCount = ++played.Played;
+                reward.CooldownExpireLeftTime = ad.NextCoolDownInterval;
+                played.Cooldown = now + ad.NextCoolDownInterval;
+                pot.Ripe -= ad.ReduceTime;
             }
             var reduce = request as ReduceFlowerTimeFromInventoryItemRequest;
             if (reduce != null)

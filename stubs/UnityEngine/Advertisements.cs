@@ -1,5 +1,5 @@
-// Stand-in for Unity Ads (UnityEngine.Advertisements): ads are not available here. IsReady is always
-// false, and Show reports ShowResult.Failed to the result callback at once.
+// Stand-in for Unity Ads (UnityEngine.Advertisements): there are no ads here. IsReady is always
+// true, and Show plays nothing and reports ShowResult.Finished to the result callback at once.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -18,11 +18,11 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        public static bool IsReady(string placementId) { return false; }
+        public static bool IsReady(string placementId) { return true; }
 
         public static void Show(string placementId, ShowOptions showOptions)
         {
-            if (showOptions != null && showOptions.resultCallback != null) showOptions.resultCallback(ShowResult.Failed);
+            if (showOptions != null && showOptions.resultCallback != null) showOptions.resultCallback(ShowResult.Finished);
         }
     }
 }
