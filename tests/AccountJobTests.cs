@@ -15,10 +15,9 @@ namespace Tests
     [Collection("Engine")]
     public class AccountJobTests : GameTestBase
     {
-
         static string S(int id, object arg = null) { return string.Format(MainSystem.Instance.StringDB[id], arg); }
 
-        /// <summary>Saved keys (account 7), the login chain, the Game scene, Menu -> Account.</summary>
+        /// <summary>Saved keys, the login chain, the Game scene, Menu -> Account.</summary>
         UI_Comp_AccountInfo ToAccountPanel()
         {
             ToGame();
@@ -48,23 +47,19 @@ namespace Tests
         }
 
         [Fact]
-        public void J1_RefusedSignInAndNicknames()
+        public void J1_UnlinkedFacebookUserAndRefusedNicknames()
         {
             StartToTitle(data);
-            // Facebook's sign-in answers "not signed in": its message, no overlay, no link check.
+            // Facebook's user has no account linked: the server's link check finds none, so a new account is made.
             Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
             Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Facebook");
-            Assert.Equal(S(286), Message());
-            Assert.False(UI_Public.m_Loading.activeSelf);
-
-            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
-            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Guest");
             Tap("UI_Novel(Clone)", "send UI_Novel(Clone) OnClick_Close");
             Tap("UI_InputText", "send UI_InputText OnClick_Confirm");
             Assert.Equal(S(264, 2), Message());
             Type("A");
             Assert.Equal(S(264, 2), Message());
-            Assert.Equal(0, Sent("CheckExistNick") + Sent("CheckAccountLinkWithBender"));
+            Assert.Equal(0, Sent("CheckExistNick"));
+            Assert.Equal(1, Sent("CheckAccountLinkWithBender"));
 
             // The server's "taken": its message, the input again.
             Request<CreateAccountRequest, CreateAccountResponse>(new CreateAccountRequest { Nick = "Taken" });   // another account's
@@ -114,22 +109,46 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_LinkingFailsWithoutSignIn()
+        public void J3_LinkAndUnlink_J2_LinkedLoginOnANewDevice()
         {
-            ToAccountPanel();
+            UI_Comp_AccountInfo info = ToAccountPanel();
 
+            // Facebook signs in this machine's user; the server keeps the link, and the toggle shows it.
             player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook true");
-            Assert.Equal(S(286), Message());
-            Assert.False(UI_Public.m_Loading.activeSelf);
-            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountApple true");
-            Assert.Equal(S(286), Message());
-            Assert.False(UI_Public.m_Loading.activeSelf);
-            // Google Play first asks for the accounts permission, which the device refuses.
+            Assert.Equal(S(272), Message());
+            Assert.True(player.RunUntil(() => info.ConnectButton_FB_State.text == S(166), 10f), "not linked");
+            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook false");
+            Assert.Equal(S(285), Message());
+            Assert.True(player.RunUntil(() => info.ConnectButton_FB_State.text == S(167), 10f), "still linked");
+            player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook true");
+            Assert.Equal(S(272), Message());
+            // Google Play first asks for the accounts permission, which the device grants.
             player.Handle("send UI_AccountInfo(Clone) OnClick_CheckAccountGoogle true");
             Assert.Equal(S(172), Message());
-            player.RunFor(1f);
-            Assert.False(UI_Public.m_Loading.activeSelf);
-            Assert.Equal(0, Sent("RegistAccountWithLinkBender"));
+            Assert.Equal(S(272), Message());
+
+            // Another device: Facebook finds the link and logs into the account.
+            string[] keys = { PlayerPrefs.GetString("UserKey"), PlayerPrefs.GetString("UUID") };
+            StartToTitle(data + "-2");
+            Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
+            Tap("PanelNewGame(Clone)", "send PanelNewGame(Clone) OnClick_CreateUserData Facebook");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            Assert.Equal(keys, new[] { PlayerPrefs.GetString("UserKey"), PlayerPrefs.GetString("UUID") });
+            Assert.Equal(0, Sent("CreateAccount"));
+
+            // Another account linking the same user: the server's refusal, its message.
+            CreateAccountResponse other = Request<CreateAccountRequest, CreateAccountResponse>(new CreateAccountRequest { Nick = "Other" });
+            Application.PersistentDataPathOverride = data + "-3";
+            PlayerPrefs.SetString("UUID", other.UUID);
+            PlayerPrefs.SetString("UserKey", other.UserKey.ToString());
+            StartToTitle(data + "-3");
+            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
+            Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Game", 60f), "no Game scene");
+            for (int i = 0; i < MainSystem.Instance.TutorialComplete.Length; i++) MainSystem.Instance.TutorialComplete[i] = true;
+            Tap("UI_Bottom", "send UI_Bottom OnClick_Button GardenMenu");
+            Tap("Panel_Menu", "send Panel_Menu OnClick_Button Account");
+            Tap("UI_AccountInfo(Clone)", "send UI_AccountInfo(Clone) OnClick_CheckAccountFacebook true");
+            Assert.Equal(S(290), Message());
         }
 
         [Fact]

@@ -134,13 +134,14 @@ namespace Tests
         /// <summary>Taps the shown object (a path) with the method its button calls.</summary>
         protected void Press(string path, string method = "OnClick_Slot") { Tap(path, "send " + path + " " + method); }
 
-        /// <summary>Runs until a message box is up; closes it and waits for what it leads to; its text.</summary>
+        /// <summary>Runs until a message box is up; closes it and waits for what it leads to (another message, or the end of loading); its text.</summary>
         protected string Message()
         {
             Tap("UI_MsgBox");
             string text = UI_Public.m_MsgBox.lbl_text.text;
             player.Handle("send UI_MsgBox OnClick_Close");
-            Assert.True(player.RunUntil(() => !Active("UI_MsgBox") && !UI_Public.isLoading, 10f), "message not closed");
+            Assert.True(player.RunUntil(() => !Active("UI_MsgBox") || UI_Public.m_MsgBox.lbl_text.text != text, 10f), "message not closed");
+            player.RunUntil(() => !UI_Public.isLoading || Active("UI_MsgBox"), 10f);
             player.RunFor(0.5f);
             return text;
         }

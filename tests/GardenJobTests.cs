@@ -185,17 +185,18 @@ namespace Tests
         }
 
         [Fact]
-        public void AdRewardNeverClaimed()
+        public void AdRewardShortensFlower()
         {
-            ToGarden(() => Flower(1, 1, 600));
+            ToGarden();
+            PlantByMeteor(1);   // (artist 1 grows two minutes: more than the minute an ad needs)
 
             player.Handle("send " + Pot(1) + " OnClick_Flower");
-            Tap("UI_FlowerInfo(Clone)", "send UI_FlowerInfo(Clone) OnClick_Dorong");
-            player.RunFor(1f);
-            Assert.Equal(1, Sent("GetUnityAdsRewardState"));
-            Assert.False(Active("UI_FlowerInfo(Clone)/DorongObject"));   // no ad ready: no button, no confirm
-            Assert.False(UI_Public.m_Confirm.gameObject.activeSelf);
-            Assert.Equal(0, Sent("AcquireUnityAdsReward"));
+            Tap("UI_FlowerInfo(Clone)/DorongObject", "send UI_FlowerInfo(Clone) OnClick_Dorong");
+            Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
+            Assert.True(player.RunUntil(() => Sent("GetUnityAdsRewardState") == 2, 10f), "no claim");
+            Assert.Equal(1, Sent("AcquireUnityAdsReward"));
+            Assert.Equal(TimeSpan.Zero, Game.FlowerData[1].GetLeftTime(DateTime.Now));   // the server's time, less the ad's
+            Assert.Equal(1, Game.CountData[CountType.UnityAds]);
         }
 
         [Fact]

@@ -178,6 +178,13 @@ namespace GameServer
             }
             IPacketHeader header;
             object request = this.requestSerializer.Deserialize(body, types[0], out header);
+            // A link sent with a token and no id is the token's: the services can't be asked whom a
+            // token names, and the sign-in stand-ins' token is their user's id.
+            FieldInfo benderId = types[0].GetField("BenderId");
+            if (benderId != null && benderId.GetValue(request) == null)
+            {
+                benderId.SetValue(request, types[0].GetField("BenderToken").GetValue(request));
+            }
 
             var response = (IToClientPacketBase)Activator.CreateInstance(types[1]);
             int resultNumber;
@@ -226,8 +233,9 @@ namespace GameServer
 
         /// <summary>
         /// What the server refuses before it answers: the keys of an account it does not keep (502), a
-        /// nickname another account holds (545), a link login that no kept link matches (301), and
-        /// spending more than the account holds (SpendRefusal).
+        /// nickname another account holds (545), a link check or login that no kept link matches (301),
+        /// registering a link another account holds (302) or unregistering one the account does not
+        /// hold (303), and spending more than the account holds (SpendRefusal).
         /// </summary>
         private int Refusal(object request)
         {
@@ -244,12 +252,29 @@ namespace GameServer
             {
                 return (int)CheckExistNickResponse.Results.DUPLICATED_NICK_NAME;
             }
+            var linkCheck = request as CheckAccountLinkWithBenderRequest;
             var linkLogin = request as LoginAccountWithLinkBenderRequest;
-            if (linkLogin != null && LinkedAccount(linkLogin.BenderType, linkLogin.BenderId) == 0)
+            if ((linkCheck != null && LinkedAccount(linkCheck.BenderType, linkCheck.BenderId) == 0)
+                || (linkLogin != null && LinkedAccount(linkLogin.BenderType, linkLogin.BenderId) == 0))
             {
                 return (int)LoginAccountWithLinkBenderResponse.Results.NOT_EXIST_ACCOUNT_LINK;
             }
-            return user == null ? 0 : SpendRefusal(request, user.UserKey);
+            if (user == null)
+            {
+                return 0;
+            }
+            var regist = request as RegistAccountWithLinkBenderRequest;
+            long holder = regist == null ? 0 : LinkedAccount(regist.BenderType, regist.BenderId);
+            if (holder != 0 && holder != user.UserKey)
+            {
+                return (int)RegistAccountWithLinkBenderResponse.Results.ALREADY_EXIST_ACCOUNT_LINK;
+            }
+            var unregist = request as UnregistAccountWithLinkBenderRequest;
+            if (unregist != null && !this.accounts[user.UserKey].Links.Exists(l => l.LinkBenderType == unregist.BenderType))
+            {
+                return (int)UnregistAccountWithLinkBenderResponse.Results.NOT_REGISTED_ACCOUNT_LINK_BENDER;
+            }
+            return SpendRefusal(request, user.UserKey);
         }
 
         /// <summary>The account holding that link (a recovery code only until it expires); 0 for none.</summary>
@@ -267,10 +292,10 @@ namespace GameServer
 
         /// <summary>
         /// An account made here keeps its nickname, comment and avatar (answered at login), its review
-        /// prompt's answers and time (answered in its state), the collect
-        /// quests it claimed (listed) and its registered links (listed; the recovery code is a link of the
-        /// login-ticket type, made here, expiring in a day) until it is deleted, which drops all it keeps;
-        /// a link login with one of its links logs into it.
+        /// prompt's answers and time (answered in its state), the collect quests it claimed (listed)
+        /// and its links, the one it was made with and those registered (listed; the recovery code is a
+        /// link of the login-ticket type, made here, expiring in a day) until it is deleted, which drops
+        /// all it keeps, or unregistered; a link login with one of its links logs into it.
         /// </summary>
         private void KeepAccount(object request, IToClientPacketBase response)
         {
@@ -282,6 +307,10 @@ namespace GameServer
                 {
                     UUID = created.UUID, Nick = create.Nick, Comment = create.Comment, AvataId = create.AvataId, AvataIllustId = create.AvataIllustId,
                 };
+                if (create.BenderType != GlobalConsts.AcccountLinkBenderType.NONE)
+                {
+                    this.accounts[created.UserKey].Links.Add(new AccountLinkInfo { LinkBenderType = create.BenderType, LinkBenderId = create.BenderId });
+                }
             }
             var linkLogin = request as LoginAccountWithLinkBenderRequest;
             if (linkLogin != null)
@@ -351,6 +380,11 @@ namespace GameServer
                     account.TicketExpiry = DateTime.Now.AddDays(1);
                 }
             }
+            var unregist = request as UnregistAccountWithLinkBenderRequest;
+            if (unregist != null)
+            {
+                account.Links.RemoveAll(l => l.LinkBenderType == unregist.BenderType);
+            }
             var list = response as GetAccountLinkListResponse;
             if (list != null)
             {
@@ -381,7 +415,7 @@ namespace GameServer
             if (request is DeleteAccountRequest)
             {
                 foreach (IDictionary kept in new IDictionary[] { this.accounts, this.belongings, this.gardens, this.townAvatas, this.stickers, this.towns,
-                         this.concerts, this.freeDraws, this.limits, this.friendRequests, this.friends, this.nominations, this.mailboxes, this.loginClaims, this.achievements })
+                         this.concerts, this.freeDraws, this.limits, this.friendRequests, this.friends, this.nominations, this.mailboxes, this.loginClaims, this.achievements, this.ads })
                 {
                     kept.Remove(user.UserKey);
                 }
