@@ -4,7 +4,6 @@
 using System;
 using System.Linq;
 using ClientConsts;
-using ShareUserGameDataFormat;
 using SM_Share.ClientServerPacket.ToClient;
 using UnityEngine;
 using UnityEngine.SceneManagement;

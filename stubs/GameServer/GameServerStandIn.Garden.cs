@@ -38,9 +38,8 @@ namespace GameServer
         /// <summary>
         /// The meteor every account has (meteor 1 offering seeds 1 and 2, the next reset a day away;
         /// a reset keeps the meteor the client sends back), the level up the client asks for, and
-        /// the pots: a new account's 20 are empty, the first unlocked, and for an account made here (a
-        /// new game) pot 2 and the first seed pot (11) too, which the tutorial's "plant all" and seed
-        /// tutorial plant in.
+        /// the pots: a new account's 20 are empty, the first two and the first seed pot (11) unlocked,
+        /// which the tutorial's plantings ("plant all" and the seed tutorial's) plant in.
         /// </summary>
         private void AnswerGarden(object request, IToClientPacketBase response)
         {
@@ -66,7 +65,7 @@ namespace GameServer
             var created = response as CreateAccountResponse;
             if (created != null)
             {
-                this.gardens[created.UserKey] = NewGarden(true);
+                this.gardens[created.UserKey] = NewGarden();
             }
 
             var user = request as IToServerPacketUser;
@@ -74,11 +73,7 @@ namespace GameServer
             {
                 return;
             }
-            Dictionary<short, Pot> garden;
-            if (!this.gardens.TryGetValue(user.UserKey, out garden))
-            {
-                this.gardens[user.UserKey] = garden = NewGarden(false);
-            }
+            Dictionary<short, Pot> garden = this.gardens[user.UserKey];
             DateTime now = DateTime.Now;
             Ads played = Entry(this.ads, user.UserKey);
             var adState = response as GetUnityAdsRewardStateResponse;
@@ -170,13 +165,13 @@ namespace GameServer
             }
         }
 
-        /// <summary>20 empty pots, the first unlocked, and pot 2 and the first seed pot (11) too for an account made here.</summary>
-        private static Dictionary<short, Pot> NewGarden(bool made)
+        /// <summary>A new game's 20 empty pots: the first two and the first seed pot (11) unlocked.</summary>
+        private static Dictionary<short, Pot> NewGarden()
         {
             var garden = new Dictionary<short, Pot>();
             for (short id = 1; id <= 20; id++)
             {
-                garden[id] = new Pot { Data = new FlowerpotData { SlotId = id, IsUnlock = id == 1 || (made && (id == 2 || id == 11)) } };
+                garden[id] = new Pot { Data = new FlowerpotData { SlotId = id, IsUnlock = id == 1 || id == 2 || id == 11 } };
             }
             return garden;
         }

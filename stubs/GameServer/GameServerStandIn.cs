@@ -215,7 +215,15 @@ namespace GameServer
                 AnswerFriends(request, response);
                 AnswerShop(response);
                 AnswerRewards(request, response);
-                AnswerItems(request, response);   // (last: it reads what the others answer)
+                AnswerItems(request, response);   // (it reads what the others answer; then a deleted account's state goes)
+                if (request is DeleteAccountRequest)
+                {
+                    foreach (IDictionary kept in new IDictionary[] { this.accounts, this.belongings, this.gardens, this.townAvatas, this.stickers, this.towns,
+                             this.concerts, this.freeDraws, this.limits, this.friendRequests, this.friends, this.nominations, this.mailboxes, this.loginClaims, this.achievements, this.ads })
+                    {
+                        kept.Remove(((IToServerPacketUser)request).UserKey);
+                    }
+                }
             }
             AddStandingState(response);
             if (this.Answering != null)
@@ -411,14 +419,6 @@ namespace GameServer
             if (quests != null)
             {
                 quests.CollectQuestCompleteList.Add(Bits(account.Quests));
-            }
-            if (request is DeleteAccountRequest)
-            {
-                foreach (IDictionary kept in new IDictionary[] { this.accounts, this.belongings, this.gardens, this.townAvatas, this.stickers, this.towns,
-                         this.concerts, this.freeDraws, this.limits, this.friendRequests, this.friends, this.nominations, this.mailboxes, this.loginClaims, this.achievements, this.ads })
-                {
-                    kept.Remove(user.UserKey);
-                }
             }
         }
 
