@@ -119,8 +119,16 @@ namespace Tests
 
         void Claim(int quest, GlobalConsts.ItemTypes type = GlobalConsts.ItemTypes.NONE, int id = 0, int count = 0)
         {
-            var claim = new CompleteCollectQuestRequest { UserKey = UserKey, UserUUID = uuid, CollectQuestID = quest, RewardItemType = type, RewardItemID = id, RewardItemCount = count };
-            Assert.Equal(0, Request<CompleteCollectQuestRequest, CompleteCollectQuestResponse>(claim).ResultNumber);
+            var claim = new CompleteCollectQuestRequest { CollectQuestID = quest, RewardItemType = type, RewardItemID = id, RewardItemCount = count };
+            Assert.Equal(0, Request<CompleteCollectQuestRequest, CompleteCollectQuestResponse>(AsTester(claim)).ResultNumber);
+        }
+
+        /// <summary>The request with the test's account's keys, as the game sends it from another data folder.</summary>
+        protected T AsTester<T>(T request) where T : IToServerPacketUser
+        {
+            request.UserKey = UserKey;
+            request.UserUUID = uuid;
+            return request;
         }
 
         /// <summary>Runs until the object is shown and its opening animation is over, then taps (the input lines).</summary>

@@ -34,15 +34,12 @@ namespace Tests
             lock (requests)
             {
                 requests.Add(request);
-                var friendList = reply as GetFriendUserListResponse;
-                if (friendList != null) { friendList.MaxFriendCount = 30; friendList.UserList.AddRange(friends); }
+                (reply as GetFriendUserListResponse)?.UserList.AddRange(friends);
                 var requested = reply as GetFriendRequstedListResponse;
                 if (requested != null) { requested.TotalCount = users.Count; requested.UserList.AddRange(users); }
                 var found = reply as GetSearchUserListResponse;
                 if (found != null) { found.TotalCount = users.Count; found.UserList.AddRange(users); }
                 (reply as GetRecommandUserListResponse)?.UserList.AddRange(users);
-                var present = reply as RecvPresentFromFriendResponse;
-                if (present != null) present.ReweardInventoryItemCount = 1;
                 var status = reply as GetMailStatusResponse;
                 if (status != null) { status.TotalCount = 12; status.ItemNotRecvCount = mails.Count; }
                 (reply as GetMailListWithPageResponse)?.MailList.AddRange(mails);
@@ -134,10 +131,20 @@ namespace Tests
             Assert.Equal(21, Sent<RemoveFriendRequest>().Single().TargetFriendUserKey);
         }
 
+        /// <summary>An account of that nickname on the server, made the test's account's friend, that sent it a present.</summary>
+        long Befriend(string nick)
+        {
+            CreateAccountResponse friend = Request<CreateAccountRequest, CreateAccountResponse>(new CreateAccountRequest { Nick = nick });
+            Request<RequestFriendRequest, RequestFriendResponse>(new RequestFriendRequest { UserKey = friend.UserKey, UserUUID = friend.UUID, TargetUserKey = UserKey });
+            Request<ConfirmFriendRequest, ConfirmFriendResponse>(AsTester(new ConfirmFriendRequest { TargetUserKey = friend.UserKey, ConfirmAgree = true }));
+            Request<SendPresentToFriendRequest, SendPresentToFriendResponse>(new SendPresentToFriendRequest { UserKey = friend.UserKey, UserUUID = friend.UUID, TargetFriendUserKey = UserKey });
+            return friend.UserKey;
+        }
+
         [Fact]
         public void SendAndTakePresents()
         {
-            friends.AddRange(new[] { Friend(21, "Amy"), Friend(22, "Bo") });
+            long amy = Befriend("Amy"), bo = Befriend("Bo");
             Open<GetFriendUserListRequest>("GardenFriend");
             Press(Friend0, "OnClick_SubMenu Send");
             Assert.Equal(S(222, "Amy"), Message());
@@ -145,12 +152,15 @@ namespace Tests
             Assert.Equal(S(226, "Amy"), Message());
             Assert.Equal(1, Owned(1));
 
-            Tap(Friend0, "send UI_Bottom OnClick_Button FriendPresentSendAll");
-            Assert.StartsWith(S(222, "Amy, Bo"), Message());
-            Tap(Friend0, "send UI_Bottom OnClick_Button FriendPresentReciveAll");
-            Assert.StartsWith(S(228, "Amy, Bo"), Message());
-            Assert.Equal(3, Owned(1));
-            Assert.Equal(new long[] { 21, 21, 22 }, Sent<SendPresentToFriendRequest>().Select(r => r.TargetFriendUserKey));
+            Tap(Friend0, "send UI_Bottom OnClick_Button FriendPresentSendAll");   // Amy's was sent today
+            Assert.StartsWith(S(222, "Bo"), Message());
+            Assert.Equal(new[] { amy, bo }, Sent<SendPresentToFriendRequest>().Where(r => r.UserKey == UserKey).Select(r => r.TargetFriendUserKey));
+            // Bo's present, still shown, was taken on another data folder: refused, nothing got
+            Request<RecvPresentFromFriendRequest, RecvPresentFromFriendResponse>(AsTester(new RecvPresentFromFriendRequest { TargetFriendUserKey = bo }));
+            player.Handle("send UI_Bottom OnClick_Button FriendPresentReciveAll");
+            Served<RecvPresentFromFriendRequest>(3);
+            Assert.Null(MsgBox());
+            Assert.Equal(1, Owned(1));
         }
 
         [Fact]

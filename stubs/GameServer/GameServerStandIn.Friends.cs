@@ -1,11 +1,13 @@
 // Stand-in for the game server's friends, presents and mail (part of GameServerStandIn): the
 // relations between the accounts kept here as their requests leave them: friend requests (a repeat:
-// 541), friends (both sides), each friend's present (sent today, waiting to be taken), each
+// 541), friends (both sides, up to FriendLimit each: a request or an accept past it is refused, 533
+// for the account's own list, 534 for the other's), each friend's present (sent today, waiting to be
+// taken; one not waiting: 519), each
 // account's nomination of another account (by nickname; none such: 612, a second one: 613) and the
 // mailbox the nomination's rewards arrive in (the nomination status names no reward, so its mails
-// carry none; each expires a week after it is sent). Lists hold the other accounts that have a kept nickname, at level 1; requests and
-// found users come on one page. A request about an account or a mail not kept here is answered as
-// it is (the tests give such state through Answering). No limits, no game rules.
+// carry none; each expires a week after it is sent). Lists hold the other accounts that have a kept
+// nickname, with their kept public data; requests and found users come on one page. A request about
+// an account or a mail not kept here is answered as it is (the tests give such state through Answering).
 using System;
 using System.Collections.Generic;
 using SM_Share;
@@ -19,6 +21,8 @@ namespace GameServer
     {
         // The client's mail pages hold the content's mail_page_max (10) mails; a mail expires a week after it is sent.
         private const int MailPageCount = 10;
+        // The most friends an account may have (the server's own limit).
+        private const int FriendLimit = 30;
         private static readonly TimeSpan MailLifetime = TimeSpan.FromDays(7);
 
         // UserKey -> the accounts that asked it to be friends / its friends, in order; (sender, friend) ->
@@ -46,11 +50,12 @@ namespace GameServer
             var ask = request as RequestFriendRequest;
             if (ask != null)
             {
-                if (Entry(this.friendRequests, ask.TargetUserKey).Contains(me))
+                response.ResultNumber = FullFriends(me, ask.TargetUserKey);
+                if (response.ResultNumber == 0 && Entry(this.friendRequests, ask.TargetUserKey).Contains(me))
                 {
                     response.ResultNumber = (int)RequestFriendResponse.Results.ALREAY_INVITE_FRIEND;
                 }
-                else
+                else if (response.ResultNumber == 0)
                 {
                     Entry(this.friendRequests, ask.TargetUserKey).Add(me);
                 }
@@ -63,7 +68,11 @@ namespace GameServer
                 requested.CurrentPage = 1;
             }
             var confirm = request as ConfirmFriendRequest;
-            if (confirm != null && Entry(this.friendRequests, me).Remove(confirm.TargetUserKey) && confirm.ConfirmAgree)
+            if (confirm != null && confirm.ConfirmAgree)
+            {
+                response.ResultNumber = FullFriends(me, confirm.TargetUserKey);
+            }
+            if (confirm != null && response.ResultNumber == 0 && Entry(this.friendRequests, me).Remove(confirm.TargetUserKey) && confirm.ConfirmAgree)
             {
                 Entry(this.friendRequests, confirm.TargetUserKey).Remove(me);
                 Entry(this.friends, me).Add(confirm.TargetUserKey);
@@ -78,6 +87,7 @@ namespace GameServer
             var friendList = response as GetFriendUserListResponse;
             if (friendList != null)
             {
+                friendList.MaxFriendCount = FriendLimit;
                 friendList.UserList = Entry(this.friends, me).FindAll(HasNick).ConvertAll(key =>
                 {
                     var friend = PublicData(key, new FriendUserData());
@@ -96,8 +106,15 @@ namespace GameServer
             var take = request as RecvPresentFromFriendRequest;
             if (take != null)
             {
-                // one present: one of the item the client names; none waiting: nothing
-                ((RecvPresentFromFriendResponse)response).ReweardInventoryItemCount = this.presentsWaiting.Remove(Tuple.Create(take.TargetFriendUserKey, me)) ? 1 : 0;
+                // one present: one of the item the client names; none waiting: refused
+                if (this.presentsWaiting.Remove(Tuple.Create(take.TargetFriendUserKey, me)))
+                {
+                    ((RecvPresentFromFriendResponse)response).ReweardInventoryItemCount = 1;
+                }
+                else
+                {
+                    response.ResultNumber = (int)RecvPresentFromFriendResponse.Results.NEED_SYNC_FRIEND;
+                }
             }
             var found = response as GetSearchUserListResponse;
             if (found != null)
@@ -185,6 +202,30 @@ namespace GameServer
             this.mailSent[this.lastMailKey] = DateTime.Now;
         }
 
+        /// <summary>533 when the account's friends are at the limit, 534 when the other's are, else 0.</summary>
+        private int FullFriends(long me, long other)
+        {
+            if (Entry(this.friends, me).Count >= FriendLimit)
+            {
+                return (int)RequestFriendResponse.Results.FRIEND_FULL;
+            }
+            return Entry(this.friends, other).Count >= FriendLimit ? (int)RequestFriendResponse.Results.FRIEND_TARGET_FULL : 0;
+        }
+
+        /// <summary>A deleted account's presents, sent and waiting, both ways, and its mails' times.</summary>
+        private void DropPresentsAndMails(long me)
+        {
+            foreach (Tuple<long, long> pair in new List<Tuple<long, long>>(this.presentsSent.Keys))
+            {
+                if (pair.Item1 == me || pair.Item2 == me)
+                {
+                    this.presentsSent.Remove(pair);
+                }
+            }
+            this.presentsWaiting.RemoveWhere(pair => pair.Item1 == me || pair.Item2 == me);
+            Entry(this.mailboxes, me).ForEach(mail => this.mailSent.Remove(mail.MailKey));
+        }
+
         /// <summary>The other accounts with a kept nickname that pass the test, as the client lists users.</summary>
         private List<OpenUserPublicData> Others(long me, Predicate<long> test)
         {
@@ -208,9 +249,15 @@ namespace GameServer
         private T PublicData<T>(long userKey, T data) where T : IOpenUserPublicData
         {
             data.UserKey = userKey;
-            data.NickName = this.accounts[userKey].Nick;
-            data.Comment = "";
-            data.Level = 1;
+            Account account = this.accounts[userKey];
+            data.NickName = account.Nick;
+            data.Comment = account.Comment;
+            data.AvataId = account.AvataId;
+            data.AvataIllustId = account.AvataIllustId;
+            data.MandrakeCount = account.MandrakeCount;
+            data.IllustCount = account.IllustCount;
+            data.LastLoginIntervalSecond = (int)(DateTime.Now - account.LastLogin).TotalSeconds;
+            data.Level = Entry(this.belongings, userKey).Level;
             return data;
         }
     }

@@ -36,24 +36,31 @@ namespace GameServer
         private readonly Dictionary<long, Ads> ads = new Dictionary<long, Ads>();
 
         /// <summary>
-        /// The meteor every account has (meteor 1 offering seeds 1 and 2, the next reset a day away;
-        /// a reset keeps the meteor the client sends back), the level up the client asks for, and
+        /// The meteor every account has (meteor 1 offering seeds 1 and 2; its next reset, kept per
+        /// account, a day from when the account was made or last reset it; a reset keeps the meteor
+        /// the client sends back), the level up the client asks for, and
         /// the pots: a new account's 20 are empty, the first two and the first seed pot (11) unlocked,
         /// which the tutorial's plantings ("plant all" and the seed tutorial's) plant in.
         /// </summary>
         private void AnswerGarden(object request, IToClientPacketBase response)
         {
+            var user = request as IToServerPacketUser;
+            Account account = user == null ? null : this.accounts[user.UserKey];
+            if (request is ResetMeteorSeedRequest)
+            {
+                account.MeteorReset = DateTime.Now.AddDays(1);
+            }
             var meteor = response as GetMeteorListResponse;
             if (meteor != null)
             {
                 meteor.MeteorId = 1;
                 meteor.SeedList.AddRange(new[] { 1, 2 });
-                meteor.ResetLeftTimeSecond = 86400;
+                meteor.ResetLeftTimeSecond = Math.Max(0, (int)(account.MeteorReset - DateTime.Now).TotalSeconds);
             }
             var reset = response as ResetMeteorSeedResponse;
             if (reset != null)
             {
-                reset.ResetLeftSecond = 86400;
+                reset.ResetLeftSecond = (int)(account.MeteorReset - DateTime.Now).TotalSeconds;
             }
             var levelUp = request as LevelUpRequest;
             if (levelUp != null)
@@ -68,7 +75,6 @@ namespace GameServer
                 this.gardens[created.UserKey] = NewGarden();
             }
 
-            var user = request as IToServerPacketUser;
             if (user == null)
             {
                 return;

@@ -1,12 +1,14 @@
 // Stand-in for the game server's shop (part of GameServerStandIn): the products it sells, read from
 // ShopProducts.txt beside the program (tab-separated, a header of the product fields; MarketIapId "-"
-// for a product priced in the game's currencies, else an in-app purchase id), all enabled, answered
-// as the normal and the market product lists.
+// for a product priced in the game's currencies, else an in-app purchase id; IsUnlimitedBuy True for
+// one that may be bought again), all enabled, answered as the normal and the market product lists;
+// and what each account bought, answered as its buy record (the same bit groups as the owned-flag lists).
 using System;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
 
 namespace GameServer
 {
@@ -14,8 +16,21 @@ namespace GameServer
     {
         private string[] shopProducts;
 
-        private void AnswerShop(IToClientPacketBase response)
+        private void AnswerShop(object request, IToClientPacketBase response)
         {
+            var user = request as IToServerPacketUser;
+            var buyNormal = request as BuyNormalProductRequest;
+            var buyMarket = request as BuyMarketProductRequest;
+            if (buyNormal != null || buyMarket != null)
+            {
+                this.accounts[user.UserKey].Bought.Add(buyNormal != null ? buyNormal.ShopProductId : buyMarket.ShopProductId);
+            }
+            var bought = response as GetShopProductBuyRecordListResponse;
+            if (bought != null)
+            {
+                bought.ShopProductBuyRecordGroupList = Bits(this.accounts[user.UserKey].Bought).RowList;
+            }
+
             var normal = response as GetNormalProductListResponse;
             var market = response as GetMarketProductListResponse;
             if (normal == null && market == null)

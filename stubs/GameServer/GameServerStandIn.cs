@@ -1,16 +1,17 @@
 // Stand-in for the game server and its resource server. It listens on http://127.0.0.1:PORT/ only.
 // A POST to one of the request pages (each ToServer request's NEW_PAGE_NAME, the pages that
 // SMHttpGameRequesterCreator binds) is decoded with the packet library's own request serializer and
-// answered with the matching ToClient XxxResponse through its own response serializer: ResultNumber 0,
-// the public fields/properties that share a name and type with the request's copied over, a fresh
-// UserKey/UUID for a new account, and the standing state every account has (empty
-// books), which the client cannot go on without; an account
-// keeps its nickname, comment, avatar, claimed collect quests, links and limit, its garden (GameServerStandIn.Garden.cs), its town and concert (GameServerStandIn.Town.cs),
-// its friends, presents, nomination and mails (GameServerStandIn.Friends.cs), and its money, stars, level,
-// items, artists, illusts, costumes, interiors, seeds and completed concerts (GameServerStandIn.Items.cs);
-// the shop's products come from ShopProducts.txt (GameServerStandIn.Shop.cs), its login rewards and
-// achievements are GameServerStandIn.Rewards.cs. Where that state refuses
-// (unknown keys, a taken nickname, an unknown link, too little to spend) it answers the refusal (Refusal).
+// answered with the matching ToClient XxxResponse through its own response serializer, from the state
+// it keeps: the public fields/properties that share a name and type with the request's copied over, a
+// fresh UserKey/UUID for a new account, and the standing state every account has (empty books), which
+// the client cannot go on without; an account keeps its nickname, comment, avatar, totals, last login,
+// claimed collect quests, links, limit and shop purchases, its garden and meteor (GameServerStandIn.Garden.cs),
+// its town and concert (GameServerStandIn.Town.cs), its friends, presents, nomination and mails
+// (GameServerStandIn.Friends.cs), and its money, stars, level, items, artists, illusts, costumes,
+// interiors, seeds and completed concerts (GameServerStandIn.Items.cs); the shop's products come from
+// ShopProducts.txt (GameServerStandIn.Shop.cs), its login rewards and achievements are
+// GameServerStandIn.Rewards.cs. Where that state refuses (unknown keys, a taken nickname, an unknown
+// link, too little to spend, and the refusals of the other parts) it answers the refusal's code.
 // A test may set a page's ResultNumber.
 // A GET serves the file under the content folder at the URL's path (404 if missing).
 using System;
@@ -76,6 +77,14 @@ namespace GameServer
             public bool ReviewDoNotAsk;
             public DateTime ReviewTime = DateTime.Now;
             public readonly List<int> Quests = new List<int>();
+            // the totals it last sent (UpdateUserPublicData) and its last login (else when it was made), which other accounts see
+            public int MandrakeCount;
+            public int IllustCount;
+            public DateTime LastLogin = DateTime.Now;
+            // the meteor's next reset, a day from when the account was made or last reset it
+            public DateTime MeteorReset = DateTime.Now.AddDays(1);
+            // the shop products it bought
+            public readonly List<int> Bought = new List<int>();
         }
 
         public GameServerStandIn()
@@ -213,11 +222,12 @@ namespace GameServer
                 AnswerGarden(request, response);
                 AnswerTown(request, response);
                 AnswerFriends(request, response);
-                AnswerShop(response);
+                AnswerShop(request, response);
                 AnswerRewards(request, response);
                 AnswerItems(request, response);   // (it reads what the others answer; then a deleted account's state goes)
                 if (request is DeleteAccountRequest)
                 {
+                    DropPresentsAndMails(((IToServerPacketUser)request).UserKey);
                     foreach (IDictionary kept in new IDictionary[] { this.accounts, this.belongings, this.gardens, this.townAvatas, this.stickers, this.towns,
                              this.concerts, this.freeDraws, this.limits, this.friendRequests, this.friends, this.nominations, this.mailboxes, this.loginClaims, this.achievements, this.ads })
                     {
@@ -299,7 +309,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// An account made here keeps its nickname, comment and avatar (answered at login), its review
+        /// An account made here keeps its nickname, comment, avatar and the totals it sent (answered at
+        /// login; its last login is kept), its review
         /// prompt's answers and time (answered in its state), the collect quests it claimed (listed)
         /// and its links, the one it was made with and those registered (listed; the recovery code is a
         /// link of the login-ticket type, made here, expiring in a day) until it is deleted, which drops
@@ -342,6 +353,15 @@ namespace GameServer
                 loggedIn.Comment = account.Comment;
                 loggedIn.AvataId = account.AvataId;
                 loggedIn.AvataIllustId = account.AvataIllustId;
+                loggedIn.TotalMandrakeCount = account.MandrakeCount;
+                loggedIn.TotalIllustCount = account.IllustCount;
+                account.LastLogin = DateTime.Now;
+            }
+            var totals = request as UpdateUserPublicDataRequest;
+            if (totals != null)
+            {
+                account.MandrakeCount = totals.TotalMandrakeCount;
+                account.IllustCount = totals.TotalIllustCount;
             }
             var nick = request as ChangeNickRequest;
             if (nick != null)
@@ -458,8 +478,7 @@ namespace GameServer
 
         /// <summary>
         /// The state every account has, which the client's login reads without checking for it: its
-        /// books (flag lists sized for ids 1-1200, count lists for ids 1-100, all empty; the shop's
-        /// buy record too: products 1-1200, none bought), level 1
+        /// books (flag lists sized for ids 1-1200, count lists for ids 1-100, all empty), level 1
         /// (its garden: AnswerGarden); and the server's time.
         /// </summary>
         private static void AddStandingState(IToClientPacketBase response)
@@ -493,11 +512,6 @@ namespace GameServer
             if (time != null)
             {
                 time.ServerDatetime = DateTime.Now;
-            }
-            var bought = response as GetShopProductBuyRecordListResponse;
-            if (bought != null && bought.ShopProductBuyRecordGroupList.Count == 0)
-            {
-                bought.ShopProductBuyRecordGroupList.AddRange(new long[20]);
             }
         }
 
