@@ -93,11 +93,21 @@ namespace GameServer
                 record.Claimed++;
                 record.Last = DateTime.Now;
                 LoginRewardInfo reward = this.loginRewards[kind][day - 1];
-                object[] values = { reward.LoginDay, reward.ItemType, reward.ItemID, reward.ItemCount };
-                string[] names = { "RewardLoginDay", "RewardItemType", "RewardItemID", "RewardItemCount" };
-                for (int i = 0; i < names.Length; i++)
+                if (claimDaily != null)
                 {
-                    SetMember(response.GetType().GetField(names[i]), response, values[i]);
+                    var reply = (AcquireLoginRewardResponse)response;
+                    reply.RewardLoginDay = reward.LoginDay;
+                    reply.RewardItemType = reward.ItemType;
+                    reply.RewardItemID = reward.ItemID;
+                    reply.RewardItemCount = reward.ItemCount;
+                }
+                else
+                {
+                    var reply = (AcquireLoginLimitRewardResponse)response;
+                    reply.RewardLoginDay = reward.LoginDay;
+                    reply.RewardItemType = reward.ItemType;
+                    reply.RewardItemID = reward.ItemID;
+                    reply.RewardItemCount = reward.ItemCount;
                 }
             }
             AnswerAchievements(request, response, user.UserKey);
