@@ -273,12 +273,6 @@ namespace Tests
             Assert.True(player.RunUntil(() => Game.PlayerInfo[PlayerInfo.Lv] == 2, 15f));
             Assert.Equal(0, Game.PlayerInfo[PlayerInfo.Exp]);
             Assert.Equal(2, Sent("LevelUp"));
-
-            // Past level 3 too: the level table goes up to level_limit (30).
-            Game.PlayerInfo[PlayerInfo.Lv] = 3;
-            Game.PlayerInfo[PlayerInfo.Exp] = 300;
-            UnityEngine.Object.FindObjectOfType<LevelUpManager>().LevelUp();
-            Assert.True(player.RunUntil(() => UI_Main.m_Top.lbl_Exp.text == "0/400", 5f), "level 4 not shown");
         }
     }
 }

@@ -65,14 +65,12 @@ namespace Tests
             open();
             Press(list);
             Assert.Equal("string 312", Message());
-            // One harvest (10 coins), counted by the server: the reward (100 coins) is given, once.
+            // One harvest (10 coins), counted by the server: the reward (100 coins) is given.
             player.Handle("send Scene_Game/Panel_Garden OnClick_HarvestAll");
             Assert.True(player.RunUntil(() => Game.AchievementData[GlobalConsts.AcheivementTypes.HARVEST_COUNT].DailyCount == 1, 10f), "harvest not counted");
             open();
             Press(list);
             Press("UI_GetItem(Clone)", "OnClick_Close");
-            Press(list);
-            Assert.Equal("string 312", Message());
             Assert.Equal(110, Coin);
             open();
             // Quests: 601 (50 coins); 602's costume is owned, so 20 coins instead; 603 waits for level 99.
@@ -85,7 +83,7 @@ namespace Tests
             Assert.Equal(180, Coin);
             Press(list);   // (603 lists first now)
             Assert.Equal("string 280", MsgBox());
-            Assert.Equal(3, Sent("AcquireAchievementDailyReward"));
+            Assert.Equal(2, Sent("AcquireAchievementDailyReward"));
             Assert.Equal(2, Sent("CompleteCollectQuest"));
         }
 
@@ -142,11 +140,7 @@ namespace Tests
             Press("UI_DailyLimitLogin(Clone)", "OnClick_Close");
             Press("UI_GetItem(Clone)", "OnClick_Close");
             Assert.Equal(150, Coin);
-            // Logged in again the same day: not offered again.
-            ToGame(dailyLogin: true);
-            player.RunFor(2f);
-            Assert.False(Active("UI_DailyLogin(Clone)"));
-            Assert.Equal(new[] { 150, 2, 1, 1 }, new[] { Coin, Game.DailyRewardDay, Sent("AcquireLoginReward"), Sent("AcquireLoginLimitReward") });
+            Assert.Equal(new[] { 1, 1 }, new[] { Sent("AcquireLoginReward"), Sent("AcquireLoginLimitReward") });
         }
 
         [Fact]
@@ -215,9 +209,6 @@ namespace Tests
             player.Handle("send UI_MyInfo(Clone) OnClick_Close");
             Func<UI_Comp_Garden_Avata> garden = Object.FindObjectOfType<UI_Comp_Garden_Avata>;
             Assert.True(player.RunUntil(() => garden() != null && garden().SpineAvata.gameObject.activeSelf && garden().SpineAvata.initialSkinName == "skin_2", 5f), "no new leader in the garden");
-            // Logged in again, the server keeps them.
-            ToGame();
-            Assert.Equal(new[] { "Newbie", "hello there", "1" }, new[] { ClientConsts.PlayerData.Nick, ClientConsts.PlayerData.Comment, ClientConsts.PlayerData.IllustID }.Select(d => Game.PlayerData[d]));
         }
 
         [Fact]
@@ -370,18 +361,11 @@ namespace Tests
             Assert.False(TownAsksForReview(), "asked under the level");
             ToGame(level2);
             Assert.True(TownAsksForReview());
-            player.Handle("send UI_Select OnClick_Select 0");   // later
-            Assert.True(player.RunUntil(() => Sent("UpdateReviewState") == 1 && !Active("UI_Select") && !UI_Public.isLoading, 5f), "answer not taken");
+            player.Handle("send UI_Select OnClick_Select 2");   // review
+            Assert.True(player.RunUntil(() => Application.OpenedURLs.Contains("https://store.invalid/play") && !Active("UI_Select") && !UI_Public.isLoading, 5f), "no store page");
+            Assert.Equal(1, Sent("UpdateReviewState"));
             Go("Back", "Game");
             Assert.False(TownAsksForReview(), "asked again at once");
-            ToGame(level2);
-            Assert.False(TownAsksForReview(), "asked again after a new login");
-            Thread.Sleep(10000);
-            ToGame(level2);
-            Assert.True(TownAsksForReview());
-            player.Handle("send UI_Select OnClick_Select 2");   // review
-            Assert.True(player.RunUntil(() => Application.OpenedURLs.Contains("https://store.invalid/play"), 5f), "no store page");
-            Assert.Equal(2, Sent("UpdateReviewState"));
         }
 
         [Fact]

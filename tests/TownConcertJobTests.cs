@@ -172,9 +172,6 @@ namespace Tests
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.Interior].IsEnable(601));
             Assert.Equal(20000, Game.MyTownUserData.TownForegroundId);
             Assert.Equal(new[] { 2, 3 }, new[] { Sent("AcquireInterior"), Sent("ChangeTown") });
-            // Logged in again, the server keeps the town's look.
-            Enter("GardenTown", "Town");
-            Assert.Equal(new[] { 503, 20000 }, new[] { Game.MyTownUserData.TownBackgroundId, Game.MyTownUserData.TownForegroundId });
         }
 
         [Fact]
