@@ -174,6 +174,8 @@ namespace Tests
             Tap("UI_FlowerInfo(Clone)", "type UI_FlowerInfo(Clone)/SliderItemCount 0", "send UI_FlowerInfo(Clone) OnClick_UseReduceItem");
             player.RunFor(1f);
             Assert.Equal(Game.StringDB[303], MsgBox());
+            UI_Comp_FlowerReduce reduce = UnityEngine.Object.FindObjectOfType<UI_Comp_FlowerReduce>();   // (it shows the slider's count and time)
+            Assert.Equal(new[] { "0", string.Format(Game.StringDB[1156], 1, 10, 0) }, new[] { reduce.TextSliderCount.text, reduce.TextComment.text });
             player.Handle("send UI_MsgBox OnClick_Close");
             player.Handle("type UI_FlowerInfo(Clone)/SliderItemCount 1");
             player.Handle("send UI_FlowerInfo(Clone) OnClick_UseReduceItem");

@@ -234,11 +234,11 @@ namespace Tests
             Assert.Equal(S(201), Message());
             Assert.Equal(new[] { 0, 1 }, new[] { Owned(1), Owned(2) });
 
-            Own(22, 2);   // an interior item that sells for 2 points (item 3) each, as the town's interior list opens it
+            Own(22, 3);   // an interior item that sells for 2 points (item 3) each, as the town's interior list opens it: two sold
             UI_Game.OpenInteriorItemSell(MainSystem.Instance.InteriorItemDB["22"], null, null, null);
-            Press("UI_InteriorItemSell(Clone)", "OnClick_ItemSell");
+            Tap("UI_InteriorItemSell(Clone)", "type UI_InteriorItemSell(Clone)/SliderItemCount 2", "send UI_InteriorItemSell(Clone) OnClick_ItemSell");
             Served<AcquireInventoryItemForItemRequest>(2);
-            Assert.Equal(new[] { 1, 2 }, new[] { Owned(22), Owned(3) });
+            Assert.Equal(new[] { 1, 4 }, new[] { Owned(22), Owned(3) });
         }
 
         const string Product0 = "UI_Store(Clone)/NormalPanel/ListContent/0", Point0 = "UI_Store(Clone)/PointPanel/ListContent/0";

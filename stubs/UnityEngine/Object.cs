@@ -128,7 +128,7 @@ namespace UnityEngine
         /// Copies what Unity would serialize: every field of the engine's own components (except
         /// bookkeeping), and the public or [SerializeField] fields of script components whose type
         /// Unity can serialize. Arrays and lists get new containers; references to objects inside
-        /// the copied hierarchy point to their copies.
+        /// the copied hierarchy, and an engine widget's handler wired to one, point to their copies.
         /// </summary>
         static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
@@ -172,6 +172,10 @@ namespace UnityEngine
                 Object mapped;
                 return map.TryGetValue(o, out mapped) ? mapped : o;
             }
+            Delegate handler = v as Delegate;
+            Object target;
+            if (handler != null && handler.Target is Object && map.TryGetValue((Object)handler.Target, out target))
+                return Delegate.CreateDelegate(handler.GetType(), target, handler.Method);
             Array arr = v as Array;
             if (arr != null)
             {

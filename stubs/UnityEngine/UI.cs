@@ -69,12 +69,18 @@ namespace UnityEngine.UI
         public float horizontalNormalizedPosition { get; set; }
     }
 
-    /// <summary>value is kept within [minValue, maxValue], as in Unity.</summary>
+    /// <summary>
+    /// value is kept within [minValue, maxValue], and a change of it (set from code, or by a change
+    /// of the range) calls onValueChanged with the new value, as in Unity.
+    /// </summary>
     public class Slider : MonoBehaviour
     {
         float m_Min;
         float m_Max = 1f;
         float m_Value;
+
+        /// <summary>The handler the scene wires to the slider's value-changed event.</summary>
+        public System.Action<float> onValueChanged;
 
         public float minValue
         {
@@ -91,7 +97,13 @@ namespace UnityEngine.UI
         public float value
         {
             get { return m_Value; }
-            set { m_Value = Mathf.Clamp(value, m_Min, m_Max); }
+            set
+            {
+                float v = Mathf.Clamp(value, m_Min, m_Max);
+                if (v == m_Value) return;
+                m_Value = v;
+                if (onValueChanged != null) onValueChanged(v);
+            }
         }
     }
 

@@ -517,10 +517,19 @@ namespace UnityPlayer
             UI_Comp_SelectArtist_Slot artistSlot = ui.UI_SelectArtist.GetComponent<UI_Comp_SelectArtist>().ContentSlot.GetComponent<UI_Comp_SelectArtist_Slot>();
             artistSlot.CheckImage = new GameObject[3];
             Fill(artistSlot);
-            // Options: the push checkbox reports to the panel.
+            // Options: the push checkbox and the three volume sliders report to the panel.
             UI_Comp_Option option = ui.UI_Option.GetComponent<UI_Comp_Option>();
             option.CheckPush.Target = option.gameObject;
             option.CheckPush.Send_Messege = "OnClick_PushState";
+            option.SliderBGM.onValueChanged = option.OnChange_VolumeBGM;
+            option.SliderSE.onValueChanged = option.OnChange_VolumeSE;
+            option.SliderVOICE.onValueChanged = option.OnChange_VolumeVOICE;
+            // The count sliders report each change to their dialog: the interior item sale's and the
+            // flower info's watering items.
+            UI_Comp_InteriorItemSell sell = ui.UI_InteriorItemSell.GetComponent<UI_Comp_InteriorItemSell>();
+            sell.SliderItemCount.onValueChanged = sell.OnChange_ItemCount;
+            UI_Comp_FlowerReduce reduce = ui.UI_FlowerInfo.GetComponent<UI_Comp_FlowerReduce>();
+            reduce.SliderItemCount.onValueChanged = reduce.OnChange_ItemCount;
             // The event list's two events; the login windows' day slots (7; the limited one's 10,
             // each with its normal and today marks).
             ui.UI_EventList.GetComponent<UI_Comp_EventList>().ListByType =
