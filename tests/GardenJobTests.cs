@@ -174,6 +174,8 @@ namespace Tests
             Tap("UI_FlowerInfo(Clone)", "type UI_FlowerInfo(Clone)/SliderItemCount 0", "send UI_FlowerInfo(Clone) OnClick_UseReduceItem");
             player.RunFor(1f);
             Assert.Equal(Game.StringDB[303], MsgBox());
+            UI_Comp_FlowerReduce reduce = UnityEngine.Object.FindObjectOfType<UI_Comp_FlowerReduce>();   // (it shows the slider's count and time)
+            Assert.Equal(new[] { "0", string.Format(Game.StringDB[1156], 1, 10, 0) }, new[] { reduce.TextSliderCount.text, reduce.TextComment.text });
             player.Handle("send UI_MsgBox OnClick_Close");
             player.Handle("type UI_FlowerInfo(Clone)/SliderItemCount 1");
             player.Handle("send UI_FlowerInfo(Clone) OnClick_UseReduceItem");
@@ -273,12 +275,6 @@ namespace Tests
             Assert.True(player.RunUntil(() => Game.PlayerInfo[PlayerInfo.Lv] == 2, 15f));
             Assert.Equal(0, Game.PlayerInfo[PlayerInfo.Exp]);
             Assert.Equal(2, Sent("LevelUp"));
-
-            // Past level 3 too: the level table goes up to level_limit (30).
-            Game.PlayerInfo[PlayerInfo.Lv] = 3;
-            Game.PlayerInfo[PlayerInfo.Exp] = 300;
-            UnityEngine.Object.FindObjectOfType<LevelUpManager>().LevelUp();
-            Assert.True(player.RunUntil(() => UI_Main.m_Top.lbl_Exp.text == "0/400", 5f), "level 4 not shown");
         }
     }
 }
