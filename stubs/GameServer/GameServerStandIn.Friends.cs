@@ -6,7 +6,7 @@
 // account's nomination of another account (by nickname; none such: 612, a second one: 613) and the
 // mailbox the nomination's rewards arrive in (the nomination status names no reward, so its mails
 // carry none; each expires a week after it is sent). Lists hold the other accounts that have a kept
-// nickname, with their kept public data; requests and found users come on one page. A request about
+// nickname, with their kept public data and leader; requests and found users come on one page. A request about
 // an account or a mail not kept here is answered as it is (the tests give such state through Answering).
 using System;
 using System.Collections.Generic;
@@ -258,6 +258,10 @@ namespace GameServer
             data.IllustCount = account.IllustCount;
             data.LastLoginIntervalSecond = (int)(DateTime.Now - account.LastLogin).TotalSeconds;
             data.Level = Entry(this.belongings, userKey).Level;
+            TownAvataData leader = Leader(userKey);
+            data.AvataLeaderId = leader.TownAvataId;
+            data.AvataLeaderDress = leader.TownAvataDressField;
+            data.AvataLeaderIsMaster = leader.IsMasterAvata;
             return data;
         }
     }

@@ -207,6 +207,12 @@ namespace GameServer
             return list;
         }
 
+        /// <summary>The account's leader: its town avatar slot 1 (no artist where it has none).</summary>
+        private TownAvataData Leader(long userKey)
+        {
+            return TownAvatas(userKey)[0];
+        }
+
         private static TownAvataData Copy(TownAvataData avata)
         {
             return new TownAvataData

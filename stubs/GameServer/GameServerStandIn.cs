@@ -355,6 +355,9 @@ namespace GameServer
                 loggedIn.AvataIllustId = account.AvataIllustId;
                 loggedIn.TotalMandrakeCount = account.MandrakeCount;
                 loggedIn.TotalIllustCount = account.IllustCount;
+                TownAvataData leader = Leader(user.UserKey);
+                loggedIn.AvataLeaderId = leader.TownAvataId;
+                loggedIn.AvataLeaderDress = leader.TownAvataDressField;
                 account.LastLogin = DateTime.Now;
             }
             var totals = request as UpdateUserPublicDataRequest;
