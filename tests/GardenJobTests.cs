@@ -5,6 +5,7 @@ using System;
 using System.Linq;
 using ClientConsts;
 using SM_Share.ClientServerPacket.ToClient;
+using SM_Share.ClientServerPacket.ToServer;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -188,8 +189,9 @@ namespace Tests
         [Fact]
         public void AdRewardShortensFlower()
         {
+            // Artist 1 planted on the server with two minutes to grow (a meteor draws 30 seconds to two), more than the minute an ad needs.
+            Request<PlantSeedUseMeteorRequest, PlantSeedUseMeteorResponse>(AsTester(new PlantSeedUseMeteorRequest { FlowerpotSlotId = 1, PlantSeedId = 1, PlantMandrakeId = 1, PlantIntervalSecond = 120 }));
             ToGarden();
-            PlantByMeteor(1);   // (artist 1 grows two minutes: more than the minute an ad needs)
 
             player.Handle("send " + Pot(1) + " OnClick_Flower");
             Tap("UI_FlowerInfo(Clone)/DorongObject", "send UI_FlowerInfo(Clone) OnClick_Dorong");
