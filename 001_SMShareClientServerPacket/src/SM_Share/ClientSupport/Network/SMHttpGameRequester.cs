@@ -147,8 +147,8 @@ using OwlLibForUnity.Network.Packet;
 			}
 
 
-			Request(requestPacket, responseDeliveryObject, responseHandler, errorHandler, GlobalConsts.DEFAULT_HTTP_REQUEST_TIMEOUT_WITH_CLINET, 
-					2, isWeakReferenceHandler);
+			Request(requestPacket, responseDeliveryObject, responseHandler, errorHandler, DefaultTimeout, 
+					DefaultReTryCount, isWeakReferenceHandler);
         }
 
         public void RequestUser<REQUEST_PACKET, RESPONSE_PACKET>(
@@ -172,8 +172,8 @@ using OwlLibForUnity.Network.Packet;
 			}
 
 			// 일반적으로 받을 Delivery Object가 없다면, requestPacket을 대신 넘겨줌
-			Request(requestPacket, requestPacket, responseHandler, errorHandler, GlobalConsts.DEFAULT_HTTP_REQUEST_TIMEOUT_WITH_CLINET, 
-					2, isWeakReferenceHandler);
+			Request(requestPacket, requestPacket, responseHandler, errorHandler, DefaultTimeout, 
+					DefaultReTryCount, isWeakReferenceHandler);
         }
 		#endregion
 
