@@ -550,8 +550,9 @@ public class AssetBundle_Downloader : MonoBehaviour
     }
 
     /// <summary>
-    /// Creates the data folder if it is missing. Only XmlException is turned into a state; other
-    /// exceptions from Save propagate out of this method.
+    /// Creates the data folder if it is missing. XmlException, IOException and
+    /// UnauthorizedAccessException are turned into a state; other exceptions from Save propagate out
+    /// of this method.
     /// </summary>
     private bool SaveUpdateListToLocal()
     {
@@ -576,6 +577,16 @@ public class AssetBundle_Downloader : MonoBehaviour
             }
 
             StateChanger(UPDATE_STATE.XmlException, message);
+            return false;
+        }
+        catch (IOException ex)
+        {
+            StateChanger(UPDATE_STATE.File_Exception, "Save failed the 'Update_List' to local. " + ex.Message);
+            return false;
+        }
+        catch (UnauthorizedAccessException ex)
+        {
+            StateChanger(UPDATE_STATE.File_Exception, "Save failed the 'Update_List' to local. " + ex.Message);
             return false;
         }
     }
