@@ -264,7 +264,10 @@ public class HttpDataLoader : MonoBehaviour
         {
             XmlDocument www_Result = new XmlDocument();
             www_Result.XmlResolver = null;
-            www_Result.LoadXml(www_PatchList.text);
+            if (!string.IsNullOrEmpty(www_PatchList.text.Trim()))
+            {
+                www_Result.LoadXml(www_PatchList.text);
+            }
             XmlNodeList www_XmlNodeList = www_Result.SelectNodes("//notice");
 
             List<Dictionary<ClientConsts.NoticeData, string>> result = new List<Dictionary<ClientConsts.NoticeData, string>>();
