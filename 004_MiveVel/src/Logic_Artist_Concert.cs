@@ -85,7 +85,9 @@ public class Logic_Artist_Concert : MonoBehaviour {
 		SpineSkels.skeletonDataAsset = sda;
 		
 		for(int i = 0; i < SpineSkels.skeletonDataAsset.atlasAssets.Length; i++){
-			SpineSkels.skeletonDataAsset.atlasAssets[i].materials[i].shader = Shader.Find("Spine/Skeleton");
+			for(int j = 0; j < SpineSkels.skeletonDataAsset.atlasAssets[i].materials.Length; j++){
+				SpineSkels.skeletonDataAsset.atlasAssets[i].materials[j].shader = Shader.Find("Spine/Skeleton");
+			}
 		}
 		
 		SpineSkels.initialSkinName = SkinName;
