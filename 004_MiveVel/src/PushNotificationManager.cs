@@ -163,6 +163,12 @@ public class PushNotificationManager: MonoBehaviour
     {        
         UM_NotificationController.OnPushIdLoadResult -= OnPushIdLoaded;
 
+        if( string.IsNullOrEmpty( res.deviceId ) )
+        {
+            m_ResultHandler( false );
+            return;
+        }
+
         MainSystem.Instance.Info_PushToken = res.deviceId;        
         m_ResultHandler( true );                
     }
