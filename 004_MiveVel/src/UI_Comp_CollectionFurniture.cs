@@ -51,7 +51,7 @@ public class UI_Comp_CollectionFurniture : MonoBehaviour
         Public_Control.m_AssetBundle.GetSingleAssetBundle("icon_interior_item.unity3d", CompleteInteriorItemIconAssetBundle);
     }
 
-    void OnDisable()
+    void OnDestroy()
     {
         if (IconDecoAssetBundle != null)
         {
