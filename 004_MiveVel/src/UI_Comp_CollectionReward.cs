@@ -153,9 +153,9 @@ public class UI_Comp_CollectionReward : MonoBehaviour
                 CSlot[m_iIndex].MainPanel = this;
                 CSlot[m_iIndex].CategoryIndex = m_Category[i];
                 CSlot[m_iIndex].ButtonName.text = string.Format("{0}", MainSystem.Instance.StringDB[m_Category[i].ToInt()]);
-                // The indexer throws if a category has no "Show" rows, since only those are
+                // A category with no "Show" rows shows 0, since only those are
                 // counted.
-                CSlot[m_iIndex].GroupCount.text = string.Format("({0})", m_dicCategory[m_Category[i]]);
+                CSlot[m_iIndex].GroupCount.text = string.Format("({0})", m_dicCategory.ContainsKey(m_Category[i]) ? m_dicCategory[m_Category[i]] : 0);
                 m_iIndex++;
             }
 
