@@ -117,12 +117,13 @@ public class UI_Comp_Confirm : MonoBehaviour
         // then hiding it again.
         this.gameObject.SetActive(false);
 
-        if (m_ResultHandler != null)
-            m_ResultHandler(m_Result);
-
-        // The handler is cleared after the call, so a handler set during the callback is also
-        // dropped.
+        // The handler is cleared before the call, so a handler set during the callback is
+        // kept.
+        delegate_ResultHandler handler = m_ResultHandler;
         m_ResultHandler = null;
+
+        if (handler != null)
+            handler(m_Result);
     }
 
 	//=====================================================================
