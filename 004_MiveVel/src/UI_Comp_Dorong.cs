@@ -144,6 +144,7 @@ public class UI_Comp_Dorong : MonoBehaviour
         }
         else
         {
+            FlowerInfo.isUpdate = true;
             SoundSystem.PlaySE("SE_Alert", false);
             UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[201]);
         }
