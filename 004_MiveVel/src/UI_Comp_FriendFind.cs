@@ -28,6 +28,7 @@ public class UI_Comp_FriendFind : MonoBehaviour
 
     private Scene_Friend SceneFriend;
     private int StepLoadArtistAsset;
+    private int LoadArtistId;
 
     // Use this for initialization
     void Start ()
@@ -138,6 +139,7 @@ public class UI_Comp_FriendFind : MonoBehaviour
     {
         SceneFriend.UnloadFriendArtistAssetbundles ();
         GetFriendListData = FriendList;
+        LoadArtistId++;
 
         for (int i=0; i<ListContent.childCount; i++) {
             GameObject.Destroy (ListContent.GetChild (i).gameObject);
@@ -179,7 +181,16 @@ public class UI_Comp_FriendFind : MonoBehaviour
             }
         }
         else {
-            Public_Control.m_AssetBundle.GetSingleAssetBundle (string.Format ("{0}.unity3d", LoadAssetList [StepLoadArtistAsset]), CompleteArtistAssetBundle);
+            int TmpLoadId = LoadArtistId;
+            Public_Control.m_AssetBundle.GetSingleAssetBundle (string.Format ("{0}.unity3d", LoadAssetList [StepLoadArtistAsset]), (AssetBundle tmp_AssetBundle) => {
+                if (TmpLoadId != LoadArtistId) {
+                    if (tmp_AssetBundle != null) {
+                        tmp_AssetBundle.Unload (true);
+                    }
+                    return;
+                }
+                CompleteArtistAssetBundle (tmp_AssetBundle);
+            });
         }
     }
 
@@ -290,6 +301,7 @@ public class UI_Comp_FriendFind : MonoBehaviour
         }
 
         SoundSystem.PlaySE ("SE_Touch");
+        NowLoadPage = 1;
         GetFindFriend ();
     }
 
