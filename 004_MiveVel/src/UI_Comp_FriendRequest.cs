@@ -25,6 +25,7 @@ public class UI_Comp_FriendRequest : MonoBehaviour
 
     private Scene_Friend SceneFriend;
     private int StepLoadArtistAsset;
+    private int LoadArtistId;
 
     // Use this for initialization
     void Awake ()
@@ -99,6 +100,7 @@ public class UI_Comp_FriendRequest : MonoBehaviour
     {
         // The list is replaced before the null check, so a null reply leaves an empty screen.
         GetFriendListData = FriendList;
+        LoadArtistId++;
 
         SceneFriend.UnloadFriendArtistAssetbundles ();
 
@@ -139,7 +141,16 @@ public class UI_Comp_FriendRequest : MonoBehaviour
             }
         }
         else {
-            Public_Control.m_AssetBundle.GetSingleAssetBundle (string.Format ("{0}.unity3d", LoadAssetList [StepLoadArtistAsset]), CompleteArtistAssetBundle);
+            int TmpLoadId = LoadArtistId;
+            Public_Control.m_AssetBundle.GetSingleAssetBundle (string.Format ("{0}.unity3d", LoadAssetList [StepLoadArtistAsset]), (AssetBundle tmp_AssetBundle) => {
+                if (TmpLoadId != LoadArtistId) {
+                    if (tmp_AssetBundle != null) {
+                        tmp_AssetBundle.Unload (true);
+                    }
+                    return;
+                }
+                CompleteArtistAssetBundle (tmp_AssetBundle);
+            });
         }
     }
 
