@@ -91,8 +91,8 @@ public class UI_Comp_Garden_Meteor : MonoBehaviour {
                 Cooltime.text = MainSystem.Instance.StringDB[1118];
                 if (CheckResetEnable())
                 {
-                    ResetMeteor();
                     isEnable = false;
+                    ResetMeteor();
                 }
             }
             CheckTimer = 0;
@@ -123,11 +123,12 @@ public class UI_Comp_Garden_Meteor : MonoBehaviour {
 
     void ResetMeteor()
     {
-        // An open meteor info window blocks the reset; isEnable stays true, so the timer tries
-        // again next second.
+        // An open meteor info window blocks the reset; isEnable is set back to true, so the timer
+        // tries again next second.
         if (GameObject.Find("Canvas_MeteorInfo(Clone)") != null)
         {
             Debug.Log("Dead!");
+            isEnable = true;
             return;
         }
 
