@@ -22,8 +22,8 @@ public class UI_Comp_Garden_Mission : MonoBehaviour {
     private Dictionary<string, string> m_SetDB = new Dictionary<string, string>();
 
     /// <summary>
-    /// Sentinel above any real order; SetData only ever lowers it and never resets it, so a mission
-    /// already picked stays picked until a lower order turns up.
+    /// Sentinel above any real order; SetData resets it on each call and then lowers it, so the
+    /// lowest unclaimed order is picked every time.
     /// </summary>
     private int NowMissionOrder = 99999;
     void Awake()
@@ -52,6 +52,8 @@ public class UI_Comp_Garden_Mission : MonoBehaviour {
 
     void SetData()
     {
+        NowMissionOrder = 99999;
+        m_SetDB = new Dictionary<string, string>();
         int tmpcount = m_DailyDB.Count;
         for (int i = 0; i < tmpcount; i++)
         {
