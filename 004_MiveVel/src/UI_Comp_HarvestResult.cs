@@ -196,11 +196,13 @@ public class UI_Comp_HarvestResult : MonoBehaviour
 	private void SetHarvestData()
 	{
 		HarvestArtistSpine.skeletonDataAsset = ArtistSDA[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistAsset]];
-		// Atlas i is paired with its material at index i, so an atlas holding fewer than i+1
-		// materials throws here.
+		// Every material of every atlas gets the skeleton shader.
 		for (int i = 0; i < HarvestArtistSpine.skeletonDataAsset.atlasAssets.Length; i++)
 		{
-			HarvestArtistSpine.skeletonDataAsset.atlasAssets[i].materials[i].shader = Shader.Find("Spine/Skeleton");
+			for (int j = 0; j < HarvestArtistSpine.skeletonDataAsset.atlasAssets[i].materials.Length; j++)
+			{
+				HarvestArtistSpine.skeletonDataAsset.atlasAssets[i].materials[j].shader = Shader.Find("Spine/Skeleton");
+			}
 		}
 		HarvestArtistSpine.initialSkinName = LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistSpineSkin];
 		HarvestArtistSpine.startingAnimation = ClientConsts.ArtistAnimationName.stand.ToString();
