@@ -129,6 +129,7 @@ public class UI_Comp_Interior : MonoBehaviour {
                         if (InteriorSetDB[i]["category"] != "-") {
                             if (!SetItems.Contains(InteriorSetDB[i]["category"])) {
                                 SetItems.Add(InteriorSetDB[i]["category"]);
+                                G_index[InteriorSetDB[i]["category"]] = 0;
                             }
 
                             // Only sets that have at least one row in "interior" are counted,
