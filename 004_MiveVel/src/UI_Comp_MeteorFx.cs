@@ -91,7 +91,7 @@ public class UI_Comp_MeteorFx : MonoBehaviour
     }
 
     /// <summary>
-    /// The handler is cleared after it runs, so each move triggers it at most once.
+    /// The handler is cleared just before it runs, so each move triggers it at most once.
     /// </summary>
     private void MoveCompleteMeteor()
     {
@@ -99,8 +99,9 @@ public class UI_Comp_MeteorFx : MonoBehaviour
 
         if (m_ResultHandler != null)
         {
-            m_ResultHandler();
+            delegate_ResultHandler handler = m_ResultHandler;
             m_ResultHandler = null;
+            handler();
         }
     }
 }
