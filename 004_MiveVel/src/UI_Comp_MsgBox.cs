@@ -66,9 +66,10 @@ public class UI_Comp_MsgBox : MonoBehaviour
     {
         this.gameObject.SetActive(false);
 
-        if (this.m_ResultHandler != null)
-            this.m_ResultHandler();
+        delegate_ResultHandler handler = this.m_ResultHandler;
         this.m_ResultHandler = null;
+        if (handler != null)
+            handler();
     }
 
     public void OnClick_Close()
@@ -87,9 +88,10 @@ public class UI_Comp_MsgBox : MonoBehaviour
         }
         else
         {
-            if (this.m_ResultHandler != null)
-                this.m_ResultHandler();
+            delegate_ResultHandler handler = this.m_ResultHandler;
             this.m_ResultHandler = null;
+            if (handler != null)
+                handler();
         }            
     }
     #endregion
