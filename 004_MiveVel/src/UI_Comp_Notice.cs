@@ -201,14 +201,16 @@ public class UI_Comp_Notice : MonoBehaviour
     {
         this.gameObject.SetActive(false);
 
-        if (this.m_ResultHandler != null)
-            this.m_ResultHandler();
+        delegate_ResultHandler handler = this.m_ResultHandler;
         this.m_ResultHandler = null;
 
         // Reset so a later ShowNotice starts clean even if the handler reopened nothing.
         this.NowLoadPage = 0;
         this.isForceShow = false;
         this.isNoShowToday = false;
+
+        if (handler != null)
+            handler();
     }
 
     // 버튼 클릭
