@@ -36,6 +36,7 @@ public class UI_Comp_Novel : MonoBehaviour
 	Dictionary<string, SkeletonDataAsset> ArtistSDA = new Dictionary<string, SkeletonDataAsset>();
 
 	string PrevAnimation = string.Empty;
+	string PrevArtistSkin = string.Empty;
 
 	// Voice Load
 	List<string> LoadVoiceAssetList = new List<string>();
@@ -297,11 +298,13 @@ public class UI_Comp_Novel : MonoBehaviour
 			SpineArtist.startingLoop = MainSystem.Instance.SpineAnimationDB[NovelData[NovelStep]["animation"]]["loop"].ToBoolean();
 			SpineArtist.startingAnimation = NovelData[NovelStep]["animation"];
 
-			// Reinitializing only on a changed animation keeps a repeated pose from restarting
-			// between lines.
-			if(PrevAnimation != SpineArtist.startingAnimation)
+			// Reinitializing only on a changed artist, skin or animation keeps a repeated pose from
+			// restarting between lines.
+			string a_artist_skin = NovelData[NovelStep]["asset_artist"] + "\n" + SpineArtist.initialSkinName;
+			if(PrevAnimation != SpineArtist.startingAnimation || PrevArtistSkin != a_artist_skin)
 			{
 				PrevAnimation = SpineArtist.startingAnimation;
+				PrevArtistSkin = a_artist_skin;
 
 				SpineArtist.Initialize(true);
 				SpineSlotManager.Instance.SetArtistSpineAll(SpineArtist.Skeleton,true);
