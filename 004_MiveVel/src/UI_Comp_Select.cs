@@ -139,6 +139,7 @@ public class UI_Comp_Select : MonoBehaviour
 		if (a_Image == null) {
 			ItemIcon.gameObject.SetActive(false);
 		} else {
+			ItemIcon.gameObject.SetActive(true);
 			ItemIcon.sprite = a_Image;
 			ItemIcon.SetNativeSize();
 		}
@@ -211,10 +212,11 @@ public class UI_Comp_Select : MonoBehaviour
 	/// </summary>
 	void CloseAnimationComplete(){
 		gameObject.SetActive (false);
-		if (m_ResultHandler!=null) {
-			m_ResultHandler(m_index);
-		}
+		delegate_ResultHandler _handler = m_ResultHandler;
 		m_ResultHandler = null;
+		if (_handler!=null) {
+			_handler(m_index);
+		}
 	}
 
 	public void OnClick_Select(int a_index){
@@ -232,10 +234,11 @@ public class UI_Comp_Select : MonoBehaviour
 		if (!isNoClose)
 			CloseAnimation ();
 		else {
-			if (m_ResultHandler != null) {
-				m_ResultHandler (m_index);
-			}
+			delegate_ResultHandler _handler = m_ResultHandler;
 			m_ResultHandler = null;
+			if (_handler != null) {
+				_handler (m_index);
+			}
 		}
 	}
 	
