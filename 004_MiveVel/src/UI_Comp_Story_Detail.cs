@@ -136,6 +136,7 @@ public class UI_Comp_Story_Detail : MonoBehaviour
         // caller's list refreshes as it would on close.
         if (Result == false)
         {
+            UI_Public.Loading(false);
             SoundSystem.PlaySE("SE_Alert");
             UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[152]);
 
