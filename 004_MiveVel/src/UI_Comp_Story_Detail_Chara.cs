@@ -20,6 +20,7 @@ public class UI_Comp_Story_Detail_Chara : MonoBehaviour
 	private Vector2 DefaultPos = new Vector2(0f, 14f);
 	private string PrevAnimation = string.Empty;
 	private string PrevSkinName = string.Empty;
+	private SkeletonDataAsset PrevSDA;
 
 	void Awake()
 	{
@@ -52,6 +53,7 @@ public class UI_Comp_Story_Detail_Chara : MonoBehaviour
 			ArtistSpine.startingLoop = true;
 			
 			ArtistSpine.Initialize(true);
+			PrevSkinName = string.Empty;
 			
 			if( a_Animation != "stand" )
 			{
@@ -75,11 +77,12 @@ public class UI_Comp_Story_Detail_Chara : MonoBehaviour
 			}
 
 			// Rebuilding resets the skeleton and reapplies every dress slot, so it is skipped when
-			// neither animation nor skin changed.
-			if( PrevAnimation != ArtistSpine.startingAnimation || PrevSkinName != a_Spine )
+			// neither animation, skin nor skeleton data changed.
+			if( PrevAnimation != ArtistSpine.startingAnimation || PrevSkinName != a_Spine || PrevSDA != a_SDA )
 			{
 				PrevAnimation = ArtistSpine.startingAnimation;
 				PrevSkinName = a_Spine;
+				PrevSDA = a_SDA;
 
 				ArtistSpine.Initialize(true);
 				
