@@ -484,8 +484,8 @@ public class UI_Comp_TownEditor : MonoBehaviour
 				Logic_InteriorItem[] Item = ItemLayer[i].GetComponentsInChildren<Logic_InteriorItem>();
 				for(int k = 0 ; k < Item.Length ; k++ )
 				{
-					// Matching here uses only the slot id, not the slot type.
-					if (Item[k].TownSlotData.SlotId == stickerobject.SlotId)
+					// Matching here uses both the slot type and the slot id.
+					if (Item[k].TownSlotData.TownObjectSlotType == stickerobject.TownObjectSlotType && Item[k].TownSlotData.SlotId == stickerobject.SlotId)
 					{
 						Item[k].isNewInstall = false;
 						Item[k].TownSlotData = stickerobject;
