@@ -144,6 +144,10 @@ public class UI_Concert_State : MonoBehaviour {
 		if (Result) {
 			SoundSystem.PlaySE("SE_DailyLove", false, 0);
 			SoundSystem.StopBGM_Sub();
+            if (m_ResultTutorial != null) {
+                m_ResultTutorial(true);
+                m_ResultTutorial = null;
+            }
 			// On success this screen is destroyed before the scene rebuilds, so nothing on it may
 			// run after this line.
 			Destroy(this.gameObject);
