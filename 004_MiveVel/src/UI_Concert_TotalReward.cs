@@ -124,7 +124,7 @@ public class UI_Concert_TotalReward : MonoBehaviour {
 			GetComponent<ajax_UserData>().UpdateUserData();
 		}
 		m_ResultHandler();
-		TotalReward.Clear();
+		if (TotalReward != null) TotalReward.Clear();
 		Destroy( this.gameObject );
 	}
 }
