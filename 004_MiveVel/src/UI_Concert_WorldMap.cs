@@ -73,7 +73,7 @@ public class UI_Concert_WorldMap : MonoBehaviour {
     /// The bundle is unloaded with its loaded assets, so planet Spine data from it is not usable
     /// after this.
     /// </summary>
-    private void OnDisable() {
+    private void OnDestroy() {
         if (icon_assetbundle != null) {
             icon_assetbundle.Unload(true);
         }
