@@ -90,7 +90,15 @@ public class VersionChecker : MonoBehaviour
         {
             XmlDocument xDoc = new XmlDocument();
             xDoc.XmlResolver = null;
-            xDoc.LoadXml(www_PatchList.text);
+            try
+            {
+                xDoc.LoadXml(www_PatchList.text);
+            }
+            catch (XmlException)
+            {
+                arg_del_Result(ClientConsts.ServerState.isSuccess, "-1");
+                yield break;
+            }
 
             XmlNodeList xml_List;
 
