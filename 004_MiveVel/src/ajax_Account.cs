@@ -37,20 +37,31 @@ public class ajax_Account : MonoBehaviour
 
 	/// <summary>
 	/// Shared failure path for every request type. It cannot tell which request failed, so it calls
-	/// whichever handlers are set, each with false. It then clears all three handlers so a later
-	/// request cannot call a stale one.
+	/// whichever handlers are set, each with false. It clears all three handlers before the calls so a
+	/// later request cannot call a stale one.
 	/// </summary>
 	private void Fail_Connection(HttpRequesterBase.ResponseState state, string message)
 	{
 		m_running = false;
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		delegate_ResultHandler_Nickname rHandler_Nickname = m_ResultHandler_Nickname;
+		delegate_ResultHandler_Default rHandler_Default = m_ResultHandler_Default;
+		ClearResultHandlers();
 
 		// On failure the link type is reported as 0 (NONE); the title's link check reads that as a failed connection.
-		if (m_ResultHandler != null) { m_ResultHandler(false, 0); m_ResultHandler = null; }
+		if (rHandler != null) { rHandler(false, 0); }
 
-		if (m_ResultHandler_Nickname != null) { m_ResultHandler_Nickname(false, null); m_ResultHandler_Nickname = null; }
+		if (rHandler_Nickname != null) { rHandler_Nickname(false, null); }
 
-        if (m_ResultHandler_Default != null) { m_ResultHandler_Default(false); m_ResultHandler_Default = null; }
+        if (rHandler_Default != null) { rHandler_Default(false); }
 
+	}
+
+	private void ClearResultHandlers()
+	{
+		m_ResultHandler = null;
+		m_ResultHandler_Nickname = null;
+		m_ResultHandler_Default = null;
 	}
 
 	/////////////////////////////////////////////////
@@ -62,6 +73,7 @@ public class ajax_Account : MonoBehaviour
 		if(m_running == true)
 			return;
 		
+		ClearResultHandlers();
 		// The handler is stored before the local check so that path can still report through it.
 		m_ResultHandler_Nickname = a_ResultHandler;
 
@@ -136,6 +148,7 @@ public class ajax_Account : MonoBehaviour
 		if(m_running == true)
 			return;
 		
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 
         CheckAccountLinkWithBenderRequest T_SendData = new CheckAccountLinkWithBenderRequest();
@@ -196,6 +209,7 @@ public class ajax_Account : MonoBehaviour
 		if(m_running == true)
 			return;
 		
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 
         CreateAccountRequest T_SendData = new CreateAccountRequest();
@@ -319,6 +333,7 @@ public class ajax_Account : MonoBehaviour
 		if(m_running == true)
 			return;
 		
+		ClearResultHandlers();
 		m_ResultHandler_Default = a_ResultHandler;
 
         GetAccountLinkListRequest T_SendData = new GetAccountLinkListRequest();
@@ -361,6 +376,7 @@ public class ajax_Account : MonoBehaviour
 		if(m_running == true)
 			return;
 		
+		ClearResultHandlers();
 		m_ResultHandler_Default = a_ResultHandler;
 
         RegistAccountWithLinkBenderRequest T_SendData = new RegistAccountWithLinkBenderRequest();
@@ -460,6 +476,7 @@ public class ajax_Account : MonoBehaviour
         if (m_running == true)
             return;
 
+        ClearResultHandlers();
         m_ResultHandler_Default = a_ResultHandler;
 
         UnregistAccountWithLinkBenderRequest T_SendData = new UnregistAccountWithLinkBenderRequest();
@@ -503,6 +520,7 @@ public class ajax_Account : MonoBehaviour
         if (m_running == true)
             return;
 
+        ClearResultHandlers();
         m_ResultHandler = a_ResultHandler;
 
         LoginAccountWithLinkBenderRequest T_SendData = new LoginAccountWithLinkBenderRequest();
@@ -578,15 +596,22 @@ public class ajax_Account : MonoBehaviour
         if (m_running == true)
             return;
 
-        // The loading overlay turns off only when the server accepts the result. Fail_Connection
-        // does not turn it off.
+        ClearResultHandlers();
+        // The loading overlay turns off when the server accepts the result or when the request
+        // fails.
         UI_Public.Loading(true);
 
         DeleteAccountRequest T_SendData = new DeleteAccountRequest();
 
-        Public_Control.HttpGameRequster.RequestUser<DeleteAccountRequest, DeleteAccountResponse>(T_SendData, Succ_Connection, Fail_Connection);
+        Public_Control.HttpGameRequster.RequestUser<DeleteAccountRequest, DeleteAccountResponse>(T_SendData, Succ_Connection, Fail_Connection_Delete);
 
         m_running = true;
+    }
+
+    private void Fail_Connection_Delete(HttpRequesterBase.ResponseState state, string message)
+    {
+        UI_Public.Loading(false);
+        Fail_Connection(state, message);
     }
 
     void Succ_Connection(DeleteAccountResponse result, DeleteAccountRequest delivery)
@@ -627,6 +652,7 @@ public class ajax_Account : MonoBehaviour
         if (m_running == true)
             return;
 
+        ClearResultHandlers();
         m_ResultHandler_Default = a_ResultHandler;
 
         // A ticket is fetched by sending a link request with the ServerID type and no token or id.
