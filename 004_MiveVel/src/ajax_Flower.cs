@@ -23,22 +23,30 @@ public class ajax_Flower : MonoBehaviour {
 
 	private void Fail_Connection(HttpRequesterBase.ResponseState state,string message){
 		m_running = false;
-		if(m_ResultHandler != null){
-			m_ResultHandler (false);
-			m_ResultHandler = null;
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		delegate_ResultHandler_PlantSeed rHandler_PlantSeed = m_ResultHandler_PlantSeed;
+		delegate_ResultHandler_SyncFlowerData rHandler_SyncFlowerData = m_ResultHandler_SyncFlowerData;
+		delegate_ResultHandler_Harvest rHandler_Harvest = m_ResultHandler_Harvest;
+		ClearResultHandlers ();
+		if(rHandler != null){
+			rHandler (false);
 		}
-		if(m_ResultHandler_PlantSeed != null){
-			m_ResultHandler_PlantSeed (false,0,0);
-			m_ResultHandler_PlantSeed = null;
+		if(rHandler_PlantSeed != null){
+			rHandler_PlantSeed (false,0,0);
 		}
-		if(m_ResultHandler_SyncFlowerData != null){
-			m_ResultHandler_SyncFlowerData (false,0);
-			m_ResultHandler_SyncFlowerData = null;
+		if(rHandler_SyncFlowerData != null){
+			rHandler_SyncFlowerData (false,0);
 		}
-		if(m_ResultHandler_Harvest != null){
-			m_ResultHandler_Harvest (false,null);
-			m_ResultHandler_Harvest = null;
+		if(rHandler_Harvest != null){
+			rHandler_Harvest (false,null);
 		}
+	}
+
+	private void ClearResultHandlers(){
+		m_ResultHandler = null;
+		m_ResultHandler_PlantSeed = null;
+		m_ResultHandler_SyncFlowerData = null;
+		m_ResultHandler_Harvest = null;
 	}
 
 	#region Talk
@@ -99,6 +107,7 @@ public class ajax_Flower : MonoBehaviour {
 		if (m_running) {
 			return;
 		}
+		ClearResultHandlers ();
 		this.m_ResultHandler_SyncFlowerData = a_ResultHandler;
 		GetFlowerpotValueRequest send_data = new GetFlowerpotValueRequest ();
 			send_data.FlowerpotSlotId = (short)SlotID;
@@ -132,6 +141,7 @@ public class ajax_Flower : MonoBehaviour {
 		if (m_running) {
 			return;
 		}
+		ClearResultHandlers ();
 		this.m_ResultHandler = a_ResultHandler;
 		GetFlowerpotListRequest send_data = new GetFlowerpotListRequest ();
 		Public_Control.HttpGameRequster.RequestUser<GetFlowerpotListRequest,GetFlowerpotListResponse>
@@ -167,6 +177,7 @@ public class ajax_Flower : MonoBehaviour {
 		if (m_running) {
 			return;
 		}
+		ClearResultHandlers ();
 		this.m_ResultHandler_PlantSeed = a_ResultHandler;
 		PlantSeedUseMeteorRequest send_data = new PlantSeedUseMeteorRequest ();
 		//今のデータたちをサーバーに投げておこう
@@ -257,6 +268,7 @@ public class ajax_Flower : MonoBehaviour {
 		if (m_running) {
 			return;
 		}
+		ClearResultHandlers ();
 		this.m_ResultHandler_PlantSeed = a_ResultHandler;
 		PlantSeedUseSeedBookRequest send_data = new PlantSeedUseSeedBookRequest ();
 		send_data.FlowerpotSlotId = fdata.SlotId;
@@ -418,6 +430,7 @@ public class ajax_Flower : MonoBehaviour {
 			return;
 		}
 		this.m_fdata = fdata;
+		ClearResultHandlers ();
 		this.m_ResultHandler_Harvest = a_ResultHandler;
 		HarvestAndPlantRequest send_data = GetHarvestData (fdata);
 		send_data.HarvestUseStar = price;
@@ -433,6 +446,7 @@ public class ajax_Flower : MonoBehaviour {
 			return;
 		}
 		this.m_fdata = fdata;
+		ClearResultHandlers ();
 		this.m_ResultHandler_Harvest = a_ResultHandler;
 		HarvestAndPlantRequest send_data = GetHarvestData (fdata);
 		Public_Control.HttpGameRequster.RequestUser<HarvestAndPlantRequest,HarvestAndPlantResponse>
@@ -471,6 +485,7 @@ public class ajax_Flower : MonoBehaviour {
 		if (m_running) {
 			return;
 		}
+		ClearResultHandlers ();
 		this.m_ResultHandler = a_ResultHandler;
 		CancelFlowerSeedRequest send_data = new CancelFlowerSeedRequest ();
 		send_data.FlowerpotSlotId = (short)SlotID;
@@ -507,6 +522,7 @@ public class ajax_Flower : MonoBehaviour {
 		if (m_running) {
 			return;
 		}
+		ClearResultHandlers ();
 		this.m_ResultHandler_SyncFlowerData = a_ResultHandler;
 		UnlockFlowerRequest send_data = new UnlockFlowerRequest ();
 		send_data.FlowerpotSlotId = (short)SlotID;
@@ -563,6 +579,7 @@ public class ajax_Flower : MonoBehaviour {
 		if (m_running) {
 			return;
 		}
+		ClearResultHandlers ();
 		this.m_ResultHandler_SyncFlowerData = a_ResultHandler;
 		ReduceFlowerTimeFromInventoryItemRequest send_data = new ReduceFlowerTimeFromInventoryItemRequest ();
 		send_data.FlowerpotSlotId = (short)SlotID;
