@@ -29,6 +29,7 @@ public class ajax_IntervalRegen : MonoBehaviour
         if (m_running)
             return;
 
+        ClearResultHandlers();
         m_ResultHandler = a_ResultHandler;
 
         GetIntervalRegenStateRequest request = new GetIntervalRegenStateRequest();
@@ -45,8 +46,7 @@ public class ajax_IntervalRegen : MonoBehaviour
     }
 
     /// <summary>
-    /// Notifies whichever handler kinds are set and clears each one. A handler left over from an
-    /// earlier completed call will also receive false here.
+    /// Notifies whichever handler kinds are set and clears each one.
     /// </summary>
     private void Fail_Connection(OwlLibForUnity.Network.Http.HttpRequesterBase.ResponseState state, string message)
     {
@@ -61,6 +61,12 @@ public class ajax_IntervalRegen : MonoBehaviour
             m_ResultHandler_GetItem(false, null);
             m_ResultHandler_GetItem = null;
         }
+    }
+
+    private void ClearResultHandlers()
+    {
+        m_ResultHandler = null;
+        m_ResultHandler_GetItem = null;
     }
 
     private void Succ_Connection(GetIntervalRegenStateResponse result, GetIntervalRegenStateRequest delivery)
@@ -109,6 +115,7 @@ public class ajax_IntervalRegen : MonoBehaviour
         if (m_running)
             return;
 
+        ClearResultHandlers();
         m_ResultHandler_GetItem = a_ResultHandler;
 
         AcquireRewardFromIntervalRegenRequest request = new AcquireRewardFromIntervalRegenRequest();
@@ -163,21 +170,22 @@ public class ajax_IntervalRegen : MonoBehaviour
     }
 
     /// <summary>
-    /// Spends one fan-count unit to shorten the current concert. The a_State parameter is not used.
+    /// Spends one fan-count unit to shorten the current concert. The a_State parameter supplies the current count.
     /// </summary>
     public void ReduceConcertTime(GetIntervalRegenStateResponse a_State, delegate_ResultHandler a_ResultHandler)
     {
         if (m_running)
             return;
 
+        ClearResultHandlers();
         m_ResultHandler = a_ResultHandler;
 
         DecreaseExploreLeftTimeForIntervalRegenRequest request = new DecreaseExploreLeftTimeForIntervalRegenRequest();
         request.IntervalRegenType = GlobalConsts.IntervalRegenTypes.RANDOM_EXPLORE_DECREASE_TIME;
         request.UseIntervalRegenCount = 1;
         request.ExploreId = MainSystem.Instance.ConcertData.ExploreId;
-        // Always reports a current count of 1, not the cached count.
-        request.CurrentUseIntervalRegenCount = 1;
+        // Reports the current count from the passed state.
+        request.CurrentUseIntervalRegenCount = a_State.CurrentCount;
         // The setting is read as seconds. For example, "300" gives a 5-minute reduction per unit.
         // double.Parse throws if the setting is missing or not numeric.
         request.DecreaseTimeUnitPerUseCount = TimeSpan.FromSeconds(double.Parse(MainSystem.Instance.SettingDB["concert_bamm_reduceTime"])); // 줄일시간
