@@ -20,33 +20,42 @@ public class ajax_Town : MonoBehaviour {
 	
 	/// <summary>
 	/// Shared failure path for every request in this class. It calls each stored handler with false
-	/// and clears it, so a handler left over from an earlier request also gets a false here.
+	/// and clears it.
 	/// </summary>
 	private void Fail_Connection( OwlLibForUnity.Network.Http.HttpRequesterBase.ResponseState state, string message )
 	{
 		// Cleared first so a handler that starts a new request from inside its callback is not
 		// refused.
 		m_running = false;
-		if( m_ResultHandler != null )
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		delegate_ResultHandler_GetFriendData rHandler_GetFriendData = m_ResultHandler_GetFriendData;
+		delegate_ResultHandler_GetDecoList rHandler_GetDecoList = m_ResultHandler_GetDecoList;
+		delegate_ResultHandler_SetDecoData rHandler_SetDecoData = m_ResultHandler_SetDecoData;
+		ClearResultHandlers();
+		if( rHandler != null )
 		{
-			m_ResultHandler(false);
-			m_ResultHandler = null;
+			rHandler(false);
 		}
-		if( m_ResultHandler_GetFriendData != null )
+		if( rHandler_GetFriendData != null )
 		{
-			m_ResultHandler_GetFriendData(false, null, null);
-			m_ResultHandler_GetFriendData = null;
+			rHandler_GetFriendData(false, null, null);
 		}
-		if( m_ResultHandler_GetDecoList != null )
+		if( rHandler_GetDecoList != null )
 		{
-			m_ResultHandler_GetDecoList(false, null);
-			m_ResultHandler_GetDecoList = null;
+			rHandler_GetDecoList(false, null);
 		}
-		if( m_ResultHandler_SetDecoData != null )
+		if( rHandler_SetDecoData != null )
 		{
-			m_ResultHandler_SetDecoData(false, null);
-			m_ResultHandler_SetDecoData = null;
+			rHandler_SetDecoData(false, null);
 		}
+	}
+	
+	private void ClearResultHandlers()
+	{
+		m_ResultHandler = null;
+		m_ResultHandler_GetFriendData = null;
+		m_ResultHandler_GetDecoList = null;
+		m_ResultHandler_SetDecoData = null;
 	}
 	
 	
@@ -61,6 +70,7 @@ public class ajax_Town : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		SM_Share.ClientServerPacket.ToServer.GetTownDataRequest rRequest = new SM_Share.ClientServerPacket.ToServer.GetTownDataRequest();
@@ -122,6 +132,7 @@ public class ajax_Town : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler_GetFriendData = a_ResultHandler;
 		
 		SM_Share.ClientServerPacket.ToServer.GetTownDataRequest rRequest = new SM_Share.ClientServerPacket.ToServer.GetTownDataRequest();
@@ -166,6 +177,7 @@ public class ajax_Town : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		SM_Share.ClientServerPacket.ToServer.UnlockTownAvataSlotRequest rRequest = new SM_Share.ClientServerPacket.ToServer.UnlockTownAvataSlotRequest();
@@ -245,6 +257,7 @@ public class ajax_Town : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		SM_Share.ClientServerPacket.ToServer.ChangeTownRequest rRequest = new SM_Share.ClientServerPacket.ToServer.ChangeTownRequest();
@@ -276,6 +289,7 @@ public class ajax_Town : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		SM_Share.ClientServerPacket.ToServer.ChangeTownRequest rRequest = new SM_Share.ClientServerPacket.ToServer.ChangeTownRequest();
@@ -333,6 +347,7 @@ public class ajax_Town : MonoBehaviour {
 			return;
 		}
 		m_SetIndex = a_SetIndex;
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		SM_Share.ClientServerPacket.ToServer.ChangeTownAvataRequest rRequest = new SM_Share.ClientServerPacket.ToServer.ChangeTownAvataRequest();
@@ -396,6 +411,7 @@ public class ajax_Town : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler_GetDecoList = a_ResultHandler_GetDecoList;
 		
 		SM_Share.ClientServerPacket.ToServer.GetTownObjectListRequest rRequest = new SM_Share.ClientServerPacket.ToServer.GetTownObjectListRequest();
@@ -434,6 +450,7 @@ public class ajax_Town : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler_SetDecoData = a_ResultHandler_SetDecoData;
 		
 		SM_Share.ClientServerPacket.ToServer.EquipTownObjectRequest rRequest = new SM_Share.ClientServerPacket.ToServer.EquipTownObjectRequest();
@@ -485,6 +502,7 @@ public class ajax_Town : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler_GetDecoList = a_ResultHandler_GetDecoList;
 		
 		SM_Share.ClientServerPacket.ToServer.MoveTownObjectRequest rRequest = new SM_Share.ClientServerPacket.ToServer.MoveTownObjectRequest();
