@@ -12,22 +12,29 @@ public class ajax_UnityAds : MonoBehaviour {
 	private bool m_running = false;
 	
 	/// <summary>
-	/// Calls both handler kinds with false and clears them. The state handler gets null instead of
+	/// Clears both handler kinds, then calls them with false. The state handler gets null instead of
 	/// a response.
 	/// </summary>
 	private void Fail_Connection( OwlLibForUnity.Network.Http.HttpRequesterBase.ResponseState state, string message )
 	{
 		m_running = false;
-		if( m_ResultHandler != null )
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		delegate_ResultHandler_State rHandler_State = m_ResultHandler_State;
+		ClearResultHandlers();
+		if( rHandler != null )
 		{
-			m_ResultHandler(false);
-			m_ResultHandler = null;
+			rHandler(false);
 		}
-		if( m_ResultHandler_State != null )
+		if( rHandler_State != null )
 		{
-			m_ResultHandler_State(false, null);
-			m_ResultHandler_State = null;
+			rHandler_State(false, null);
 		}
+	}
+	
+	private void ClearResultHandlers()
+	{
+		m_ResultHandler = null;
+		m_ResultHandler_State = null;
 	}
 	
 	#region GetUnityAdsState
@@ -37,6 +44,7 @@ public class ajax_UnityAds : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler_State = a_ResultHandler;
 		
 		SM_Share.ClientServerPacket.ToServer.GetUnityAdsRewardStateRequest rRequest = new SM_Share.ClientServerPacket.ToServer.GetUnityAdsRewardStateRequest();
@@ -84,6 +92,7 @@ public class ajax_UnityAds : MonoBehaviour {
 		{
 			return;
 		}
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		
@@ -94,8 +103,8 @@ public class ajax_UnityAds : MonoBehaviour {
 		rRequest.CurrentTotalPlayCount 		= a_UnityState.TotalPlayCount;
 		// SettingDB values are whole or fractional seconds. double.Parse throws if a key is
 		// missing or its value is not numeric.
-		rRequest.NextCoolDownInterval 		= System.TimeSpan.FromSeconds(double.Parse(MainSystem.Instance.SettingDB["dorong_cooltime"]));
-		rRequest.ReduceTime 				= System.TimeSpan.FromSeconds(double.Parse(MainSystem.Instance.SettingDB["dorong_reduceTime"]));
+		rRequest.NextCoolDownInterval 		= System.TimeSpan.FromSeconds(double.Parse(MainSystem.Instance.SettingDB["dorong_cooltime"], System.Globalization.CultureInfo.InvariantCulture));
+		rRequest.ReduceTime 				= System.TimeSpan.FromSeconds(double.Parse(MainSystem.Instance.SettingDB["dorong_reduceTime"], System.Globalization.CultureInfo.InvariantCulture));
 		
 		Debug.Log("//////////////////////////////////");
 		Debug.Log("ConnectUnityAds FlowerpotSlotId : "+ rRequest.FlowerpotSlotId);
@@ -132,11 +141,15 @@ public class ajax_UnityAds : MonoBehaviour {
 			MainSystem.Instance.Setup_Cooltime( ClientConsts.CoolTimeType.UnityAds, (int)result.CooldownExpireLeftTime.TotalSeconds );
 			MainSystem.Instance.Setup_CountData( ClientConsts.CountType.UnityAds, result.PlayCount );
 			
-			m_ResultHandler(true);
+			delegate_ResultHandler handler = m_ResultHandler;
+			m_ResultHandler = null;
+			handler(true);
 		}
 		else
 		{
-			m_ResultHandler(false);
+			delegate_ResultHandler handler = m_ResultHandler;
+			m_ResultHandler = null;
+			handler(false);
 		}
 	}
 	#endregion
