@@ -27,8 +27,8 @@ public class ajax_UserData : MonoBehaviour
 		SoundSystem.PlaySE( "SE_alert" );
 		UI_Public.m_MsgBox.ShowMsgBox( MainSystem.Instance.StringDB[ 201 ], null , false );
 
-		// The null check is needed because UpdateUserData never assigns m_ResultHandler. Its
-		// failure can reach this point with whatever handler was set earlier, or with none.
+		// The null check is needed because UpdateUserData clears m_ResultHandler, so its
+		// failure reaches this point with no handler.
 		if( m_ResultHandler != null )
 		{
 			m_ResultHandler( false );		
@@ -525,6 +525,10 @@ public class ajax_UserData : MonoBehaviour
 	//유저의 공개용 데이터를 수정한다
 	public void UpdateUserData()
 	{
+		if (m_running == true)
+			return;
+
+		m_ResultHandler = null;
 		SM_Share.ClientServerPacket.ToServer.UpdateUserPublicDataRequest reqHeader = new SM_Share.ClientServerPacket.ToServer.UpdateUserPublicDataRequest ();
 
 		reqHeader.TotalMandrakeCount = MainSystem.Instance.GetTotalCountOfHaveArtist( "-" );
