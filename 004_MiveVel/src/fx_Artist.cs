@@ -184,9 +184,10 @@ public class fx_Artist : MonoBehaviour
         skels.skeletonDataAsset = sda;
         //----change shader
         for (int vi = 0; vi < skels.skeletonDataAsset.atlasAssets.Length; vi++) {
-            // The same index vi selects both the atlas asset and its material, so atlas i must
-            // have at least i+1 materials.
-            skels.skeletonDataAsset.atlasAssets [vi].materials [vi].shader = Shader.Find ("Spine/Skeleton");
+            // Every material of each atlas asset gets the shader.
+            for (int mi = 0; mi < skels.skeletonDataAsset.atlasAssets [vi].materials.Length; mi++) {
+                skels.skeletonDataAsset.atlasAssets [vi].materials [mi].shader = Shader.Find ("Spine/Skeleton");
+            }
         }
 
         skels.initialSkinName = SkinName;
