@@ -66,8 +66,9 @@ public class fx_MoveIcon : MonoBehaviour
         LeanTween.cancel (LTid.uniqueId);
 
         if (m_ResultHandler != null) {
-            m_ResultHandler();
+            delegate_ResultHandler tmp_Handler = m_ResultHandler;
             m_ResultHandler = null;
+            tmp_Handler();
         }
     }
 }
