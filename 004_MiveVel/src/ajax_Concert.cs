@@ -36,19 +36,27 @@ public class ajax_Concert : MonoBehaviour {
 	void Fail_Connection(HttpRequesterBase.ResponseState state, string message)
 	{
 		m_running = false;
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		delegate_ResultHandler_State rHandler_State = m_ResultHandler_State;
+		delegate_ResultHandler_GetReward rHandler_GetReward = m_ResultHandler_GetReward;
+		ClearResultHandlers();
 		
-		if (m_ResultHandler != null) {
-			m_ResultHandler(false);
-			m_ResultHandler = null;
+		if (rHandler != null) {
+			rHandler(false);
 		}
-		if (m_ResultHandler_State != null) {
-			m_ResultHandler_State(ClientConsts.ConcertState.Error);
-			m_ResultHandler_State = null;
+		if (rHandler_State != null) {
+			rHandler_State(ClientConsts.ConcertState.Error);
 		}
-		if (m_ResultHandler_GetReward != null) {
-			m_ResultHandler_GetReward(false, null);
-			m_ResultHandler_GetReward = null;
+		if (rHandler_GetReward != null) {
+			rHandler_GetReward(false, null);
 		}
+	}
+	
+	void ClearResultHandlers()
+	{
+		m_ResultHandler = null;
+		m_ResultHandler_State = null;
+		m_ResultHandler_GetReward = null;
 	}
 	
 	
@@ -56,6 +64,7 @@ public class ajax_Concert : MonoBehaviour {
 	public void GetConcertState( delegate_ResultHandler_State a_ResultHandler ) {
 		if( m_running ) return;
 		
+		ClearResultHandlers();
 		m_ResultHandler_State = a_ResultHandler;
 		
 		GetRunningExploreRequest delivery = new GetRunningExploreRequest( ); 
@@ -93,6 +102,7 @@ public class ajax_Concert : MonoBehaviour {
 	public void ConcertCancel( delegate_ResultHandler a_ResultHandler ) {
 		if( m_running ) return;
 		
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		CancelExploreRequest delivery = new CancelExploreRequest(); 
@@ -124,6 +134,7 @@ public class ajax_Concert : MonoBehaviour {
 	public void ConcertStart( Dictionary<string, string> ConcertDB, List<int> MemberDB, delegate_ResultHandler a_ResultHandler ) {
 		if( m_running ) return;
 		
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		StartExploreRequest delivery = new StartExploreRequest( ); 
@@ -199,6 +210,7 @@ public class ajax_Concert : MonoBehaviour {
     public void CompleteConcert( int GetEXP, delegate_ResultHandler a_ResultHandler ) {
 		if( m_running ) return;
 		
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		CompleteExploreRequest delivery = new CompleteExploreRequest(); 
@@ -250,6 +262,7 @@ public class ajax_Concert : MonoBehaviour {
     public void GetDeleteConcertReward( RunningExploreAvataSlotInfo AvataInfo, delegate_ResultHandler_GetReward a_ResultHandler ) {
 		if( m_running ) return;
 		
+		ClearResultHandlers();
 		m_ResultHandler_GetReward = a_ResultHandler;
 		
 		AcquireExploreRewardRequest delivery = new AcquireExploreRewardRequest(); 
@@ -269,6 +282,7 @@ public class ajax_Concert : MonoBehaviour {
 	public void GetConcertReward( RunningExploreAvataSlotInfo AvataInfo, delegate_ResultHandler_GetReward a_ResultHandler ) {
 		if( m_running ) return;
 		
+		ClearResultHandlers();
 		m_ResultHandler_GetReward = a_ResultHandler;
 		
 		AcquireExploreRewardRequest delivery = new AcquireExploreRewardRequest(); 
@@ -341,6 +355,7 @@ public class ajax_Concert : MonoBehaviour {
 	public void ReduceTime( delegate_ResultHandler a_ResultHandler, string TutorialOnlyValue = "0" ) {
 		if( m_running ) return;
 		
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
 		DecreaseExploreLeftTimeRequest delivery = new DecreaseExploreLeftTimeRequest(); 
