@@ -47,6 +47,11 @@ public class ajax_Item : MonoBehaviour{
 		}
 	}
 
+	private void ClearResultHandlers() {
+		m_ResultHandler = null;
+		m_ResultHandlerGetCurrency = null;
+	}
+
 #endregion ------------------------------------------------------------------ Base 기본 --
 
 
@@ -64,6 +69,7 @@ public class ajax_Item : MonoBehaviour{
 		// A second request while one is in flight is dropped without calling its handler, so the
 		// caller gets no result at all.
 		if(m_running) return;
+		ClearResultHandlers();
 		// The handler is stored before sending because both the success and failure callbacks read
 		// it from this field rather than from the call.
 		m_ResultHandler = a_ResultHandler;
@@ -144,6 +150,7 @@ public class ajax_Item : MonoBehaviour{
 	//	Return   void
 	public void GetItem(int UseCount, List<ShareFormat.CountableItemData> GetItemList, delegate_ResultHandler a_ResultHandler){
 		if(m_running) return;
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 
 		ToServer.AcquireInventoryItemChainForCurrencyRequest send_packet = new ToServer.AcquireInventoryItemChainForCurrencyRequest();
@@ -200,6 +207,7 @@ public class ajax_Item : MonoBehaviour{
 	//	Return   void
 	public void GetItem(int UseItemID, int UseItemCount, List<ShareFormat.CountableItemData> GetItemList, delegate_ResultHandler a_ResultHandler){
 		if(m_running) return;
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 
 		ToServer.AcquireInventoryItemForItemRequest send_packet = new ToServer.AcquireInventoryItemForItemRequest();
@@ -257,6 +265,7 @@ public class ajax_Item : MonoBehaviour{
 	//	Return   void
 	public void GetCurrency(int UseItemID, int UseItemCount, GlobalConsts.CurrencyTypes GetCurrencyType, int GetCount, delegate_ResultHandler_GetCurrency a_ResultHandlerGetCurrency){
 		if(m_running) return;
+		ClearResultHandlers();
 		m_ResultHandlerGetCurrency = a_ResultHandlerGetCurrency;
 
 		ToServer.AcquireCurrencyForItemRequest send_packet = new ToServer.AcquireCurrencyForItemRequest();
