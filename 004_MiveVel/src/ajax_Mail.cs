@@ -53,6 +53,12 @@ public class ajax_Mail : MonoBehaviour{
 		}//if..
 	}
 
+	private void ClearResultHandlers() {
+		m_ResultHandlerGetList = null;
+		m_ResultHandlerGetCount = null;
+		m_ResultHandlerReceive = null;
+	}
+
 #endregion ------------------------------------------------------------------ Base 기본 --
 
 
@@ -66,6 +72,7 @@ public class ajax_Mail : MonoBehaviour{
 	//	Return   void
 	public void GetMailList(int a_page, delegate_ResultHandler_GetList a_ResultHandler)	{
 		if(m_running) return;
+		ClearResultHandlers();
 		m_ResultHandlerGetList = a_ResultHandler;
 
 		ToServer.GetMailListWithPageRequest send_packet = new ToServer.GetMailListWithPageRequest();
@@ -105,6 +112,7 @@ public class ajax_Mail : MonoBehaviour{
 	//	Return   void
 	public void GetMailCount(delegate_ResultHandler_GetCount a_ResultHandler)	{
 		if(m_running) return;
+		ClearResultHandlers();
 		m_ResultHandlerGetCount = a_ResultHandler;
 
 		ToServer.GetMailStatusRequest send_packet = new ToServer.GetMailStatusRequest();
@@ -145,6 +153,7 @@ public class ajax_Mail : MonoBehaviour{
 	//	Return   void
 	public void GetMailReceive(ToClient.GetMailListWithPageResponse.MailInfo RecvMail ,delegate_ResultHandler_Receive a_ResultHandler){
 		if(m_running) return;
+		ClearResultHandlers();
 		m_ResultHandlerReceive = a_ResultHandler;
 
 		ToServer.RecvMailRequest send_packet = new ToServer.RecvMailRequest();
