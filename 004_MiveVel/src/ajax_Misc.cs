@@ -37,10 +37,17 @@ public class ajax_Misc : MonoBehaviour
 		}
 	}
 
+	private void ClearResultHandlers()
+	{
+		m_ResultHandler = null;
+		m_ResultHandler_Review = null;
+	}
+
 	// 각종 게임 정보 데이타 획득
 	public void GetMiscState( delegate_ResultHandler a_ResultHandler )
 	{
 		if( m_running ) return;
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 
 		GetMiscStateRequest request = new GetMiscStateRequest();
@@ -79,6 +86,7 @@ public class ajax_Misc : MonoBehaviour
 	public void GetServerTime( delegate_ResultHandler a_ResultHandler )
 	{
 		if( m_running ) return;
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 
 		GetServerTimeRequest request = new GetServerTimeRequest();
@@ -105,6 +113,7 @@ public class ajax_Misc : MonoBehaviour
 	public void UpdateRequestReview( bool a_IsAgree, bool a_IsDoNotAsk, delegate_ResultHandler_Review a_ResultHandler )
 	{
 		if( m_running ) return;
+		ClearResultHandlers();
 		m_ResultHandler_Review = a_ResultHandler;
 
 		UpdateReviewStateRequest request = new UpdateReviewStateRequest();
