@@ -37,6 +37,12 @@ public class ajax_Store : MonoBehaviour
 		}
 	}
 
+	private void ClearResultHandlers()
+	{
+		m_ResultHandler = null;
+		m_ResultHandler_StoreList = null;
+	}
+
 	private static StoreDataList ToStoreData( IShopProductInfo a_Info, string a_MarketIapId )
 	{
 		StoreDataList data = new StoreDataList();
@@ -68,6 +74,7 @@ public class ajax_Store : MonoBehaviour
 	public void GetStoreList( delegate_ResultHandler_StoreList a_ResultHandler )
 	{
 		if( m_running ) return;
+		ClearResultHandlers();
 		m_ResultHandler_StoreList = a_ResultHandler;
 		m_StoreList = new List<StoreDataList>();
 
@@ -137,6 +144,7 @@ public class ajax_Store : MonoBehaviour
 	public void StoreBuyWithNormal( delegate_ResultHandler a_ResultHandler, StoreDataList a_StoreData )
 	{
 		if( m_running ) return;
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 
 		BuyNormalProductRequest request = new BuyNormalProductRequest();
