@@ -23,29 +23,36 @@ public class ajax_FriendManagement : MonoBehaviour {
 	
 
 	/// <summary>
-	/// Fires every callback slot still set, so a stale slot from an earlier completed call is also
-	/// invoked with a failure value.
+	/// Clears every callback slot still set, then invokes it with a failure value.
 	/// </summary>
 	private void Fail_Connection(HttpRequesterBase.ResponseState state, string message)
 	{
 		m_running = false;
-		if(m_ResultHandler != null)
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		delegate_ResultRequestCount rRequsetCount = m_RequsetCount;
+		delegate_ResultRequestConfirm rRequsetConfirm = m_RequsetConfirm;
+		ClearResultHandlers();
+		if(rHandler != null)
 		{
-			m_ResultHandler(false, null, null);
-			m_ResultHandler = null;
+			rHandler(false, null, null);
 		}
 		
-		if(m_RequsetCount != null)
+		if(rRequsetCount != null)
 		{
-			m_RequsetCount(0);
-			m_RequsetCount = null;
+			rRequsetCount(0);
 		}
 		
-		if(m_RequsetConfirm != null)
+		if(rRequsetConfirm != null)
 		{
-			m_RequsetConfirm(false);
-			m_RequsetConfirm = null;
+			rRequsetConfirm(false);
 		}
+	}
+	
+	private void ClearResultHandlers()
+	{
+		m_ResultHandler = null;
+		m_RequsetCount = null;
+		m_RequsetConfirm = null;
 	}
 	
 	//친구요청 갯수requst
@@ -53,6 +60,7 @@ public class ajax_FriendManagement : MonoBehaviour {
 	{
 		if(m_running)return;
 		
+		ClearResultHandlers();
 		m_RequsetCount= a_ResultHandler;
 
 		SM_Share.ClientServerPacket.ToServer.GetFriendRequstedListRequest RequestData = new SM_Share.ClientServerPacket.ToServer.GetFriendRequstedListRequest();
@@ -86,6 +94,7 @@ public class ajax_FriendManagement : MonoBehaviour {
 	{
 		if(m_running)return;
 		
+		ClearResultHandlers();
 		m_ResultHandler = a_ResultHandler;
 		
         SM_Share.ClientServerPacket.ToServer.GetFriendRequstedListRequest RequestData = new SM_Share.ClientServerPacket.ToServer.GetFriendRequstedListRequest();
@@ -127,6 +136,7 @@ public class ajax_FriendManagement : MonoBehaviour {
 	{
 		if(m_running)return;
 		
+		ClearResultHandlers();
 		m_RequsetConfirm = a_ResultHandler;
 		
         SM_Share.ClientServerPacket.ToServer.ConfirmFriendRequest RequestData = new SM_Share.ClientServerPacket.ToServer.ConfirmFriendRequest();
@@ -193,6 +203,7 @@ public class ajax_FriendManagement : MonoBehaviour {
 	{
 		if(m_running)return;
 		
+		ClearResultHandlers();
 		m_RequsetConfirm = a_ResultHandler;
 		
         SM_Share.ClientServerPacket.ToServer.RequestFriendRequest RequestData = new SM_Share.ClientServerPacket.ToServer.RequestFriendRequest();
@@ -246,6 +257,7 @@ public class ajax_FriendManagement : MonoBehaviour {
 	{
 		if(m_running)return;
 		
+		ClearResultHandlers();
 		m_RequsetConfirm = a_ResultHandler;
 		
         SM_Share.ClientServerPacket.ToServer.RemoveFriendRequest RequestData = new SM_Share.ClientServerPacket.ToServer.RemoveFriendRequest();
