@@ -19,11 +19,12 @@ public class ajax_Recommend : MonoBehaviour
 	private void Fail_Connection( HttpRequesterBase.ResponseState state, string message )
 	{
 		m_running = false;
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		m_ResultHandler = null;
 
-		if( m_ResultHandler != null )
+		if( rHandler != null )
 		{
-			m_ResultHandler( false );
-			m_ResultHandler = null;
+			rHandler( false );
 		}
 	}
 
