@@ -30,10 +30,11 @@ public class ajax_Level : MonoBehaviour{
 	private void Fail_Connection(HttpRequesterBase.ResponseState state, string message)
 	{		
 		m_running = false;
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		m_ResultHandler = null;
 		
-		if (m_ResultHandler != null) {
-			m_ResultHandler.Invoke (false);
-			m_ResultHandler = null;
+		if (rHandler != null) {
+			rHandler.Invoke (false);
 		}//if..
 	}//Fail_Connection..
 
