@@ -26,10 +26,11 @@ public class ajax_FriendPresent : MonoBehaviour {
 		UI_Public.m_MsgBox.ShowMsgBox(MainSystem.Instance.StringDB[201], null, false);
 		
 		m_running = false;
-		if(m_ResultHandler != null)
+		delegate_ResultHandler rHandler = m_ResultHandler;
+		m_ResultHandler = null;
+		if(rHandler != null)
 		{
-			m_ResultHandler(false, null);
-			m_ResultHandler = null;
+			rHandler(false, null);
 		}
 	}
 	
