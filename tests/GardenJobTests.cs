@@ -9,6 +9,7 @@ using SM_Share.ClientServerPacket.ToServer;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
+using Object = UnityEngine.Object;
 
 namespace Tests
 {
@@ -191,12 +192,23 @@ namespace Tests
         {
             // Artist 1 planted on the server with two minutes to grow (a meteor draws 30 seconds to two), more than the minute an ad needs.
             Request<PlantSeedUseMeteorRequest, PlantSeedUseMeteorResponse>(AsTester(new PlantSeedUseMeteorRequest { FlowerpotSlotId = 1, PlantSeedId = 1, PlantMandrakeId = 1, PlantIntervalSecond = 120 }));
+            // The claim doesn't reach the account (its answer is skipped, then dropped: the server answers 400).
+            lock (server.ResultNumbers) server.ResultNumbers["AcquireUnityAdsReward.aspx"] = 500;
+            server.Answering = (request, response) => { if (response.ResultNumber == 500) throw new InvalidOperationException("down"); };
             ToGarden();
 
+            // A claim that can't reach the server says so; the flower's time goes on and the ad is offered again.
             player.Handle("send " + Pot(1) + " OnClick_Flower");
             Tap("UI_FlowerInfo(Clone)/DorongObject", "send UI_FlowerInfo(Clone) OnClick_Dorong");
             Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
-            Assert.True(player.RunUntil(() => Sent("GetUnityAdsRewardState") == 2, 10f), "no claim");
+            Assert.True(player.RunUntil(() => MsgBox() == Game.StringDB[201], 30f), "no failure message");
+            Assert.True(Object.FindObjectOfType<UI_Comp_FlowerInfo>().isUpdate);
+            Assert.True(player.RunUntil(() => Active("UI_FlowerInfo(Clone)/DorongObject"), 10f), "no ad again");
+            lock (server.ResultNumbers) server.ResultNumbers.Remove("AcquireUnityAdsReward.aspx");
+            player.Handle("send UI_MsgBox OnClick_Close");
+            Tap("UI_FlowerInfo(Clone)/DorongObject", "send UI_FlowerInfo(Clone) OnClick_Dorong");
+            Tap("UI_Confirm", "send UI_Confirm OnClick_Confirm");
+            Assert.True(player.RunUntil(() => Sent("GetUnityAdsRewardState") == 3, 10f), "no claim");
             Assert.Equal(1, Sent("AcquireUnityAdsReward"));
             Assert.Equal(TimeSpan.Zero, Game.FlowerData[1].GetLeftTime(DateTime.Now));   // the server's time, less the ad's
             Assert.Equal(1, Game.CountData[CountType.UnityAds]);
