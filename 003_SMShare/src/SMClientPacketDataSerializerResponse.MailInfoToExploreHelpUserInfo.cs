@@ -508,7 +508,7 @@ public sealed partial class SMClientPacketDataSerializerResponse : TypeModel
 	}
 
 	/// <summary>
-	/// Key 137. Its Read is in SMClientPacketDataSerializerResponse.20.cs.
+	/// Key 137. Its Read is in SMClientPacketDataSerializerResponse.ExploreHelpUserInfoToEventLimitType.cs.
 	/// </summary>
 	private static void Write(ExploreHelpUserInfo obj, ProtoWriter writer)
 	{
