@@ -1,6 +1,6 @@
-// The account jobs (jobs.md J1-J4), headless and in-process: the player against the GameServer
-// stand-in on a free loopback port, from the Logo to the title's first-login panel (J1, J2's recovery
-// code) or with saved keys into the Game scene and its Menu -> Account panel (J3, J4); then the taps.
+// The account jobs, headless and in-process: the player against the GameServer
+// stand-in on a free loopback port, from the Logo to the title's first-login panel (a new account, a
+// recovery code's login) or with saved keys into the Game scene and its Menu -> Account panel; then the taps.
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -29,7 +29,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J1_CreateAccountWithNickname()
+        public void CreateAccountWithNickname()
         {
             StartToTitle(data);
             Tap("PanelFirstLogin", "send PanelFirstLogin OnClick_Button NewGame");
@@ -47,7 +47,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J1_UnlinkedFacebookUserAndRefusedNicknames()
+        public void UnlinkedFacebookUserAndRefusedNicknames()
         {
             StartToTitle(data);
             // Facebook's user has no account linked: the server's link check finds none, so a new account is made.
@@ -77,7 +77,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_RecoveryCode_J2_LoginWithItOnANewDevice()
+        public void RecoveryCodeThenLoginWithItOnANewDevice()
         {
             UI_Comp_AccountInfo info = ToAccountPanel();
             Assert.Equal(S(1177), info.RecoverCode.text);
@@ -109,7 +109,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_LinkAndUnlink_J2_LinkedLoginOnANewDevice()
+        public void LinkAndUnlinkThenLinkedLoginOnANewDevice()
         {
             UI_Comp_AccountInfo info = ToAccountPanel();
 
@@ -152,7 +152,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J4_DeleteAccount()
+        public void DeleteAccount()
         {
             ToAccountPanel();
             string[] keys = { PlayerPrefs.GetString("UserKey"), PlayerPrefs.GetString("UUID") };

@@ -1,4 +1,4 @@
-// The garden's jobs (issue 8), each through the game's own classes: the player (stubs/UnityPlayer)
+// The garden's jobs, each through the game's own classes: the player (stubs/UnityPlayer)
 // logs in with saved keys against the GameServer stand-in and reaches the garden; the taps are the
 // input lines a person's taps stand for.
 using System;

@@ -1,4 +1,4 @@
-// The jobs of issue 11 (collections and rewards, daily login, profile, options, story, tutorial and
+// The jobs (collections and rewards, daily login, profile, options, story, tutorial and
 // the rest), each through the game's own classes: the player (stubs/UnityPlayer) logs in with saved
 // keys against the GameServer stand-in; the taps are the input lines a person's taps stand for.
 using System;

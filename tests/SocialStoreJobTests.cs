@@ -1,4 +1,4 @@
-// The bag, store, friends and mail jobs (issue 9), each through the game's own classes: the player
+// The bag, store, friends and mail jobs, each through the game's own classes: the player
 // (stubs/UnityPlayer) logs in with saved keys against the GameServer stand-in and reaches the garden;
 // the taps are the input lines a person's taps stand for. What this account's server lists (friends,
 // requests, found users, mails) the test gives through the stand-in's Answering hook; the store sells the stand-in's products.

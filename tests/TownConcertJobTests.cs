@@ -1,4 +1,4 @@
-// The town's, interior's and concerts' jobs (issue 10, jobs.md J21-J24), each through the game's own
+// The town's, interior's and concerts' jobs, each through the game's own
 // classes: the player (stubs/UnityPlayer) logs in with saved keys against the GameServer stand-in;
 // the taps are input lines, or the public method a button calls on the live object (the entries of
 // a list share one name).
