@@ -112,10 +112,10 @@ namespace Tests
             Assert.True(player.RunUntil(() => !Active(Result), 5f));
 
             // Harvest all: pot 2, then pot 3 fails; its re-sync fails too and gives up after its retries.
-            lock (server.ResultNumbers) server.ResultNumbers["GetFlowerpotValue.aspx"] = 512;
+            lock (server.ResultNumbers) server.ResultNumbers["GetFlowerpotValue.aspx"] = (int)TalraDor.ErrorNumbers.NEED_SNYC_FLOWERS;
             player.Handle("send Scene_Game/Panel_Garden OnClick_HarvestAll");
             Assert.True(player.RunUntil(() => Sent("HarvestAndPlant") == 2, 5f));
-            lock (server.ResultNumbers) server.ResultNumbers["HarvestAndPlant.aspx"] = 512;   // NEED_SNYC_FLOWERS
+            lock (server.ResultNumbers) server.ResultNumbers["HarvestAndPlant.aspx"] = (int)HarvestAndPlantResponse.Results.NEED_SNYC_FLOWERS;
             Assert.True(player.RunUntil(() => SceneManager.GetActiveScene().name == "Update", 20f), "no Update scene");
             Assert.Equal(3, Sent("HarvestAndPlant"));
             Assert.Equal(7, Sent("GetFlowerpotValue"));
@@ -273,7 +273,7 @@ namespace Tests
         [Fact]
         public void LevelUp()
         {
-            lock (server.ResultNumbers) server.ResultNumbers["LevelUp.aspx"] = 535;   // NEED_SYNC_LEVEL_OR_EXP
+            lock (server.ResultNumbers) server.ResultNumbers["LevelUp.aspx"] = (int)LevelUpResponse.Results.NEED_SYNC_LEVEL_OR_EXP;
             ToGarden(() => { Game.PlayerInfo[PlayerInfo.Exp] = 100; Flower(1, 1); Flower(2, 1); });
 
             // The garden asks for the level up; refused, it takes the server's level and exp again.

@@ -298,13 +298,13 @@ namespace Tests
             // harvest result (its effect, its info) and the quest rewards.
             string[] taps = { "UI_Novel(Clone) OnClick_Close", "UI_Focus(Clone) OnClick_Touch", "UI_GetItem(Clone) OnClick_Close",
                               "Fx_Manager/MeteorFx OnClick_Close", "Scene_Game/Panel_Garden/HarvestResult OnClick_Skip" };
-            for (int i = 0; i < 60 && !Game.TutorialComplete[0]; i++)
+            for (int i = 0; i < 60 && !Game.TutorialComplete[(int)ClientConsts.TUTORIAL_TYPE.EX_ARTIST]; i++)
             {
                 player.RunFor(0.5f);
                 string tap = taps.FirstOrDefault(t => Active(t.Split(' ')[0]));
                 if (tap != null) player.Handle("send " + tap);
             }
-            Assert.True(Game.TutorialComplete[0], "tutorial not finished");
+            Assert.True(Game.TutorialComplete[(int)ClientConsts.TUTORIAL_TYPE.EX_ARTIST], "tutorial not finished");
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].IsEnable(600));
             Assert.True(Game.DataList_BoolType[ClientConsts.GameData.CollectionReward].IsEnable(599));
             string[] steps = { "PlantSeedUseMeteor", "CompleteCollectQuest", "ReduceFlowerTimeFromInventoryItem", "HarvestAndPlant" };
@@ -313,7 +313,7 @@ namespace Tests
             Assert.True(exp > 0, "no experience from the harvest");
             // Logged in again, the account's claimed quests (kept by the server) keep the tutorial done.
             ToGame(null, true);
-            Assert.True(Game.TutorialComplete[0], "tutorial started again");
+            Assert.True(Game.TutorialComplete[(int)ClientConsts.TUTORIAL_TYPE.EX_ARTIST], "tutorial started again");
             // It keeps what it got too: the harvested artist, the quests' and harvest's coins, the harvest's experience.
             Assert.Equal(new[] { 30, 1, exp }, new[] { Coin, Game.DataList_SlotType[ClientConsts.GameData.Artist].GetItemCount(1), Game.PlayerInfo[ClientConsts.PlayerInfo.Exp] });
         }

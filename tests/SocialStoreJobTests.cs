@@ -150,7 +150,7 @@ namespace Tests
             Assert.Equal(S(222, "Amy"), Message());
             Press(Friend0, "OnClick_SubMenu Take");
             Assert.Equal(S(226, "Amy"), Message());
-            Assert.Equal(1, Owned(1));
+            Assert.Equal(1, Owned(GlobalConsts.FRIEND_PRESENT_ITEM_ID));
 
             Tap(Friend0, "send UI_Bottom OnClick_Button FriendPresentSendAll");   // Amy's was sent today
             Assert.StartsWith(S(222, "Bo"), Message());
@@ -160,7 +160,7 @@ namespace Tests
             player.Handle("send UI_Bottom OnClick_Button FriendPresentReciveAll");
             Served<RecvPresentFromFriendRequest>(3);
             Assert.Null(MsgBox());
-            Assert.Equal(1, Owned(1));
+            Assert.Equal(1, Owned(GlobalConsts.FRIEND_PRESENT_ITEM_ID));
         }
 
         [Fact]
@@ -196,7 +196,8 @@ namespace Tests
             Tap("FriendFindPanel(Clone)", "send FriendFindPanel(Clone) OnChange_Input a badword", "send FriendFindPanel(Clone) OnClick_FindFriend");
             Assert.Equal(S(163), Message());
             Assert.Empty(Sent<GetSearchUserListRequest>());
-            foreach (int[] code in new[] { new[] { 533, 215 }, new[] { 534, 216 }, new[] { 541, 217 }, new[] { 540, 201 } })
+            foreach (int[] code in new[] { new[] { (int)RequestFriendResponse.Results.FRIEND_FULL, 215 }, new[] { (int)RequestFriendResponse.Results.FRIEND_TARGET_FULL, 216 },
+                     new[] { (int)RequestFriendResponse.Results.ALREAY_INVITE_FRIEND, 217 }, new[] { (int)RequestFriendResponse.Results.INVITED_FRIEND, 201 } })
             {
                 Code("RequestFriend", code[0]);
                 Press(Found0, "OnClick_SendRequest");
@@ -207,14 +208,14 @@ namespace Tests
             friends.Add(Friend(21, "Bo", 0));   // below town_friend_visit_limit_lv
             Open<GetFriendUserListRequest>("Back");
             Open<GetFriendRequstedListRequest>("FriendRequest");
-            foreach (int[] code in new[] { new[] { 533, 220 }, new[] { 534, 221 } })
+            foreach (int[] code in new[] { new[] { (int)ConfirmFriendResponse.Results.FRIEND_FULL, 220 }, new[] { (int)ConfirmFriendResponse.Results.FRIEND_TARGET_FULL, 221 } })
             {
                 Code("ConfirmFriend", code[0]);
                 Press(Requested0, "OnClick_RequestAccept");
                 Assert.Equal(S(code[1]), Message());
             }
             Open<GetFriendUserListRequest>("Back");
-            Own(1, 10);                         // friend_present_limit presents held
+            Own(GlobalConsts.FRIEND_PRESENT_ITEM_ID, 10);   // friend_present_limit presents held
             Press(Friend0, "OnClick_SubMenu Take");
             Assert.Equal(S(230, "friend present", 10), Message());
             Press(Friend0, "OnClick_VisitFriend");
@@ -223,7 +224,7 @@ namespace Tests
             Assert.Empty(Sent<RecvPresentFromFriendRequest>());
 
             Open<GetFriendUserListRequest>("FriendDel");
-            Code("RemoveFriend", 539);
+            Code("RemoveFriend", (int)RemoveFriendResponse.Results.NOT_ENOUGH_FRIEND_REMOVE_TIME);
             Press(Deleted0, "OnClick_SubMenu FriendDel");
             Press("UI_Confirm", "OnClick_Confirm");
             Assert.Equal(S(211), Message());

@@ -42,7 +42,7 @@ namespace Tests
 
             Assert.True(Active("Scene_Game"));
             Assert.Equal(1, MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Lv]);
-            Assert.Equal(20, MainSystem.Instance.FlowerData.Count);
+            Assert.Equal(GlobalConsts.MAX_FLOWER_COUNT, MainSystem.Instance.FlowerData.Count);
             Assert.Equal(key.ToString(), MainSystem.Instance.PlayerData[ClientConsts.PlayerData.UserKey]);
             Assert.True(MainSystem.Instance.isIllustShow);
         }

@@ -175,7 +175,7 @@ namespace GameServer
         private static Dictionary<short, Pot> NewGarden()
         {
             var garden = new Dictionary<short, Pot>();
-            for (short id = 1; id <= 20; id++)
+            for (short id = 1; id <= GlobalConsts.MAX_FLOWER_COUNT; id++)
             {
                 garden[id] = new Pot { Data = new FlowerpotData { SlotId = id, IsUnlock = id == 1 || id == 2 || id == 11 } };
             }
