@@ -16,8 +16,7 @@ namespace GameServer
                 return 1;
             }
 
-            var server = new GameServerStandIn();
-            server.Start(port, args[1]);
+            new GameServerStandIn().Start(port, args[1]);
             Console.WriteLine("GameServer stand-in listening on http://127.0.0.1:{0}/, content from {1}", port, args[1]);
             // Runs until killed; stdin is not read, so it keeps running in the background.
             Thread.Sleep(Timeout.Infinite);

@@ -47,8 +47,7 @@ namespace UnityEngine
             {
                 if (mb.m_Started || !mb.m_Awoken || !mb.isActiveAndEnabled) continue;
                 mb.m_Started = true;
-                object r = SendLifecycle(mb, "Start");
-                IEnumerator routine = r as IEnumerator;
+                IEnumerator routine = SendLifecycle(mb, "Start") as IEnumerator;
                 if (routine != null) StartCoroutine(mb, routine, null);
             }
             RunUpdate(snap, "FixedUpdate");

@@ -11,8 +11,7 @@ public static class OwlUIExtensions
 	{
 		if (text == null)
 			return;
-		string s = text.text ?? string.Empty;
-		int lines = s.Split('\n').Length;
+		int lines = (text.text ?? string.Empty).Split('\n').Length;
 		RectTransform rt = text.rectTransform;
 		rt.sizeDelta = new Vector2(rt.sizeDelta.x, lines * text.fontSize * text.lineSpacing);
 	}
