@@ -189,39 +189,39 @@ namespace UnityPlayer
         /// </summary>
         public bool Handle(string line)
         {
-            string[] w = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0) return true;
-            switch (w[0])
+            string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0) return true;
+            switch (words[0])
             {
                 case "quit":
                     return false;
                 case "wait":
                     float s;
-                    if (w.Length > 1 && float.TryParse(w[1], System.Globalization.NumberStyles.Float,
-                                                       System.Globalization.CultureInfo.InvariantCulture, out s))
+                    if (words.Length > 1 && float.TryParse(words[1], System.Globalization.NumberStyles.Float,
+                                                           System.Globalization.CultureInfo.InvariantCulture, out s))
                         m_WaitUntil = Time.time + s;
                     break;
                 case "list":
                     List();
                     break;
                 case "send":
-                    if (w.Length < 3) break;
-                    string[] ma = w[2].Split(new[] { ' ' }, 2);
-                    Send(w[1], ma[0], ma.Length > 1 ? ma[1] : null);
+                    if (words.Length < 3) break;
+                    string[] methodAndArg = words[2].Split(new[] { ' ' }, 2);
+                    Send(words[1], methodAndArg[0], methodAndArg.Length > 1 ? methodAndArg[1] : null);
                     break;
                 case "type":
-                    GameObject target = Find(w.Length > 1 ? w[1] : "");
-                    string text = w.Length > 2 ? w[2] : "";
+                    GameObject target = Find(words.Length > 1 ? words[1] : "");
+                    string text = words.Length > 2 ? words[2] : "";
                     // (GetComponentsInChildren makes nothing on a placeholder)
                     InputField[] input = target == null ? new InputField[0] : target.GetComponentsInChildren<InputField>();
                     Toggle[] toggle = target == null ? new Toggle[0] : target.GetComponentsInChildren<Toggle>();
                     Slider[] slider = target == null ? new Slider[0] : target.GetComponentsInChildren<Slider>();
-                    float at;
+                    float sliderValue;
                     if (input.Length > 0) input[0].text = text;
                     else if (toggle.Length > 0) toggle[0].isOn = text == "on";
                     else if (slider.Length > 0 && float.TryParse(text, System.Globalization.NumberStyles.Float,
-                                                                 System.Globalization.CultureInfo.InvariantCulture, out at)) slider[0].value = at;
-                    else Console.WriteLine("player: no active InputField, Toggle or Slider " + (w.Length > 1 ? w[1] : ""));
+                                                                 System.Globalization.CultureInfo.InvariantCulture, out sliderValue)) slider[0].value = sliderValue;
+                    else Console.WriteLine("player: no active InputField, Toggle or Slider " + (words.Length > 1 ? words[1] : ""));
                     break;
                 default:
                     Console.WriteLine("player: unknown line: " + line);
