@@ -81,12 +81,12 @@ namespace GameServer
             }
             Dictionary<short, Pot> garden = this.gardens[user.UserKey];
             DateTime now = DateTime.Now;
-            Ads played = Entry(this.ads, user.UserKey);
+            Ads accountAds = Entry(this.ads, user.UserKey);
             var adState = response as GetUnityAdsRewardStateResponse;
             if (adState != null)
             {
-                adState.PlayCount = adState.TotalPlayCount = played.Played;
-                adState.CooldownExpireLeftTime = played.Cooldown > now ? played.Cooldown - now : TimeSpan.Zero;
+                adState.PlayCount = adState.TotalPlayCount = accountAds.Played;
+                adState.CooldownExpireLeftTime = accountAds.Cooldown > now ? accountAds.Cooldown - now : TimeSpan.Zero;
             }
             var list = response as GetFlowerpotListResponse;
             if (list != null)
@@ -140,7 +140,7 @@ namespace GameServer
                 pot.Data.IsUnlock = true;
             }
             var ad = request as AcquireUnityAdsRewardRequest;
-            if (ad != null && played.Cooldown > now)
+            if (ad != null && accountAds.Cooldown > now)
             {
                 response.ResultNumber = (int)AcquireUnityAdsRewardResponse.Results.UNITY_ADS_NOT_EXPIRE_COOLDOWN;
                 return;
@@ -148,9 +148,9 @@ namespace GameServer
             if (ad != null)
             {
                 var reward = (AcquireUnityAdsRewardResponse)response;
-                reward.PlayCount = reward.TotalPlayCount = ++played.Played;
+                reward.PlayCount = reward.TotalPlayCount = ++accountAds.Played;
                 reward.CooldownExpireLeftTime = ad.NextCoolDownInterval;
-                played.Cooldown = now + ad.NextCoolDownInterval;
+                accountAds.Cooldown = now + ad.NextCoolDownInterval;
                 pot.Ripe -= ad.ReduceTime;
             }
             var reduce = request as ReduceFlowerTimeFromInventoryItemRequest;
