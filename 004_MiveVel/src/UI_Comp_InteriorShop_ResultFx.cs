@@ -48,13 +48,13 @@ public class UI_Comp_InteriorShop_ResultFx : MonoBehaviour {
     }
     public void ShowResultFX(List<SM_Share.ClientServerPacket.ShareFormat.CountableItemData> result_list, delegate_ResultHandler a_ResultHandler)
     {
-        int ccc = result_list.Count - 1;
+        int lastIndex = result_list.Count - 1;
 
-        if (ccc > 1)
+        if (lastIndex > 1)
         {
             IsSingleItem = false;
         }
-        else if (ccc == 0) // 포인트가 없을 경우...
+        else if (lastIndex == 0) // 포인트가 없을 경우...
         {
             IsSingleItem = true;
             PointItemSlot.SetActive(false);
@@ -63,8 +63,8 @@ public class UI_Comp_InteriorShop_ResultFx : MonoBehaviour {
         {
             IsSingleItem = true;
             PointItemSlot.SetActive(true);
-            PointItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(result_list[ccc].ItemType, result_list[ccc].ItemId);
-            PointItemName.text = string.Format(MainSystem.Instance.StringDB[1192],MainSystem.Instance.Get_ItemName(result_list[ccc].ItemType, result_list[ccc].ItemId), result_list[ccc].ItemCount);
+            PointItemIcon.sprite = MainSystem.Instance.Get_ItemIcon(result_list[lastIndex].ItemType, result_list[lastIndex].ItemId);
+            PointItemName.text = string.Format(MainSystem.Instance.StringDB[1192],MainSystem.Instance.Get_ItemName(result_list[lastIndex].ItemType, result_list[lastIndex].ItemId), result_list[lastIndex].ItemCount);
         }
 
         Debug.Log("ShowResultFX " + result_list .Count);
