@@ -21,34 +21,29 @@ public class Logic_Artist_Move : MonoBehaviour
 
 	private void Update()
 	{
-		bool flag = this.isMoveMode;
-		if (flag)
+		if (this.isMoveMode)
 		{
 			this.MousePos = this.TownCamera.ScreenToWorldPoint(Input.mousePosition);
 			// The clamp keeps the dragged artist inside the town area, from -0.7 to -0.36 in y and
 			// from -1001.7 to -998.3 in x.
-			bool flag2 = this.MousePos.y > -0.36f;
-			if (flag2)
+			if (this.MousePos.y > -0.36f)
 			{
 				this.MousePos.y = -0.36f;
 			}
 			else
 			{
-				bool flag3 = this.MousePos.y < -0.7f;
-				if (flag3)
+				if (this.MousePos.y < -0.7f)
 				{
 					this.MousePos.y = -0.7f;
 				}
 			}
-			bool flag4 = this.MousePos.x > -998.3f;
-			if (flag4)
+			if (this.MousePos.x > -998.3f)
 			{
 				this.MousePos.x = -998.3f;
 			}
 			else
 			{
-				bool flag5 = this.MousePos.x < -1001.7f;
-				if (flag5)
+				if (this.MousePos.x < -1001.7f)
 				{
 					this.MousePos.x = -1001.7f;
 				}
@@ -57,14 +52,12 @@ public class Logic_Artist_Move : MonoBehaviour
 		}
 		else
 		{
-			bool flag6 = !this.isTouch;
-			if (!flag6)
+			if (this.isTouch)
 			{
 				this.ClickTime += Time.deltaTime;
 				// Holding longer than 0.2 seconds turns a press into a pick-up; a shorter press
 				// never does.
-				bool flag7 = this.ClickTime > 0.2f;
-				if (flag7)
+				if (this.ClickTime > 0.2f)
 				{
 					SoundSystem.PlaySE("SE_Candy", false, 0);
 					this.LogicArtist.PickArtist();
@@ -79,14 +72,11 @@ public class Logic_Artist_Move : MonoBehaviour
 	public void OnPress_Touch()
 	{
 		// A press only counts when artist touch is enabled and no public or town game UI is open.
-		bool flag = !MainSystem.Instance.IsArtistTouchInTownAndConcert;
-		if (!flag)
+		if (MainSystem.Instance.IsArtistTouchInTownAndConcert)
 		{
-			bool flag2 = UI_Public.isPublicUIEnable() != null;
-			if (!flag2)
+			if (UI_Public.isPublicUIEnable() == null)
 			{
-				bool flag3 = UI_Game.isGameUIEnable(null, "Scene_Town") != null;
-				if (!flag3)
+				if (UI_Game.isGameUIEnable(null, "Scene_Town") == null)
 				{
 					this.isTouch = true;
 				}
@@ -97,8 +87,7 @@ public class Logic_Artist_Move : MonoBehaviour
 	public void OnRelease_Touch()
 	{
 		// DropArtist runs only after a pick-up; a short tap just resets the state.
-		bool flag = this.isMoveMode;
-		if (flag)
+		if (this.isMoveMode)
 		{
 			this.LogicArtist.DropArtist();
 		}
