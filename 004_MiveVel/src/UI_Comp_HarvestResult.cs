@@ -359,8 +359,8 @@ public class UI_Comp_HarvestResult : MonoBehaviour
 			}
 			else
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
+				string talkText = string.Empty;
+				string voiceName = string.Empty;
 				if (MainSystem.Instance.CheckArtistMaster(LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]))
 				{
 					SoundSystem.PlaySE("SE_New", false, 5);
@@ -368,8 +368,8 @@ public class UI_Comp_HarvestResult : MonoBehaviour
 					NewImageCostume.sprite = NewImageArtist.sprite;
 					NewLogoArtist.transform.localScale = Vector3.zero;
 					NewLogoCostume.transform.localScale = Vector3.one;
-					text = MainSystem.Instance.ArtistDB[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]]["harvest_master_text"];
-					text2 = MainSystem.Instance.ArtistDB[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]]["harvest_master"];
+					talkText = MainSystem.Instance.ArtistDB[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]]["harvest_master_text"];
+					voiceName = MainSystem.Instance.ArtistDB[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]]["harvest_master"];
 				}
 				else
 				{
@@ -378,26 +378,26 @@ public class UI_Comp_HarvestResult : MonoBehaviour
 					HarvestEffectSpine.transform.localScale = Vector2.zero;
 					NewLogoArtist.transform.localScale = Vector3.zero;
 					NewLogoCostume.transform.localScale = Vector3.zero;
-					text = MainSystem.Instance.ArtistDB[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]]["harvest_voice_text"];
-					text2 = MainSystem.Instance.ArtistDB[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]]["harvest_voice"];
+					talkText = MainSystem.Instance.ArtistDB[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]]["harvest_voice_text"];
+					voiceName = MainSystem.Instance.ArtistDB[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID]]["harvest_voice"];
 				}
-				if (!string.IsNullOrEmpty(text))
+				if (!string.IsNullOrEmpty(talkText))
 				{
 					NewTalk.SetActive(true);
-					NewTalkText.text = text;
+					NewTalkText.text = talkText;
 				}
 				else
 				{
 					NewTalk.SetActive(false);
 				}
-				if (HarvestVoice.ContainsKey(LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistAssetVoice]) && HarvestVoice[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistAssetVoice]].ContainsKey(text2))
+				if (HarvestVoice.ContainsKey(LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistAssetVoice]) && HarvestVoice[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistAssetVoice]].ContainsKey(voiceName))
 				{
-					SoundSystem.PlayVoice(HarvestVoice[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistAssetVoice]][text2]);
+					SoundSystem.PlayVoice(HarvestVoice[LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistAssetVoice]][voiceName]);
 				}
 			}
-			string text3 = LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID];
-			ArtistCount.text = MainSystem.Instance.DataList_SlotType[ClientConsts.GameData.Artist].GetItemCount(text3.ToInt()).ToString();
-			HarvestCostume.ShowCostumeList(text3);
+			string artistId = LoadArtistIds[ShowStep][ClientConsts.HarvestResult.ArtistID];
+			ArtistCount.text = MainSystem.Instance.DataList_SlotType[ClientConsts.GameData.Artist].GetItemCount(artistId.ToInt()).ToString();
+			HarvestCostume.ShowCostumeList(artistId);
 			HarvestArtistPanel.Fsm.Event("show");
 			// The leader change button only appears once the first tutorial is complete.
 			if (MainSystem.Instance.TutorialComplete[0])
