@@ -18,8 +18,7 @@ public class Logic_Artist_Jump : MonoBehaviour
 	public void Jump(float a_JumpTime = 0.6f)
 	{
 		this.JumpTime = a_JumpTime;
-		bool flag = this.LTJump != null;
-		if (flag)
+		if (this.LTJump != null)
 		{
 			LeanTween.cancel(this.LTJump.uniqueId);
 			this.LTJump = null;
@@ -43,8 +42,7 @@ public class Logic_Artist_Jump : MonoBehaviour
 
 	private void OnDisable()
 	{
-		bool flag = this.LTJump != null;
-		if (flag)
+		if (this.LTJump != null)
 		{
 			LeanTween.cancel(this.LTJump.uniqueId);
 			this.LTJump = null;
