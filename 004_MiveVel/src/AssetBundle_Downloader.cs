@@ -579,12 +579,7 @@ public class AssetBundle_Downloader : MonoBehaviour
             StateChanger(UPDATE_STATE.XmlException, message);
             return false;
         }
-        catch (IOException ex)
-        {
-            StateChanger(UPDATE_STATE.File_Exception, "Save failed the 'Update_List' to local. " + ex.Message);
-            return false;
-        }
-        catch (UnauthorizedAccessException ex)
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
         {
             StateChanger(UPDATE_STATE.File_Exception, "Save failed the 'Update_List' to local. " + ex.Message);
             return false;
