@@ -151,7 +151,7 @@ namespace TalraDor
         INVALID_SEED_TYPE = 578, // 유효하지않은 씨앗 종류
 
         NEED_SYNC_METEOR = 579, // 유효하지않은 메테오 정보
-        INVALID_PLANT_SEED_TPYE_OR_ID = 579, // 유효하지 않은 씨앗 타입 혹은 아이디
+        INVALID_PLANT_SEED_TPYE_OR_ID = 580, // 유효하지 않은 씨앗 타입 혹은 아이디
 
         #region Coupon
         /// <summary>
