@@ -3,6 +3,7 @@
 // Title's first-login panel; and with saved account keys, through the login chain into the Game scene.
 using System;
 using System.IO;
+using SM_Share.ClientServerPacket.ToClient;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -34,6 +35,13 @@ namespace Tests
         {
             long key = UserKey;   // (its keys saved)
             StartToTitle(data);
+
+            // refused currency: the login stops at the title, to be tapped again
+            lock (server.ResultNumbers) server.ResultNumbers["GetCurrency.aspx"] = (int)GetCurrencyResponse.Results.NotExistAccountFromUUID;
+            Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
+            Assert.True(player.RunUntil(() => !UI_Public.isLoading, 10f));
+            Assert.Equal(0, Sent("GetMeteorList"));
+            lock (server.ResultNumbers) server.ResultNumbers.Remove("GetCurrency.aspx");
 
             Tap("PanelAleadyLogin", "send PanelAleadyLogin OnClick_Button PanelAleadyLogin");
             Assert.False(Active("PanelFirstLogin"));

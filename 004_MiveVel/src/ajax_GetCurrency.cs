@@ -31,11 +31,16 @@ public class ajax_GetCurrency : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Result number is not checked; Money and Star are written to Coin and Cash whatever the
-    /// outcome.
+    /// Money and Star are written to Coin and Cash only on success; any other result reports
+    /// false and keeps them.
     /// </summary>
     private void Succ_Connection(SM_Share.ClientServerPacket.ToClient.GetCurrencyResponse result, SM_Share.ClientServerPacket.ToServer.GetCurrencyRequest delivery)
 	{
+		if(result.ResultNumber != 0)
+		{
+			m_ResultHandler(false);
+			return;
+		}
 		MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Coin] = result.Money;
 		MainSystem.Instance.PlayerInfo[ClientConsts.PlayerInfo.Cash] = result.Star;
 				
