@@ -23,6 +23,8 @@ namespace Tests
         readonly List<OpenUserPublicData> users = new List<OpenUserPublicData>();
         readonly List<GetMailListWithPageResponse.MailInfo> mails = new List<GetMailListWithPageResponse.MailInfo>();
         readonly List<object> requests = new List<object>();
+        // the page size of the lists that come in pages (the first page is sent)
+        const int PageSize = 5;
 
         public SocialStoreJobTests()
         {
@@ -36,9 +38,9 @@ namespace Tests
                 requests.Add(request);
                 (reply as GetFriendUserListResponse)?.UserList.AddRange(friends);
                 var requested = reply as GetFriendRequstedListResponse;
-                if (requested != null) { requested.TotalCount = users.Count; requested.UserList.AddRange(users); }
+                if (requested != null) { requested.TotalCount = users.Count; requested.CountPerPage = PageSize; requested.UserList.AddRange(users.Take(PageSize)); }
                 var found = reply as GetSearchUserListResponse;
-                if (found != null) { found.TotalCount = users.Count; found.UserList.AddRange(users); }
+                if (found != null) { found.TotalCount = users.Count; found.CountPerPage = PageSize; found.UserList.AddRange(users.Take(PageSize)); }
                 (reply as GetRecommandUserListResponse)?.UserList.AddRange(users);
                 var status = reply as GetMailStatusResponse;
                 if (status != null) { status.TotalCount = 12; status.ItemNotRecvCount = mails.Count; }
@@ -98,10 +100,13 @@ namespace Tests
             Assert.Equal(5, Sent<GetRecommandUserListRequest>().Single().SearchCount);
             Assert.Equal("Amy", Text(Found0 + "/AvataName"));
 
+            users.AddRange(Enumerable.Range(32, PageSize).Select(key => User(key, "Amy" + key)));   // two pages
             Tap("FriendFindPanel(Clone)", "send FriendFindPanel(Clone) OnChange_Input Amy", "send FriendFindPanel(Clone) OnClick_FindFriend");
             Served<GetSearchUserListRequest>();
             Assert.Equal("Amy", Sent<GetSearchUserListRequest>().Single().FindUserNickName);
             Assert.Equal("Amy", Text(Found0 + "/AvataName"));
+            Assert.False(Active("FriendFindPanel(Clone)/PangeGroup_Left"));
+            Assert.True(Active("FriendFindPanel(Clone)/PangeGroup_Right"));
         }
 
         [Fact]
@@ -116,9 +121,11 @@ namespace Tests
             Assert.Equal(31, Sent<RequestFriendRequest>().Single().TargetUserKey);
 
             Open<GetFriendUserListRequest>("Back");
+            users.AddRange(Enumerable.Range(32, PageSize).Select(key => User(key, "Bo" + key)));   // two pages of requests
             Open<GetFriendRequstedListRequest>("FriendRequest");
             Press(Requested0, "OnClick_RequestAccept");
             Assert.Equal(S(219), Message());
+            Assert.True(Active("FriendRequestPanel(Clone)/PangeGroup_Right"));   // the list fetched again
             Press(Requested0, "OnClick_RequestCancel");
             Assert.Equal(S(218), Message());
             Assert.Equal(new[] { true, false }, Sent<ConfirmFriendRequest>().Select(r => r.ConfirmAgree));

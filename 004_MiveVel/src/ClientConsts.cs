@@ -47,7 +47,7 @@ namespace ClientConsts
     /// <summary>Compared with UserFlowerpotData.DisplayType; 0 uses FlowerSprite (purple), others the yellow set.</summary>
     public enum FlowerColorType { Purple = 0, Yellow = 1 }
 
-    public enum FriendCount { Count, MaxCount }
+    public enum FriendCount { Count, MaxCount, CountPerPage }
 
     public enum GPGSData { ID, Name, Token }
 

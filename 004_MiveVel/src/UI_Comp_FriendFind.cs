@@ -103,11 +103,9 @@ public class UI_Comp_FriendFind : MonoBehaviour
 
         UpdateFriendList (arg_FriendCount, FriendList);
 
-        // The page count comes from the number of slot objects under ListContent. Destroy is
-        // deferred, so this still counts the old children plus any slots built in the same call.
-        // With 23 matches and 5 children the result is ceil(23 / 5.0) = 5 pages. With no children
-        // the division gives infinity.
-        TotalPageCount = Mathf.CeilToInt (arg_FriendCount [ClientConsts.FriendCount.MaxCount] / (float)ListContent.childCount);
+        // The page count is the server's total match count over its page size. With 23 matches
+        // and 5 per page the result is ceil(23 / 5.0) = 5 pages.
+        TotalPageCount = Mathf.CeilToInt (arg_FriendCount [ClientConsts.FriendCount.MaxCount] / (float)arg_FriendCount [ClientConsts.FriendCount.CountPerPage]);
 
         PageGroup.SetActive (true);
         UdpatePageUI ();

@@ -67,10 +67,10 @@ public class UI_Comp_FriendRequest : MonoBehaviour
 
         UpdateFriendList (arg_FriendCount, FriendList);
 
-        // The total comes from MainSystem's RequestFriendCount, not from the reply. It is divided
-        // by the number of ListContent children, which still includes slots waiting to be
-        // destroyed. For example, 12 requests over 5 children gives 3 pages.
-        TotalPageCount = Mathf.CeilToInt (MainSystem.Instance.RequestFriendCount / (float)ListContent.childCount);
+        // The total is MainSystem's RequestFriendCount, which ajax_FriendManagement has just set
+        // from this reply. It is divided by the reply's page size. For example, 12 requests at 5
+        // per page gives 3 pages.
+        TotalPageCount = Mathf.CeilToInt (MainSystem.Instance.RequestFriendCount / (float)arg_FriendCount [ClientConsts.FriendCount.CountPerPage]);
 
         PageGroup.SetActive (true);
         UdpatePageUI ();

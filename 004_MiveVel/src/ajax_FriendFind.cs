@@ -105,6 +105,7 @@ public class ajax_FriendFind : MonoBehaviour {
 			// MaxCount here is the server's total match count, used for paging; Count is only this
 			// page's size.
 			FriendCount.Add(ClientConsts.FriendCount.MaxCount, result.TotalCount);
+			FriendCount.Add(ClientConsts.FriendCount.CountPerPage, result.CountPerPage);
 			
 			m_ResultHandler(true, FriendCount, result.UserList);
 		}

@@ -118,6 +118,7 @@ public class ajax_FriendManagement : MonoBehaviour {
 			Dictionary<ClientConsts.FriendCount, int> FriendCount = new Dictionary<ClientConsts.FriendCount, int>();
 			FriendCount.Add(ClientConsts.FriendCount.Count, result.UserList.Count);
 			FriendCount.Add(ClientConsts.FriendCount.MaxCount, result.TotalCount);
+			FriendCount.Add(ClientConsts.FriendCount.CountPerPage, result.CountPerPage);
 			MainSystem.Instance.RequestFriendCount = result.TotalCount;
 			
 			m_ResultHandler(true, FriendCount, result.UserList);
