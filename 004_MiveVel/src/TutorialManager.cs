@@ -416,8 +416,8 @@ public class TutorialManager : MonoBehaviour
 			string ArtistID7 = MainSystem.Instance.SeedDB[ MainSystem.Instance.CollectionRewardDB["596"]["reward_id"] ]["artist_id"];
 			Dictionary<string,string> ArtistData = MainSystem.Instance.ArtistDB[ ArtistID7 ];
 			GameObject.FindObjectOfType<UI_Comp_InvenSeed>().OnClick_ItemWithTutorial( ArtistData , ResultConnect2 );
-			// This moves to step 8 at once. ResultConnect2 is also passed and calls
-			// NextTutotialStep2 when it runs, so one more advance may happen.
+			// This moves to step 8 at once, a focus before the planting at step 9. The
+			// ResultConnect2 passed here runs when that planting succeeds, and moves on to step 10.
 			NextTutotialStep2();
 			break;
 			
@@ -425,7 +425,7 @@ public class TutorialManager : MonoBehaviour
 			UI_Game.OpenFocus( new Vector2(-290,-310), 1.7f , this.gameObject , "NextTutotialStep2" );
 			break;
 		case 9:
-			// Nothing here calls NextTutotialStep2, so stage 2 stops at this step.
+			// The planting calls ResultConnect2, given at step 7, which moves on.
 			GameObject.FindObjectOfType<UI_Comp_ArtistInfo>().OnClick_PlantSeed();
 			break;
 			
